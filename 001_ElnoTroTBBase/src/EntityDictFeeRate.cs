@@ -1,0 +1,13 @@
+using System;
+
+namespace ElnoTro.TBBase
+{
+    [Serializable]
+    public class EntityDictFeeRate:EntityFeeRate
+    {
+        public EntityDictFeeRate()
+            : base()
+        {
+        }
+    }
+}

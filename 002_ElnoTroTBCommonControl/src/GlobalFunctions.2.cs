@@ -1,0 +1,6 @@
+namespace ElnoTro.TBCommonControl
+{
+	public partial class GlobalFunctions
+	{
+	}
+}
