@@ -1,5 +1,4 @@
 using System;
-using TeleBudget.TBCommon;
 
 namespace ElnoTro.TBBase
 {

@@ -1,4 +1,3 @@
-using TeleBudget.TBCommon;
 using System;
 
 namespace ElnoTro.TBBase

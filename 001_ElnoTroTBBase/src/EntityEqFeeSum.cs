@@ -13,12 +13,12 @@ namespace ElnoTro.TBBase
 		public EntityEqFeeSum()
 		{
 			this.ProjEqFeeSum=new ProjEqFeeSum();
-			this.State=TBObject.ENUM_ENTITY_STATE .Add;
+			this.State=ENUM_ENTITY_STATE .Add;
 		}
 		public EntityEqFeeSum(ProjEqFeeSum p_projEqFeeSum)
 		{
 			this.ProjEqFeeSum=p_projEqFeeSum;
-			this.State=TBObject.ENUM_ENTITY_STATE .NoChange ;
+			this.State=ENUM_ENTITY_STATE .NoChange ;
 		}
 		public EntityProjManDayNo ProjManDayNo
 		{

@@ -12,12 +12,12 @@ namespace ElnoTro.TBBase
 		public EntityProjManDayNo()	
 		{
 			this.ProjManDayNo =new ProjManDayNo();
-			this.State=TBObject.ENUM_ENTITY_STATE.Add ;
+			this.State=ENUM_ENTITY_STATE.Add ;
 		}
 		public EntityProjManDayNo(ProjManDayNo p_projManDayNo)
 		{
 			this.ProjManDayNo=p_projManDayNo;
-			this.State=TBObject.ENUM_ENTITY_STATE.NoChange ;
+			this.State=ENUM_ENTITY_STATE.NoChange ;
 		}
 		private EntityBudget _Budget;
 		private ArrayList _ProjManDays;

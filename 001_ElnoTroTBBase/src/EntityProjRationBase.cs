@@ -19,12 +19,12 @@ namespace  ElnoTro.TBBase
 		public EntityProjRationBase()
 		{
 			m_PRBase = new ProjRationBase();
-			State = TBObject.ENUM_ENTITY_STATE.Add ;
+			State = ENUM_ENTITY_STATE.Add ;
 		}
 		public EntityProjRationBase(ProjRationBase p_PRBase)
 		{
 			m_PRBase = p_PRBase;
-			State = TBObject.ENUM_ENTITY_STATE.NoChange ;
+			State = ENUM_ENTITY_STATE.NoChange ;
 		}
 		public EntityProjRationBase Parent
 		{

@@ -1,6 +1,4 @@
 using System;
-using ADODB;
-using Base;
 
 namespace ElnoTro.TBBase
 {

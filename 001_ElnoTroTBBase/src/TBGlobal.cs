@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing;
-using ADODB;
-using Base;
 
 namespace ElnoTro.TBBase
 {
