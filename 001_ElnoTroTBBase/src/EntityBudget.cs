@@ -90,18 +90,31 @@ namespace ElnoTro.TBBase
             DispatchDistance = 115,
 
             SurveyChunnel = 116, //管道通信线路(条千米)
+            p_LocalSurvey_ChannelDigital = SurveyChunnel,
             SurveyFiberPole = 117, //本地光缆线路(杆路)
+            p_LocalSurvey_FiberPole = SurveyFiberPole,
             SurveyFiberChunnel = 118,  //本地光缆线路(管道)
+            p_LocalSurvey_FiberChannel = SurveyFiberChunnel,
             SurveyUnderwater = 119,      //数字同步传输设备(水线上单系统)
+            p_LocalSurvey_Underwater = SurveyUnderwater,
             SurveySeaFloor = 120,          //海底光缆传输线路(湖泊)
+            p_LocalSurvey_SeaFloor = SurveySeaFloor,
             SurveyMicrowave162 = 121,  //数字微波传输设备(工作频率 1.6G~2.2G 路数 3~12)
+            p_LocalSurvey_Microwave1_6_2 = SurveyMicrowave162,
             SurveyMicrowaveOther = 122,//数字微波传输设备(工作频率 1.4G 以下电路数 0.5G 以下 路数 6~12)
+            p_LocalSurvey_MicrowaveOther = SurveyMicrowaveOther,
             SurveySatellite12 = 123,     //卫星地球站设备(站类  路数 1,2)
+            p_LocalSurvey_Satellite1_2 = SurveySatellite12,
             SurveySatellite34 = 124,     //卫星地球站设备(站类  路数 3,4)
+            p_LocalSurvey_Satellite3_4 = SurveySatellite34,
             SurveySatelliteSingle = 125,//卫星地球站设备(站天线直径 ≤3.8m 路数 1,2,3)
+            p_LocalSurvey_Satellite_Single = SurveySatelliteSingle,
             SurveySatelliteVSAT = 126,   //卫星地球站设备(站天线直径  ≤3.8m 路数 1)
+            p_LocalSurvey_Satellite_VSAT = SurveySatelliteVSAT,
             SurveyMobile = 127,               //移动通信设备(个)
+            p_LocalSurvey_Mobile = SurveyMobile,
             SurveyMobileCell = 145,  //移动通信小区(个)
+            p_LocalSurvey_MobileCell = SurveyMobileCell,
 
 
 

@@ -13,6 +13,17 @@ namespace ElnoTro.TBBase
 		private ArrayList m_arrFeeRateCatalogList = null;
 		private ArrayList m_arrFeeRateItemList = null;
 
+		/// <summary>
+		/// 费率类型(RateType的取值)
+		/// </summary>
+		public enum ENUM_FEERATE_TYPE
+		{
+			NUMERIC = 0,		//数值
+			FORMULAR = 1,		//公式
+			INCREASEADD = 2,	//分段插值
+			SUBSECTIONADD = 3	//分段累加
+		}
+
 		public EntityFeeRate()
 		{
 			m_feeRate = new FeeRate();

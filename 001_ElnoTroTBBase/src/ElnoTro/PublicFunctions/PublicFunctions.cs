@@ -675,4 +675,11 @@ namespace ElnoTro.PublicFunctions
 			}
 		}
     }
+    /// <summary>
+    /// 机械管理(XFrmMachine)所用的设备材料分类
+    /// </summary>
+    public enum ENUM_EMT
+    {
+        ENUM_MACHINE = (int)TBBase.EMTYPES.Machine
+    }
 }
