@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-using DrabeNix.HYFormula;
 
 namespace ElnoTro.TBCommonIO
 {
@@ -833,7 +832,7 @@ namespace ElnoTro.TBCommonIO
         public bool NewBudget()
         {
             ArrayList arrParamTemplet = null;
-            if (!TBDBOP.BudgetIO.GetParameTemplet(ref arrParamTemplet))
+            if (!TBDBOP.BudgetIO.GetParameTemplet(out arrParamTemplet))
             {
                 return false;
             }
@@ -1425,7 +1424,7 @@ namespace ElnoTro.TBCommonIO
 		}
 		
 		#region static funs
-		public static bool ReadBudget(string p_strName, int p_budgetType, ref ElnoTro.TBBase.EntityBudget p_Budget)
+		public static bool ReadBudget(string p_strName, int p_budgetType, out ElnoTro.TBBase.EntityBudget p_Budget)
 		{
 			BudgetOP op = new BudgetOP();
 			p_Budget = null;
@@ -1510,8 +1509,8 @@ namespace ElnoTro.TBCommonIO
 			}
 			return bResult;
 		}
-		public bool ExistIsBudgetByName(string p_strBudgetName, out string p_strOperatorID,
-			out string p_strBudgetID)
+		public bool ExistIsBudgetByName(string p_strBudgetName, ref string p_strOperatorID,
+			ref string p_strBudgetID)
 		{
 			p_strBudgetID = "";
 			p_strOperatorID = "";
@@ -1524,7 +1523,7 @@ namespace ElnoTro.TBCommonIO
 			{
 				return false;
 			}
-			return TBDBOP.DBBudgetIO.ExistIsBudgetByName(p_strBudgetName, ref p_strOperatorID, ref p_strBudgetID);
+			return TBDBOP.DBBudgetIO.ExistIsBudgetByName(p_strBudgetName, out p_strOperatorID, out p_strBudgetID);
 		}
 		public bool DeleteAllBudgetInfo(string p_strBudgetID)
 		{
@@ -1885,7 +1884,7 @@ namespace ElnoTro.TBCommonIO
 			{
 				return false;
 			}
-			return TBDBOP.DBBudgetIO.CheckIsDelBudget(p_strBudetID, ref p_strOID);
+			return TBDBOP.DBBudgetIO.CheckIsDelBudget(p_strBudetID, out p_strOID);
 		}
 		/// <summary>
 		/// 检查一个预算名称是否已经存在

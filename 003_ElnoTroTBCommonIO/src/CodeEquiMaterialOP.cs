@@ -24,7 +24,7 @@ namespace ElnoTro.TBCommonIO
 			p_EntityEM = new EntityCodeEquiMaterial();
 
 			int id = 0 ;
-			PublicFunOP.GetID(ENUM_TABLE_ID.CODE_EQUIMATERIAL, out id);
+			PublicFunOP.GetID(ENUM_TABLE_ID.CODE_EQUIMATERIAL, ref id);
 			p_EntityEM.EmID = id; 
 
 			p_EntityEM.State = ENUM_ENTITY_STATE.NEW;
@@ -107,7 +107,7 @@ namespace ElnoTro.TBCommonIO
 		/// <summary>
 		/// 粘贴某个设备为新的设备,EMID已经获得值
 		/// </summary>
-		public bool PasteEuipeEntity(EntityCodeEquiMaterial p_EntityEm, out EntityCodeEquiMaterial p_EntityEmPaste)
+		public bool PasteEuipeEntity(EntityCodeEquiMaterial p_EntityEm, ref EntityCodeEquiMaterial p_EntityEmPaste)
 		{
 			p_EntityEmPaste = null;
 			if (!this.PasteEntity(p_EntityEm, out p_EntityEmPaste))
@@ -122,7 +122,7 @@ namespace ElnoTro.TBCommonIO
 		/// <summary>
 		///  粘贴某个材料为新的材料,EMID已经获得值
 		/// </summary>
-		public bool PasteMaterialEntity(EntityCodeEquiMaterial p_EntityEm, out EntityCodeEquiMaterial p_EntityEmPaste)
+		public bool PasteMaterialEntity(EntityCodeEquiMaterial p_EntityEm, ref EntityCodeEquiMaterial p_EntityEmPaste)
 		{
 			p_EntityEmPaste = null;
 			if(!this.PasteEntity(p_EntityEm, out p_EntityEmPaste))
@@ -137,7 +137,7 @@ namespace ElnoTro.TBCommonIO
 		/// <summary>
 		///  粘贴某个机械为新的机械,EMID已经获得值
 		/// </summary>
-		public bool PasteMashineEntity(EntityCodeEquiMaterial p_EntityEm, out EntityCodeEquiMaterial p_EntityEmPaste)
+		public bool PasteMashineEntity(EntityCodeEquiMaterial p_EntityEm, ref EntityCodeEquiMaterial p_EntityEmPaste)
 		{
 			p_EntityEmPaste = null;
 			NewEntity(out p_EntityEmPaste);
@@ -159,7 +159,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
         ///  粘贴某个仪器仪表为新的仪器仪表,EMID已经获得值
         /// </summary>
-        public bool PasteInstrumentEntity(EntityCodeEquiMaterial p_EntityEm, out EntityCodeEquiMaterial p_EntityEmPaste)
+        public bool PasteInstrumentEntity(EntityCodeEquiMaterial p_EntityEm, ref EntityCodeEquiMaterial p_EntityEmPaste)
         {
             p_EntityEmPaste = null;
             NewEntity(out p_EntityEmPaste);

@@ -1,13 +1,8 @@
 using System.Collections;
 using System.Windows.Forms;
 
-using ADODB;
-using Excel;
-using HYFormula;
 
 using ElnoTro.TBBase;
-using ElnoTro.TBBase.ExtendFunctions;
-using TeleBudget.Functions;
 using TeleBudget.TBDictDBOP;
 
 namespace ElnoTro.TBCommonIO
@@ -25,7 +20,7 @@ namespace ElnoTro.TBCommonIO
 			get { return m_strErrorMessage; }
 		}
 
-		public bool GetCodeItemByCodeTypeID( ENUM_DICT_TYPE p_enumCTID, out ArrayList p_arrDicts )
+		public bool GetCodeItemByCodeTypeID( ENUM_DICT_TYPE p_enumCTID, ref ArrayList p_arrDicts )
 		{
 			p_arrDicts = new ArrayList();
 			ArrayList arrTypes = null;

@@ -1,16 +1,9 @@
 using System;
 using System.Collections;
-using System.Data.SqlClient;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
-using ADODB;
-using Excel;
-using HYFormula;
 
 using ElnoTro.TBBase;
-using ElnoTro.TBBase.ExtendFunctions;
-using TeleBudget.Functions;
 using TeleBudget.TBDictDBOP;
 
 
@@ -33,7 +26,7 @@ namespace ElnoTro.TBCommonIO
 		/// </summary>
 		/// <param name="p_arrComGroups"></param>
 		/// <returns></returns>
-		public bool GetAllCommGroup( out ArrayList p_arrComGroups )
+		public bool GetAllCommGroup( ref ArrayList p_arrComGroups )
 		{
 			p_arrComGroups = null ;
 			ArrayList arrComGroups = null ;

@@ -23,7 +23,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
         /// 获取所有建设单位
         /// </summary>
-        public  bool GetAllCommunicate(out ArrayList p_arrCommunicates)
+        public  bool GetAllCommunicate(ref ArrayList p_arrCommunicates)
         {
             p_arrCommunicates = null;
             ArrayList arrComs = null;
@@ -157,8 +157,8 @@ namespace ElnoTro.TBCommonIO
             CommunicateIncName cog = new CommunicateIncName();
             etCog.State = ENUM_ENTITY_STATE.ST_NEW;            
             etCog.CommunicateIncName = cog;
-            int iID;
-            if (!PublicFunOP.GetID(ENUM_TABLE_ID.IDT_COMMUNICATE, out iID))
+            int iID = 0;
+            if (!PublicFunOP.GetID(ENUM_TABLE_ID.IDT_COMMUNICATE, ref iID))
             {
                 return null;
             }

@@ -7,9 +7,6 @@ using System.Collections;
 using ElnoTro.TBBase;
 #endregion
 
-#region HYSoft
-using HYSoft.HYFormula;
-#endregion
 
 namespace ElnoTro.TBCommonIO
 {

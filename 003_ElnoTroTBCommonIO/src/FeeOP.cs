@@ -93,7 +93,7 @@ namespace ElnoTro.TBCommonIO
 			return FeeRateDBOP.GetSpecialityInfos(ref p_table);
 		}
 
-		public bool GetDispSpeciality(out DataTable p_table)
+		public bool GetDispSpeciality(ref DataTable p_table)
 		{
 			p_table = null;
 

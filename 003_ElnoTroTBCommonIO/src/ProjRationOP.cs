@@ -887,8 +887,8 @@ namespace ElnoTro.TBCommonIO
             entTmp.Rations = new ArrayList();
 
             //设置ID
-            int iID;
-            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATIONCATALOG_TABLE, out iID))
+            int iID = 0;
+            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATIONCATALOG_TABLE, ref iID))
             {
                 return false;
             }
@@ -966,8 +966,8 @@ namespace ElnoTro.TBCommonIO
 
             EntityProjRationBase entTmp = new EntityProjRationBase();
             //设置ID
-            int iID;
-            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATIONBASE_TABLE, out iID))
+            int iID = 0;
+            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATIONBASE_TABLE, ref iID))
             {
                 return false;
             }
@@ -1068,8 +1068,8 @@ namespace ElnoTro.TBCommonIO
                 return false;
             }
             
-            int iID;
-            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATION_TABLE, out iID))
+            int iID = 0;
+            if (!PublicFunOP.GetID(ENUM_TABLE_ID.ENUM_PROJRATION_TABLE, ref iID))
             {
                 return false;
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -22,7 +21,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
         /// 获取现有的ID
         /// </summary>
-        public static bool GetID(ENUM_TABLE_ID p_TypeID, out int p_iID)
+        public static bool GetID(ENUM_TABLE_ID p_TypeID, ref int p_iID)
         {
             p_iID = 0;
             string strID = ((int)p_TypeID).ToString();
@@ -362,7 +361,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
         /// 从外部导入字典库
         /// </summary>
-        public static bool InputLocalDict(out bool p_bIsCancel)
+        public static bool InputLocalDict(ref bool p_bIsCancel)
         {
             p_bIsCancel = false;
             OpenFileDialog dlg = new OpenFileDialog();
@@ -392,7 +391,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
         /// 导出外部字典库
         /// </summary>
-        public static bool ExportLocalDict(out bool p_bIsCancel)
+        public static bool ExportLocalDict(ref bool p_bIsCancel)
         {
             p_bIsCancel = false;
             SaveFileDialog dlg = new SaveFileDialog();

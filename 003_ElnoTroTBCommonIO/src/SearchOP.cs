@@ -8,7 +8,7 @@ namespace ElnoTro.TBCommonIO
         /// <summary>
        /// 通过Filter查询出搜素结果
         /// </summary>
-       public bool GetSearchResult(string p_strFiter, out DataTable p_dtData)
+       public bool GetSearchResult(string p_strFiter, ref DataTable p_dtData)
        {
            p_dtData = null;
            return SearchDBOP.GetSearchResult(p_strFiter, out p_dtData);

@@ -1,8 +1,6 @@
 using System.Collections;
 using ElnoTro.TBBase;
 using ElnoTro.TBDBOP;
-using System.Data.OleDb;
-using TeleBudget.Functions;
 namespace ElnoTro.TBCommonIO
 {
 	/// <summary>

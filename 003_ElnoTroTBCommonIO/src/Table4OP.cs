@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
-using Excel;
 
 using ElnoTro.TBBase;
 
@@ -1159,7 +1157,7 @@ namespace ElnoTro.TBCommonIO
 		/// </summary>
 		/// <param name="p_EmGroup"></param>
 		/// <returns></returns>
-		public static bool NewEmGroupEntity(out EntityEmGroup p_EmGroup)
+		public static bool NewEmGroupEntity(ref EntityEmGroup p_EmGroup)
 		{
 			p_EmGroup = new EntityEmGroup();
 			p_EmGroup.EmGroup = new EmGroup();

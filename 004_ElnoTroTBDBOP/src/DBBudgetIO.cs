@@ -1472,7 +1472,7 @@ namespace ElnoTro.TBDBOP
 				ArrayList alParams = new ArrayList();
 				Type type = typeof(BudgetSummary);
 				bResult = EvaluateFun.SetEntityValue(type,dataset,out alParams);
-				ParamsNochange = alParams;
+				SummarysNochange = alParams;
 			}
 			finally
 			{
@@ -1481,7 +1481,7 @@ namespace ElnoTro.TBDBOP
 
 			if (!bResult)
 			{
-				ParamsNochange = null;
+				SummarysNochange = null;
 			}
 
 			return bResult;
@@ -1520,8 +1520,8 @@ namespace ElnoTro.TBDBOP
 				{
 					string sqlDelete = "";
 					BudgetSummary Param = SummarysDelete[i] as BudgetSummary;
-					sqlDelete = String.Format("delete from BudgetSummary where BudgetId = '{0}' and SourceBudgetID = {1} and FeeEnumValue = {2}",
-						EscapeSqlValue(Param.BudgetId),Param.SourceBudgetID, Param.FeeEnumValue);
+					sqlDelete = String.Format("delete from BudgetSummary where BudgetId = '{0}' and SourceBudgetID = '{1}' and FeeEnumValue = {2}",
+						EscapeSqlValue(Param.BudgetId),EscapeSqlValue(Param.SourceBudgetID), Param.FeeEnumValue);
 					if (_Connection.ExecuteSQL(sqlDelete) == -1)
 					{
 						return false;
@@ -1532,6 +1532,11 @@ namespace ElnoTro.TBDBOP
 			return true;
 		}
 		
+		public override bool ReadAll()
+		{
+			return base.ReadAll() && ReadSummarys();
+		}
+
 		public override bool WriteAll()
 		{
 			if (AutoBeginTrain && !Connection.BeginTrans() )
@@ -1569,6 +1574,7 @@ namespace ElnoTro.TBDBOP
             if (p_strBudgetName == null || p_strBudgetName.Trim() == "")
                 return false;
             DataTable l_dtable=null;
+            CommonDBOP.m_dataset.Connection = GlobalVariables.GlobalCon;
             string strSql = "Select BudgetId, OwnerId  from " + CommonDBOP.m_strBudgetBasicTable
                 + " where BudgetName='" + EscapeSqlValue(p_strBudgetName) + "'";
             if (!CommonDBOP.m_dataset.Open(strSql, out l_dtable))
@@ -1698,6 +1704,10 @@ namespace ElnoTro.TBDBOP
 			{
 				return false;
 			}	
+			if (l_dt.Rows.Count == 0)
+			{
+				return false;
+			}
 			p_strOID = l_dt.Rows[0]["OwnerID"].ToString();
 			return true;
 		}

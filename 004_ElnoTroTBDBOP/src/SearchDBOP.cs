@@ -2,7 +2,7 @@ using System.Data;
 
 namespace ElnoTro.TBDBOP
 {
-    public class SearchDBOP:TBDictDBOP.CommonDBOP
+    public class SearchDBOP:TeleBudget.TBDictDBOP.CommonDBOP
     {
         public static bool GetSearchResult(string p_strFiter,out DataTable p_dtData)
         {

@@ -2,6 +2,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.IO;
 using Mono.Data.Sqlite;
 using Npgsql;
@@ -23,6 +24,11 @@ namespace DrabeNix.ADODB
         private bool m_bRollbackOnly;
         private DataBaseType m_dbType = DataBaseType.OLE_DB;
         private string m_strErrorInfo = "";
+
+        static CAdoConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(SqliteToChar));
+        }
 
         public DataBaseType DBType
         {
@@ -188,8 +194,20 @@ namespace DrabeNix.ADODB
             using (DbCommand cmd = CreateCommand(sql, values))
             using (DbDataReader reader = cmd.ExecuteReader())
             {
+                // Filled by hand: DataTable.Load would add the key constraints the SQLite provider reports, and it
+                // reports each column of a composite key as unique on its own. A repeated column name gets its index.
                 DataTable dt = new DataTable();
-                dt.Load(reader);
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    string name = reader.GetName(i);
+                    dt.Columns.Add(dt.Columns.Contains(name) ? name + i : name, reader.GetFieldType(i));
+                }
+                object[] row = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    reader.GetValues(row);
+                    dt.Rows.Add(row);
+                }
                 return dt;
             }
         }
@@ -211,6 +229,23 @@ namespace DrabeNix.ADODB
                 cmd.Parameters.Add(param);
             }
             return cmd;
+        }
+    }
+
+    /// <summary>
+    /// to_char(date, format) for the local file, as the server has it: the given search SQL asks for To_char(CreateDate, 'yyyy').
+    /// </summary>
+    [SqliteFunction(Name = "to_char", Arguments = 2, FuncType = FunctionType.Scalar)]
+    internal class SqliteToChar : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (args[0] == null || args[0] is DBNull)
+            {
+                return null;
+            }
+            DateTime date = Convert.ToDateTime(args[0], CultureInfo.InvariantCulture);
+            return date.ToString(args[1].ToString().Replace("mm", "MM"), CultureInfo.InvariantCulture);
         }
     }
 
