@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
-
 namespace ElnoTro.TBCommonIO
 {
 	/// <summary>
@@ -124,7 +123,9 @@ namespace ElnoTro.TBCommonIO
 			{
 				return;
 			}
-			m_entityBudget = _arrUndoList[--_iCurPosition] as TBBase.EntityBudget;
+			Budget = _arrUndoList[--_iCurPosition] as TBBase.EntityBudget;
+			m_FeeManager.InitVariable(m_entityBudget);
+			m_FeeManager.GentCalcQueue();
 		}
 
 		public void Redo()
@@ -133,7 +134,9 @@ namespace ElnoTro.TBCommonIO
 			{
 				return;
 			}
-			m_entityBudget = _arrUndoList[++_iCurPosition] as TBBase.EntityBudget;
+			Budget = _arrUndoList[++_iCurPosition] as TBBase.EntityBudget;
+			m_FeeManager.InitVariable(m_entityBudget);
+			m_FeeManager.GentCalcQueue();
 		}
 
 		public void PushUndoList()

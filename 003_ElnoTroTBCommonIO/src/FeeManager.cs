@@ -7,7 +7,6 @@ using System.Collections;
 using ElnoTro.TBBase;
 #endregion
 
-
 namespace ElnoTro.TBCommonIO
 {
 	/// <summary>

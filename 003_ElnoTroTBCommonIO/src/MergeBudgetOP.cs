@@ -164,6 +164,7 @@ namespace ElnoTro.TBCommonIO
 				if(bFound==false)
 				{					
 					entTreeSource.Fee.FeeLayer= GetNewLayer(p_dest);					
+					p_dest.ChildrenFee.Add(entTreeSource);
 					m_arrFindFees.Add(entTreeSource.Fee);
 					if(SetChildrenLayer(entTreeSource,p_arrDestFees)==false)
 					{

@@ -1,0 +1,812 @@
+using System;
+using System.Collections;
+using System.IO;
+using ElnoTro.TBBase;
+using ElnoTro.TBCommonIO;
+using ElnoTro.TBDBOP;
+using Xunit;
+
+namespace ElnoTro.Tests
+{
+    /// <summary>
+    /// Part 003's budget jobs on the shipped seed: a budget from template '00', rations entered in table 3, fees
+    /// recalculated, .TB files written and read, undo/redo, merge and summary, id counters and formula checks.
+    /// </summary>
+    public class BudgetTests
+    {
+        /// <summary>
+        /// New budget as XFrmMain.NewBudget does after the info dialog: template copy, fee rates, variables, fees, table 1.
+        /// </summary>
+        private static BudgetOP NewBudget()
+        {
+            BudgetOP op = new BudgetOP();
+            Assert.True(op.NewBudget());
+            op.SetBudgetFeeRate(false);
+            Assert.True(op.FeeManager.InitVariable(op.Budget));
+            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
+            Assert.True(op.FeeManager.CalculateFee(op.Budget.FeesForAll[0] as EntityVariable), op.FeeManager.ErrorMessage);
+            op.BuildTotalFee();
+            return op;
+        }
+
+        /// <summary>
+        /// A ration row with a quantity on a table-3 page. Table3OP makes the row and its materials, machines
+        /// and instruments from the dictionary; the row and page man-days are what the table-3A editor (not in the
+        /// project) sets: unit man-days x quantity x adjustment, page totals plus their adjustments.
+        /// </summary>
+        private static EntityManDay EnterRation(BudgetOP op, string p_strCode, double p_dAmount, int p_iPage = 0)
+        {
+            EntityProjManDayNo page = op.Budget.ProjManDayNos[p_iPage] as EntityProjManDayNo;
+            ArrayList rations;
+            Assert.True(ProjRationOP.GetProjRationByCode(p_strCode, out rations));
+            EntityManDay day;
+            Assert.True(Table3OP.NewManDay(page, rations[0] as EntityProjRation, op.Budget.IsAutoRelate,
+                op.Budget.IsAutoRelateMachine, op.Budget.IsAutoRelateInstrument, out day));
+            day.Amount = p_dAmount;
+            UpdateManDays(op);
+            return day;
+        }
+
+        private static void UpdateManDays(BudgetOP op)
+        {
+            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
+            {
+                foreach (EntityManDay day in page.ProjManDays)
+                {
+                    day.ArtificerT = day.Artificer * day.Amount * day.AdjParam;
+                    day.CommWorkerT = day.CommWorker * day.Amount * day.AdjParam;
+                }
+                Assert.True(Table3OP.UpdatePageManDayBase(page));
+            }
+            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
+            {
+                Assert.True(Table3OP.UpdatePageManDayAdj(page));
+                page.SumArtificerT = page.ArtificerT + page.AdjArtificerT;
+                page.SumCommworkerT = page.CommworkerT + page.AdjCommworkerT;
+            }
+        }
+
+        /// <summary>
+        /// Recalculation as the program does it: parameters into their variables (XFrmMain.DoShowInfo), then
+        /// BudgetOP.UpdateBudget (tables 3 and 4 into their fees, all fees) and table 1.
+        /// </summary>
+        private static void Recalculate(BudgetOP op)
+        {
+            _ = op.Budget.ArtificerT + op.Budget.CommWorkerT; // the getters put the pages' man-days into the parameters
+            foreach (BudgetParam param in op.Budget.Params)
+            {
+                EntityVariable var = op.FeeManager.GetVarEntity(param.ParamMean);
+                if (var != null)
+                {
+                    var.VarValue = param.num1;
+                }
+            }
+            op.ChangeFlag = true;
+            Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
+            op.BuildTotalFee();
+        }
+
+        /// <summary>
+        /// Save to a new .TB file as XFrmMain.DoSave does.
+        /// </summary>
+        private static void Save(BudgetOP op, string p_strFile)
+        {
+            TBBudgetIO io = new TBBudgetIO();
+            Assert.True(io.Create(p_strFile));
+            op.IO = io;
+            Assert.True(op.UpdateBudget());
+            Assert.True(op.WriteBudget());
+            io.Close();
+        }
+
+        /// <summary>
+        /// Open a .TB file as XFrmMain.OpenFile does.
+        /// </summary>
+        private static BudgetOP Open(string p_strFile)
+        {
+            BudgetOP op = new BudgetOP();
+            TBBudgetIO io = new TBBudgetIO();
+            Assert.True(io.Open(p_strFile));
+            op.IO = io;
+            string strMsg = "";
+            Assert.True(op.ReadBudget(ref strMsg), strMsg);
+            io.Close();
+            return op;
+        }
+
+        private static EntityFee Fee(BudgetOP op, string p_strName)
+        {
+            EntityFee fee = op.FeeManager.GetVarEntity(p_strName) as EntityFee;
+            Assert.NotNull(fee);
+            return fee;
+        }
+
+        private static EntityTotalFee TotalFee(EntityBudget p_budget, string p_strName)
+        {
+            foreach (EntityTotalFee fee in p_budget.TotalFees)
+            {
+                if (fee.FeeName == p_strName)
+                {
+                    return fee;
+                }
+            }
+            throw new Xunit.Sdk.XunitException("no table-1 row " + p_strName);
+        }
+
+        private static EntityEmItem Material(EntityBudget p_budget, string p_strName)
+        {
+            foreach (EntityEmNo no in p_budget.EmNosMaterial)
+            {
+                foreach (EntityEmItem item in no.EmItems)
+                {
+                    if (item.EmName == p_strName && item.State != ENUM_ENTITY_STATE.Delete)
+                    {
+                        return item;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private static double Round2(double d)
+        {
+            return Math.Round(d, 2, MidpointRounding.AwayFromZero);
+        }
+
+        // Seed: TXL4-011 敷设管道光缆 5.5 技工 / 10.9 普工 per 千米条, 光缆 1015 m (3.5) and 镀锌铁线 20 kg (6.2) per unit;
+        // TXL6-005 光缆接续 1.5 技工 per 头, 光缆接续车 0.5 台班 (242), 光时域反射仪 0.2 (153) and 光纤熔接机 0.3 (168).
+        // Budget '00': 48 / 19 per man-day, ManagerType '0003' (rates of catalog '0001').
+
+        [Fact]
+        public void NewBudgetCopiesTemplateBudget00()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EntityBudget budget = op.Budget;
+                Guid.Parse(budget.BudgetId);
+                Assert.Equal(ENUM_ENTITY_STATE.Add, budget.State);
+                Assert.Equal(48, budget.ArtificerRate);
+                Assert.Equal(26, budget.FeesForAll.Count);
+                foreach (EntityFee fee in budget.FeesForAll)
+                {
+                    Assert.Equal(budget.BudgetId, fee.FeeForall.BudgetID);
+                    Assert.Equal(ENUM_ENTITY_STATE.Add, fee.State);
+                }
+                foreach (BudgetParam param in budget.Params)
+                {
+                    Assert.Equal(budget.BudgetId, param.BudgetId);
+                }
+                Assert.Equal(21, budget.FeeRates.Count);
+                Assert.Equal(0.03, op.FeeManager.GetVarEntity("预备费费率").VarValue);
+                Assert.Equal("默认页", (budget.ProjManDayNos[0] as EntityProjManDayNo).Rep3Name);
+                Assert.Single(budget.EmNosMaterial);
+                Assert.Equal(9, (budget.EmNosMaterial[0] as EntityEmNo).EmFees.Count);
+                Assert.Empty((budget.EmNosMaterialForeign[0] as EntityEmNo).EmFees);
+                Assert.Equal(0, TotalFee(budget, "总计").BuildFee);
+            }
+        }
+
+        [Fact]
+        public void RationWithQuantityGivesManDaysMaterialsAndFeesOfTables125()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                EnterRation(op, "TXL6-005", 3);
+                Recalculate(op);
+                EntityBudget budget = op.Budget;
+
+                // Man-days: 2 x 5.5 + 3 x 1.5 = 15.5 技工, 2 x 10.9 = 21.8 普工, under 100 so 15% added.
+                EntityProjManDayNo page = budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.Equal(15.5, page.ArtificerT, 6);
+                Assert.Equal("不足100工日调整", (page.ProjManDayAdjs[0] as EntityManDayAdj).FeeName);
+                Assert.Equal(17.825, budget.ArtificerT, 6);
+                Assert.Equal(25.07, budget.CommWorkerT, 6);
+                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), Fee(op, "人工费").FeeValue, 6);
+
+                // Materials go to table 4: 2030 m 光缆 and 40 kg 铁线, plus freight by group, insurance and storage.
+                Assert.Equal(2030, Material(budget, "光缆").Amout, 6);
+                Assert.Equal(7105, Material(budget, "光缆").TotalPrice, 6);
+                Assert.Equal(248, Material(budget, "镀锌铁线").TotalPrice, 6);
+                double dMaterial = 7105 + 248 + 7105 * 0.013 + 248 * 0.036 + 7353 * 0.001 + 7353 * 0.011;
+                Assert.Equal(Round2(dMaterial), Fee(op, "国内主材费").FeeValue, 6);
+
+                // Machines and instruments: 3 x 0.5 x 242 and 3 x (0.2 x 153 + 0.3 x 168).
+                Assert.Equal(363, Fee(op, "机械使用费").FeeValue, 6);
+                Assert.Equal(243, Fee(op, "仪表使用费").FeeValue, 6);
+
+                // Table 2 is the sum of its children; table 5 and 预备费 follow their formulas on 工程费.
+                double dBuild = Fee(op, "人工费").FeeValue + Fee(op, "国内主材费").FeeValue + 363 + 243;
+                Assert.Equal(dBuild, Fee(op, "建筑安装工程费").FeeValue, 6);
+                Assert.Contains(Fee(op, "人工费"), budget.ProjFees.ToArray());
+                Assert.Equal(Round2(dBuild * 0.045), Fee(op, "设计费").FeeValue, 6);
+                Assert.Contains(Fee(op, "设计费"), budget.OtherFees.ToArray());
+                Assert.Equal(Fee(op, "设计费").FeeValue, Fee(op, "工程建设其他费").FeeValue, 6);
+                double dPrepare = Round2((dBuild + Fee(op, "设计费").FeeValue) * 0.03);
+                Assert.Equal(dPrepare, Fee(op, "预备费").FeeValue, 6);
+
+                // Table 1.
+                Assert.Equal(dBuild, TotalFee(budget, "建筑安装工程费").BuildFee, 6);
+                Assert.Equal(dBuild, TotalFee(budget, "总计").BuildFee, 6);
+                Assert.Equal(Fee(op, "设计费").FeeValue, TotalFee(budget, "总计").OtherFee, 6);
+                Assert.Equal(dPrepare, TotalFee(budget, "总计").PrepareFee, 6);
+            }
+        }
+
+        [Fact]
+        public void WriteBudgetAndReadBudgetRoundTripATbFile()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                op.Budget.BudgetName = "线路工程甲";
+                EnterRation(op, "TXL4-011", 2);
+                EnterRation(op, "TXL6-005", 3);
+                Recalculate(op);
+                string strFile = Path.Combine(env.Dir, "甲.TB");
+                Save(op, strFile);
+                Assert.Equal(ENUM_ENTITY_STATE.NoChange, op.Budget.State);
+
+                BudgetOP read = Open(strFile);
+                EntityBudget budget = read.Budget;
+                Assert.Equal(op.Budget.BudgetId, budget.BudgetId);
+                Assert.Equal("线路工程甲", budget.BudgetName);
+                Assert.Equal(op.Budget.FeesForAll.Count, budget.FeesForAll.Count);
+                foreach (EntityFee fee in op.Budget.FeesForAll)
+                {
+                    Assert.Equal(fee.FeeValue, Fee(read, fee.FeeName).FeeValue, 6);
+                    Assert.Equal(fee.Formula, Fee(read, fee.FeeName).Formula);
+                }
+                Assert.Equal(17.825, read.FeeManager.GetVarEntity("技工总工日").VarValue, 6);
+                Assert.Equal(0.03, read.FeeManager.GetVarEntity("预备费费率").VarValue);
+                EntityProjManDayNo page = budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.Equal(2, page.ProjManDays.Count);
+                EntityManDay day = page.ProjManDays[0] as EntityManDay;
+                Assert.Equal("TXL4-011", day.RationID);
+                Assert.Equal(2, day.Amount);
+                Assert.Equal(2, day.ProjManDayTemps.Count);
+                Assert.Equal(2, (page.ProjManDays[1] as EntityManDay).ProjEq2FeeItems.Count);
+                Assert.Single(page.ProjEqFeeSums);
+                Assert.Single(page.ProjManDayAdjs);
+                Assert.Equal(7105, Material(budget, "光缆").TotalPrice, 6);
+                Assert.Equal(TotalFee(op.Budget, "总计").BuildFee, TotalFee(budget, "总计").BuildFee, 6);
+
+                // A second recalculation of what was read gives the same fees.
+                Recalculate(read);
+                Assert.Equal(Fee(op, "预备费").FeeValue, Fee(read, "预备费").FeeValue, 6);
+            }
+        }
+
+        [Fact]
+        public void UndoAndRedoRestoreTheEarlierAndLaterState()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Recalculate(op);
+                double dLabour = Fee(op, "人工费").FeeValue;
+                Assert.False(op.CanUndo);
+
+                // As XFrmMain.DoShowInfo: snapshot, then the dialog's edit and the recalculation.
+                op.PushUndoList();
+                op.Budget.ArtificerRate = 60;
+                Recalculate(op);
+                double dLabour60 = Fee(op, "人工费").FeeValue;
+                Assert.NotEqual(dLabour, dLabour60);
+
+                Assert.True(op.CanUndo);
+                op.Undo();
+                Assert.Equal(48, op.Budget.ArtificerRate);
+                Assert.Equal(dLabour, ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 6);
+                Assert.False(op.CanUndo);
+                Assert.True(op.CanRedo);
+                op.Redo();
+                Assert.Equal(60, op.Budget.ArtificerRate);
+                Assert.Equal(dLabour60, ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 6);
+                Assert.False(op.CanRedo);
+            }
+        }
+
+        [Fact]
+        public void MergeBudgetOPMergesTwoBudgetsAndBudgetSummaryOPSumsThem()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                BudgetOP a = NewBudget();
+                a.Budget.BudgetName = "甲";
+                EnterRation(a, "TXL4-011", 2);
+                Recalculate(a);
+                string strA = Path.Combine(env.Dir, "甲.TB");
+                Save(a, strA);
+                BudgetOP b = NewBudget();
+                b.Budget.BudgetName = "乙";
+                EnterRation(b, "TXL4-011", 1);
+                EnterRation(b, "TXL6-005", 3);
+                Recalculate(b);
+                string strB = Path.Combine(env.Dir, "乙.TB");
+                Save(b, strB);
+                double dBuildA = Fee(a, "建筑安装工程费").FeeValue, dBuildB = Fee(b, "建筑安装工程费").FeeValue;
+
+                // The summary table of the open budget (XUtlTableSummary.ReSummary): one row per added file.
+                BudgetOP open = NewBudget();
+                BudgetSummaryOP summary = open.SummaryOP;
+                summary.AddBudget(strA, false);
+                summary.AddBudget(strB, false);
+                summary.AddDefaults();
+                Assert.True(summary.ReSummarize());
+                Assert.Equal(2, summary.SummaryResult.Rows.Count);
+                int iBuild = 2 + (int)BudgetSummaryOP.SummaryFees.BuildFee;
+                Assert.Equal("建筑安装工程费", summary.SummaryResult.Columns[iBuild].Caption);
+                Assert.Equal((float)dBuildA, (float)summary.SummaryResult.Rows[0][iBuild]);
+                Assert.Equal((float)dBuildB, (float)summary.SummaryResult.Rows[1][iBuild]);
+                Assert.Equal(18, open.Budget.Summarys.Count);
+
+                // XFrmMain.DoMergeBudget over the summary's files.
+                MergeBudgetOP merge = new MergeBudgetOP();
+                EntityBudget dest = null;
+                bool bRemote;
+                for (int i = 0; summary.GetSouseBudgetID(i, out bRemote) != null; i++)
+                {
+                    EntityBudget source;
+                    Assert.True(BudgetOP.ReadBudget(summary.GetSouseBudgetID(i, out bRemote), bRemote ? 1 : 0, out source));
+                    Assert.True(merge.DoMerge(source, ref dest), merge.ErrorMessage);
+                }
+                merge.CaculateTable4(ref dest);
+                merge.ClearFormula(dest);
+                dest.BudgetId = Guid.NewGuid().ToString();
+                BudgetOP.UpdateBudgetID(dest);
+                string strMerged = Path.Combine(env.Dir, "汇总.TB");
+                Assert.True(BudgetOP.WriteBudget(strMerged, 0, dest, false));
+
+                BudgetOP merged = Open(strMerged);
+                Assert.Equal(dBuildA + dBuildB, Fee(merged, "建筑安装工程费").FeeValue, 6);
+                Assert.Equal(Fee(a, "人工费").FeeValue + Fee(b, "人工费").FeeValue, Fee(merged, "人工费").FeeValue, 6);
+                Assert.Equal(363, Fee(merged, "机械使用费").FeeValue, 6);
+                Assert.Equal(3045, Material(merged.Budget, "光缆").Amout, 6);
+                Assert.Equal(3045 * 3.5 + 60 * 6.2, (merged.Budget.EmNosMaterial[0] as EntityEmNo).CTotalPrice, 6);
+                EntityProjManDayNo page = merged.Budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.Equal(3, (page.ProjManDays[0] as EntityManDay).Amount);
+                Assert.Equal("TXL6-005", (page.ProjManDays[1] as EntityManDay).RationID);
+                EntityManDay adjusted = page.ProjManDays[2] as EntityManDay;
+                Assert.Equal("累计工日调整", adjusted.ProjName);
+                Assert.Equal(0.15 * 11 + 0.15 * 10, adjusted.Artificer, 6); // the 15% adjustments of both budgets
+                Assert.Empty(page.ProjManDayAdjs);
+            }
+        }
+
+        [Fact]
+        public void GetIDHandsOutIncreasingIdsFromTheCounters()
+        {
+            using (new TestEnv())
+            {
+                int iFirst = 0, iSecond = 0;
+                Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.FeeId, ref iFirst));
+                Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.FeeId, ref iSecond));
+                Assert.Equal(27, iFirst); // the seed counter stands at 26
+                Assert.Equal(28, iSecond);
+                CodeItem counter;
+                Assert.True(TeleBudget.TBDictDBOP.CodeItemDBOP.GetCodeItemByCodeID("30011", out counter));
+                Assert.Equal(28, counter.Num1);
+                int iOther = 0;
+                Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.RationID, ref iOther));
+                Assert.Equal(3, iOther); // each table has its own counter
+            }
+        }
+
+        [Fact]
+        public void FormulaWithAnErrorIsRefusedWithItsMessage()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Recalculate(op);
+                double dDesign = Fee(op, "设计费").FeeValue;
+                // As XFrmFormulaEdit.CheckFormula: the edited formula goes into the queue, which refuses it.
+                EntityFee design = Fee(op, "设计费");
+                design.Formula = "设计费计算基础*设计费费率+";
+                Assert.False(op.FeeManager.InsertCalcQueue(design));
+                Assert.Equal("公式尾为非法字符", op.FeeManager.ErrorMessage);
+                Assert.Equal(dDesign, design.FeeValue);
+            }
+        }
+
+        [Theory]
+        [InlineData(0, 1, 1331.9)]   // toward the smaller value, to tenths
+        [InlineData(1, -1, 1330)]    // half away from zero, to tens
+        [InlineData(2, -2, 1400)]    // toward the larger value, to hundreds
+        [InlineData(0, 2, 1331.93)]  // 1331.9299999999998 is 1331.93, not 1331.92
+        public void FeesAreRoundedByTheirRoundTypeAndDotPos(int p_iRoundType, int p_iDotPos, double p_dExpected)
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                EnterRation(op, "TXL6-005", 3);
+                EntityFee labour = Fee(op, "人工费"); // 48 x 17.825 + 19 x 25.07 = 1331.93
+                labour.RoundType = p_iRoundType;
+                labour.DotPos = p_iDotPos;
+                Recalculate(op);
+                Assert.Equal(p_dExpected, labour.FeeValue, 9);
+                Assert.Equal(p_dExpected + 7542.53 + 363 + 243, Fee(op, "建筑安装工程费").FeeValue, 9);
+            }
+        }
+
+        [Fact]
+        public void SmallJobManDayAdjustmentFollowsTheTotalManDays()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EntityProjManDayNo page = op.Budget.ProjManDayNos[0] as EntityProjManDayNo;
+                EntityManDay day = EnterRation(op, "TXL4-011", 6); // 6 x 16.4 = 98.4 man-days
+                EntityManDayAdj adj = page.ProjManDayAdjs[0] as EntityManDayAdj;
+                Assert.Equal("不足100工日调整", adj.FeeName);
+                Assert.Equal(6 * 5.5 * 1.15, page.SumArtificerT, 9);
+
+                day.Amount = 7; // 114.8: the same row now adds 10%
+                UpdateManDays(op);
+                Assert.Single(page.ProjManDayAdjs);
+                Assert.Equal("不足250工日调整", adj.FeeName);
+                Assert.Equal(7 * 10.9 * 1.1, page.SumCommworkerT, 9);
+                Recalculate(op);
+                Assert.Equal(Round2(48 * 7 * 5.5 * 1.1 + 19 * 7 * 10.9 * 1.1), Fee(op, "人工费").FeeValue, 9);
+
+                day.Amount = 16; // 262.4: no adjustment
+                UpdateManDays(op);
+                Assert.Empty(page.ProjManDayAdjs);
+                Assert.Equal(16 * 5.5, page.SumArtificerT, 9);
+
+                day.Amount = 2; // small again, but switched off for this budget
+                op.Budget.IsAutoManDayAdj = false;
+                UpdateManDays(op);
+                Assert.Empty(page.ProjManDayAdjs);
+            }
+        }
+
+        [Fact]
+        public void FeeRatesFollowTheCatalogOfTheBudgetsManagerType()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Recalculate(op);
+                double dBase = Fee(op, "工程费").FeeValue + Fee(op, "工程建设其他费").FeeValue;
+                Assert.Equal(Round2(dBase * 0.03), Fee(op, "预备费").FeeValue, 9); // '0003' has no own rate: '0001'
+
+                // As XFrmMain.DoShowInfo when the budget's type changes.
+                op.Budget.ManagerType = "0004";
+                op.SetBudgetFeeRate(false);
+                Recalculate(op);
+                Assert.Equal(Round2(dBase * 0.04), Fee(op, "预备费").FeeValue, 9);
+                Assert.Equal(0.045, op.FeeManager.GetVarEntity("设计费费率").VarValue);
+            }
+        }
+
+        [Fact]
+        public void DeletedRationLeavesTheFeesAndTheNextSaveOfTheFile()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                EnterRation(op, "TXL6-005", 3);
+                Recalculate(op);
+                string strFile = Path.Combine(env.Dir, "甲.TB");
+                Save(op, strFile);
+
+                BudgetOP read = Open(strFile);
+                EntityProjManDayNo page = read.Budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.True(Table3OP.DeleteManDay(page, page.ProjManDays[0] as EntityManDay));
+                UpdateManDays(read);
+                Recalculate(read);
+                Assert.Equal(Round2(48 * 4.5 * 1.15), Fee(read, "人工费").FeeValue, 9);
+                Assert.Null(Material(read.Budget, "光缆"));
+                Assert.Equal(0, Fee(read, "国内主材费").FeeValue);
+                Assert.Equal(363, Fee(read, "机械使用费").FeeValue, 9);
+
+                // XFrmMain.DoSave on a budget that has its file: reopen, update, write.
+                Assert.True((read.IO as TBBudgetIO).Open());
+                Assert.True(read.UpdateBudget());
+                Assert.True(read.WriteBudget());
+                (read.IO as TBBudgetIO).Close();
+                Assert.Single(page.ProjManDays);
+
+                BudgetOP again = Open(strFile);
+                page = again.Budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.Single(page.ProjManDays);
+                Assert.Equal("TXL6-005", (page.ProjManDays[0] as EntityManDay).RationID);
+                Assert.Empty((page.ProjManDays[0] as EntityManDay).ProjManDayTemps);
+                Assert.Empty((again.Budget.EmNosMaterial[0] as EntityEmNo).EmItems);
+                Assert.Equal(Fee(read, "建筑安装工程费").FeeValue, Fee(again, "建筑安装工程费").FeeValue, 9);
+            }
+        }
+
+        [Theory]
+        [InlineData("设计费计算基础*(设计费费率", "公式括号不匹配")]
+        [InlineData("*设计费计算基础", "公式头为非法字符")]
+        [InlineData("设计费计算基础*/设计费费率", "表达式语法错误")]
+        [InlineData("设计费计算基础*勘察费率", "勘察费率是非法费用变量")]
+        [InlineData("Foo(设计费计算基础)", "不支持的函数：FOO")]
+        [InlineData("Round(设计费计算基础,2,1)", "函数ROUND的参数个数不对：应为1到2个")]
+        [InlineData("预备费*0.1", "变量：设计费循环引用错误")]
+        public void FormulaErrorsAreRefusedEachWithItsOwnMessage(string p_strFormula, string p_strMessage)
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EntityFee design = Fee(op, "设计费");
+                design.Formula = p_strFormula;
+                Assert.False(op.FeeManager.InsertCalcQueue(design));
+                Assert.Equal(p_strMessage, op.FeeManager.ErrorMessage);
+            }
+        }
+
+        [Fact]
+        public void FormulaThatCannotBeCalculatedIsRefusedAndTheFeeKeepsItsValue()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Recalculate(op);
+                EntityFee design = Fee(op, "设计费");
+                double dDesign = design.FeeValue;
+                // As XFrmFormulaEdit.CalcuteResult: the check passes, the calculation does not.
+                design.Formula = "设计费计算基础/(设计费费率-0.045)";
+                Assert.True(op.FeeManager.InsertCalcQueue(design), op.FeeManager.ErrorMessage);
+                design.IsCalculated = false;
+                Assert.False(op.FeeManager.CalculateFee(design));
+                Assert.Equal("计算发生错误", op.FeeManager.ErrorMessage);
+                Assert.Equal(dDesign, design.FeeValue);
+            }
+        }
+
+        [Fact]
+        public void UndoKeepsTenStepsAndANewStepDropsTheRedoSteps()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                for (int i = 1; i <= 12; i++)
+                {
+                    op.PushUndoList();
+                    op.Budget.BudgetName = "第" + i + "版";
+                }
+                int iUndos = 0;
+                while (op.CanUndo)
+                {
+                    op.Undo();
+                    iUndos++;
+                }
+                Assert.Equal(9, iUndos); // ten states kept, the current one among them
+                Assert.Equal("第3版", op.Budget.BudgetName);
+
+                op.Redo();
+                Assert.Equal("第4版", op.Budget.BudgetName);
+                op.PushUndoList();
+                op.Budget.BudgetName = "新版";
+                Assert.False(op.CanRedo);
+                op.Undo();
+                Assert.Equal("第4版", op.Budget.BudgetName);
+                op.Redo();
+                Assert.Equal("新版", op.Budget.BudgetName);
+            }
+        }
+
+        /// <summary>
+        /// A fee added under 建筑安装工程费 as XFrmChargeSetting.AddFee does, then the fees recalculated (DoFeeChange).
+        /// </summary>
+        private static void AddBuildFee(BudgetOP op, string p_strName, string p_strFormula)
+        {
+            EntityFee fee = new EntityFee();
+            fee.FeeForall.BudgetID = op.Budget.BudgetId;
+            int id = -1;
+            Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.Fee, ref id));
+            fee.FeeForall.FeeId = id;
+            fee.CanDelete = true;
+            fee.RoundType = 1;
+            fee.DotPos = 2;
+            fee.State = ENUM_ENTITY_STATE.New;
+            fee.FeeLayer = "0105";
+            fee.FeeName = p_strName;
+            fee.IsInclude = true;
+            fee.FeeForall.IsDisplay = true;
+            fee.Formula = p_strFormula;
+            op.Budget.FeesForAll.Add(fee);
+            Assert.True(op.FeeManager.InitVariable(op.Budget));
+            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
+            Assert.True(op.FeeManager.CalculateAllFee(), op.FeeManager.ErrorMessage);
+        }
+
+        [Fact]
+        public void MergedBudgetsAddTheirFeesByNameAndTakeFeesOnlySomeHave()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string[] files = new string[3];
+                for (int i = 0; i < 3; i++)
+                {
+                    BudgetOP op = NewBudget();
+                    EnterRation(op, "TXL4-011", 1);
+                    if (i > 0)
+                    {
+                        AddBuildFee(op, "工程车辆使用费", "500");
+                    }
+                    Recalculate(op);
+                    files[i] = Path.Combine(env.Dir, i + ".TB");
+                    Save(op, files[i]);
+                }
+                MergeBudgetOP merge = new MergeBudgetOP();
+                EntityBudget dest = null;
+                foreach (string strFile in files)
+                {
+                    EntityBudget source;
+                    Assert.True(BudgetOP.ReadBudget(strFile, 0, out source));
+                    Assert.True(merge.DoMerge(source, ref dest), merge.ErrorMessage);
+                }
+                int iCount = 0;
+                foreach (EntityFee fee in dest.FeesForAll)
+                {
+                    if (fee.FeeName == "工程车辆使用费")
+                    {
+                        iCount++;
+                        Assert.Equal(1000, fee.FeeValue);
+                        Assert.Equal("0105", fee.FeeLayer);
+                    }
+                }
+                Assert.Equal(1, iCount);
+                Assert.Equal(27, dest.FeesForAll.Count);
+            }
+        }
+
+        [Fact]
+        public void SummaryIsKeptInTheBudgetFile()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                BudgetOP a = NewBudget();
+                a.Budget.BudgetName = "甲";
+                EnterRation(a, "TXL4-011", 2);
+                Recalculate(a);
+                string strA = Path.Combine(env.Dir, "甲.TB");
+                Save(a, strA);
+
+                BudgetOP op = NewBudget();
+                op.SummaryOP.AddBudget(strA, false);
+                op.SummaryOP.AddDefaults();
+                Assert.True(op.SummaryOP.ReSummarize());
+                string strFile = Path.Combine(env.Dir, "汇总表.TB");
+                Save(op, strFile);
+                File.Delete(strA); // the saved summary does not read its sources again
+
+                BudgetOP read = Open(strFile);
+                System.Data.DataTable table = read.SummaryOP.SummaryResult;
+                Assert.Single(table.Rows);
+                Assert.Equal(11, table.Columns.Count);
+                Assert.Equal("甲", table.Rows[0][1]);
+                int iBuild = 2 + (int)BudgetSummaryOP.SummaryFees.BuildFee;
+                Assert.Equal((float)Fee(a, "建筑安装工程费").FeeValue, (float)table.Rows[0][iBuild]);
+                Assert.Equal(strA, read.SummaryOP.GetSouseBudgetID(0));
+            }
+        }
+
+        /// <summary>
+        /// 设计费费率 turned into a segment rate on 设计费计算基础 for catalog '0001', as the fee-rate dialog edits it, and the
+        /// rates applied as XFrmMain.DoShowInfo and DoFeeChange do.
+        /// </summary>
+        private static void MakeSegmentRate(BudgetOP op, int p_iRateType)
+        {
+            EntityFeeRate rate = op.FeeManager.GetVarEntity("设计费费率") as EntityFeeRate;
+            rate.RateType = p_iRateType;
+            rate.FeeRateBase = "设计费计算基础";
+            double[,] segments = { { 0, 5000, 0.05, 0.045 }, { 5000, 20000, 0.045, 0.03 } };
+            for (int i = 0; i < 2; i++)
+            {
+                EntityFeeRateItem item = new EntityFeeRateItem();
+                item.CatalogId = "0001";
+                item.StartBase = segments[i, 0];
+                item.EndBase = segments[i, 1];
+                item.StartValue = segments[i, 2];
+                item.EndValue = segments[i, 3];
+                rate.FeeRateItemList.Add(item);
+            }
+            EntityFeeRateCatalog catalog = rate.FeeRateCatalogList[0] as EntityFeeRateCatalog;
+            Assert.Equal("0001", catalog.FeeRateCatalog.CatalogId);
+            catalog.LastIncX = 10000;
+            catalog.LastIncY = -0.005;
+            Assert.True(op.SetBudgetFeeRate(false));
+            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
+            Recalculate(op);
+        }
+
+        [Fact]
+        public void SegmentRatesInterpolateOrAccumulateOverTheirBase()
+        {
+            using (new TestEnv())
+            {
+                // 分段插值: the rate runs linearly within a segment and by LastIncY per LastIncX beyond the last one.
+                BudgetOP op = NewBudget();
+                EntityManDay day = EnterRation(op, "TXL4-011", 2);
+                MakeSegmentRate(op, 2);
+                double dBase = Fee(op, "设计费计算基础").FeeValue;
+                Assert.InRange(dBase, 5000, 20000);
+                double dRate = 0.045 - 0.015 / 15000 * (dBase - 5000);
+                Assert.Equal(dRate, op.FeeManager.GetVarEntity("设计费费率").VarValue, 12);
+                Assert.Equal(Round2(dBase * dRate), Fee(op, "设计费").FeeValue, 9);
+                day.Amount = 10;
+                UpdateManDays(op);
+                Recalculate(op);
+                dBase = Fee(op, "设计费计算基础").FeeValue;
+                Assert.True(dBase > 20000);
+                Assert.Equal(0.03 - 0.005 / 10000 * (dBase - 20000), op.FeeManager.GetVarEntity("设计费费率").VarValue, 12);
+
+                // 分段累加: each segment's part of the base at that segment's rate, summed into an amount.
+                op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Fee(op, "设计费").Formula = "设计费费率";
+                MakeSegmentRate(op, 3);
+                dBase = Fee(op, "设计费计算基础").FeeValue;
+                Assert.Equal(Round2(5000 * 0.05 + (dBase - 5000) * 0.045), Fee(op, "设计费").FeeValue, 9);
+            }
+        }
+
+        [Fact]
+        public void WorkAfterAnUndoGoesIntoTheRestoredBudget()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 2);
+                Recalculate(op);
+                op.PushUndoList();
+                op.Budget.ArtificerRate = 60;
+                Recalculate(op);
+                op.Undo();
+
+                // The table-3 editor and the fee recalculation now work on the budget the undo brought back.
+                EnterRation(op, "TXL6-005", 3);
+                Recalculate(op);
+                Assert.Equal(363, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 9);
+                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 9);
+                Assert.Same(op.Budget, op.FeeManager.CurrentBudget);
+                Assert.Same(op.Budget, op.SummaryOP.Budget);
+            }
+        }
+
+        [Fact]
+        public void RowsOfAllPagesAddUpInManDaysAndInOneTable4ItemPerMaterial()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                Table3OP table3 = new Table3OP();
+                table3.BudgetOP = op;
+                EntityProjManDayNo page2;
+                Assert.True(table3.NewManDayNo("第二页", out page2));
+                Assert.Equal(2, page2.Rep3No);
+                EnterRation(op, "TXL4-011", 2);
+                EnterRation(op, "TXL4-011", 1, 1);
+                EnterRation(op, "TXL4-011", 4, 1);
+                Recalculate(op);
+
+                // 7 x 16.4 = 114.8 man-days over both pages: each page gets the 10% adjustment.
+                EntityProjManDayNo page1 = op.Budget.ProjManDayNos[0] as EntityProjManDayNo;
+                Assert.Equal(2 * 5.5 * 1.1, page1.SumArtificerT, 9);
+                Assert.Equal(5 * 5.5 * 1.1, page2.SumArtificerT, 9);
+                Assert.Equal(7 * 5.5 * 1.1, op.Budget.ArtificerT, 9);
+                Assert.Equal(new[] { 1, 2 }, new[] { (page2.ProjManDays[0] as EntityManDay).Serial, (page2.ProjManDays[1] as EntityManDay).Serial });
+
+                EntityEmNo materials = op.Budget.EmNosMaterial[0] as EntityEmNo;
+                Assert.Equal(2, materials.EmItems.Count);
+                Assert.Equal(7 * 1015, Material(op.Budget, "光缆").Amout, 9);
+                Assert.Equal(7 * 20 * 6.2, Material(op.Budget, "镀锌铁线").TotalPrice, 9);
+                Assert.Equal(7 * 1015 * 3.5 + 7 * 20 * 6.2, materials.CTotalPrice, 9);
+            }
+        }
+    }
+}
