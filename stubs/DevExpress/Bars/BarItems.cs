@@ -311,7 +311,18 @@ namespace DevExpress.XtraBars
                 editor.Width = Width;
                 panel.Controls.Add(editor);
             }
-            return new ToolStripControlHost(panel) { AutoSize = false, Size = new Size(Width + 60, 21) };
+            return NewHost(panel, new Size(Width + 60, 21));
+        }
+
+        /// <summary>
+        /// A host for control. Mono's host disposes its control when finalized, on the finalizer
+        /// thread, which breaks WinForms; a discarded host is therefore never finalized.
+        /// </summary>
+        internal static ToolStripControlHost NewHost(Control control, Size size)
+        {
+            ToolStripControlHost host = new ToolStripControlHost(control) { AutoSize = false, Size = size };
+            GC.SuppressFinalize(host);
+            return host;
         }
 
         internal override void UpdateView(ToolStripItem view)
@@ -578,12 +589,8 @@ namespace DevExpress.XtraBars
         void IDropDownSource.Fill(ToolStripDropDownItem owner)
         {
             m_owner = owner;
-            ToolStripControlHost host = owner.DropDownItems.Count > 0 ? owner.DropDownItems[0] as ToolStripControlHost : null;
-            if (host == null || host.Control != this)
-            {
-                owner.DropDownItems.Clear();
-                owner.DropDownItems.Add(CreateHost());
-            }
+            owner.DropDownItems.Clear();
+            owner.DropDownItems.Add(CreateHost());
         }
 
         /// <summary>
@@ -596,7 +603,7 @@ namespace DevExpress.XtraBars
                 Parent.Controls.Remove(this);
             }
             Visible = true;
-            return new ToolStripControlHost(this) { AutoSize = false, Size = Size, Tag = this };
+            return BarEditItem.NewHost(this, Size);
         }
 
         public void BeginInit()

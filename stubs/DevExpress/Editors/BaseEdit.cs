@@ -86,17 +86,26 @@ namespace DevExpress.XtraEditors
                 {
                     return;
                 }
-                m_editValue = value;
-                m_showing = true;
-                try
-                {
-                    ShowEditValue(value);
-                }
-                finally
-                {
-                    m_showing = false;
-                }
+                LoadEditValue(value);
                 OnEditValueChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Sets and shows a value without raising EditValueChanged: for a container (grid, tree)
+        /// that loads a cell value into its in-place editor, and for an editor's initial value.
+        /// </summary>
+        internal void LoadEditValue(object value)
+        {
+            m_editValue = value;
+            m_showing = true;
+            try
+            {
+                ShowEditValue(value);
+            }
+            finally
+            {
+                m_showing = false;
             }
         }
 

@@ -507,7 +507,7 @@ namespace DevExpress.XtraEditors
                 SetEditValueFromInput(box.Value);
             };
             RefreshProperties();
-            EditValue = 0m;
+            LoadEditValue(0m);
         }
 
         public new RepositoryItemSpinEdit Properties
@@ -573,7 +573,7 @@ namespace DevExpress.XtraEditors
             box.CheckedChanged += delegate { SetEditValueFromInput(box.Checked); };
             box.AutoCheck = true;
             RefreshProperties();
-            EditValue = false;
+            LoadEditValue(false);
         }
 
         public new RepositoryItemCheckEdit Properties
