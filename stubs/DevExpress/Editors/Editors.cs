@@ -40,6 +40,15 @@ namespace DevExpress.XtraEditors
 
         internal Control TextControl { get; }
 
+        /// <summary>
+        /// The text of the text box, also when it sits in a panel beside buttons.
+        /// </summary>
+        public override string Text
+        {
+            get { return TextControl == null ? base.Text : TextControl.Text; }
+            set { if (TextControl == null) base.Text = value; else TextControl.Text = value; }
+        }
+
         public new RepositoryItemTextEdit Properties
         {
             get { return (RepositoryItemTextEdit)base.Properties; }
