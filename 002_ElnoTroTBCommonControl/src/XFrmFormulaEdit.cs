@@ -8,7 +8,7 @@ using System.Data;
 
 using ElnoTro.TBCommonIO;
 using ElnoTro.TBBase;
-using ElnoTro.TBDictDBOP;
+using TeleBudget.TBDictDBOP;
 using PF = ElnoTro.TBCommonIO.PublicFunOP;
 namespace ElnoTro.TBCommonControl
 {

@@ -320,7 +320,7 @@ namespace ElnoTro.TBCommonControl
         public bool InitPYDataTable()
         {
             string strSQL = "Select * from PyFirst";
-            if (!m_DataSet.Open(strSQL, ref GlobalVariables.GlobaldtPY))
+            if (!m_DataSet.Open(strSQL, out GlobalVariables.GlobaldtPY))
             {
                 return false;
             }

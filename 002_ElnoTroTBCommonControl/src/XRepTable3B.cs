@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
@@ -107,7 +106,7 @@ namespace ElnoTro.TBCommonControl
 
                 bool bIsProj = false;//工程项目是否比机械的行数多
                 DataTable dt = null;
-                PublicFunctions.PublicFunctions.CreateDataTable(10, ref dt);
+                PublicFunctions.PublicFunctions.CreateDataTable(10, out dt);
                 
                 for (int i = 0; i < sumB3.Count; i++)
                 {
@@ -118,8 +117,8 @@ namespace ElnoTro.TBCommonControl
                     string[] strProj = null;
                     string[] strEm = null;
 
-                    PublicFunctions.PublicFunctions.CutStringByByte(entP3.ProjName, 46, ref strProj);
-                    PublicFunctions.PublicFunctions.CutStringByByte(entP3.EmName, 30, ref strEm);
+                    PublicFunctions.PublicFunctions.CutStringByByte(entP3.ProjName, 46, out strProj);
+                    PublicFunctions.PublicFunctions.CutStringByByte(entP3.EmName, 30, out strEm);
 
                     string[] strTemp = null;
                     if (strProj.Length > strEm.Length)

@@ -8,13 +8,9 @@ using System.Drawing.Printing;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Helpers;
 
 using ElnoTro.TBBase;
-using TeleBudget.DBOperation;
 using ElnoTro.PublicFunctions;
-using TeleBudget.FunctionLib;
 
 
 namespace ElnoTro.TBCommonControl
@@ -173,7 +169,7 @@ namespace ElnoTro.TBCommonControl
                 DataTable dt = null;
 
                 DataRow ndRow;
-                PublicFunctions.PublicFunctions.CreateDataTable(10, ref dt);
+                PublicFunctions.PublicFunctions.CreateDataTable(10, out dt);
 
                 for (int i = 0; i < lsEqFeeSums.Count; i++)
                 {
@@ -183,8 +179,8 @@ namespace ElnoTro.TBCommonControl
                         string[] strNameTemp1 = null;
                         string[] strNameTemp2 = null;
 
-                        PublicFunctions.PublicFunctions.CutStringByByte(entSum.ProjName, 44, ref strNameTemp1);
-                        PublicFunctions.PublicFunctions.CutStringByByte(entSum.EmName, 28, ref strNameTemp2);
+                        PublicFunctions.PublicFunctions.CutStringByByte(entSum.ProjName, 44, out strNameTemp1);
+                        PublicFunctions.PublicFunctions.CutStringByByte(entSum.EmName, 28, out strNameTemp2);
 
 
                         string[] strLongName;

@@ -362,7 +362,7 @@ namespace ElnoTro.TBCommonControl
 				int iFlagIndex = -1;
 
 				DataTable dtRep = null;
-				PublicFunctions.PublicFunctions.CreateDataTable(8, ref dtRep);
+				PublicFunctions.PublicFunctions.CreateDataTable(8, out dtRep);
 
 				for (int i = 0; i < listItems.Count ; i++)
 				{
@@ -372,9 +372,9 @@ namespace ElnoTro.TBCommonControl
 					string[] sNotes = null;
 					string[] sStandard = null;
 
-					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.EmName, 50, ref sName);
-					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.Notes, 24, ref sNotes);
-					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.Standard, 18, ref sStandard);
+					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.EmName, 50, out sName);
+					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.Notes, 24, out sNotes);
+					PublicFunctions.PublicFunctions.CutStringByByte(emTemp.Standard, 18, out sStandard);
 
 					string[] sCutEs;
 					// 获取行数
@@ -724,7 +724,7 @@ namespace ElnoTro.TBCommonControl
 				bool bFold = false;
 
 				DataTable dtRep = null;
-				PublicFunctions.PublicFunctions.CreateDataTable(8, ref dtRep);
+				PublicFunctions.PublicFunctions.CreateDataTable(8, out dtRep);
 
 				for (int i = 0; i < listItems.Count; i++)
 				{
@@ -734,8 +734,8 @@ namespace ElnoTro.TBCommonControl
 					string[] sName = null;
 					string[] sNotes = null;
 
-					PublicFunctions.PublicFunctions.CutString(emTemp.EmName, 25, ref sName);
-					PublicFunctions.PublicFunctions.CutString(emTemp.Notes, 15, ref sNotes);
+					PublicFunctions.PublicFunctions.CutString(emTemp.EmName, 25, out sName);
+					PublicFunctions.PublicFunctions.CutString(emTemp.Notes, 15, out sNotes);
 
 					string[] sCutEs;
 

@@ -1155,14 +1155,14 @@ namespace ElnoTro.TBCommonControl {
                 //处理代建费特别长/短的数据，弄清楚行数和是否需要下一行的数据 --xrtcFEmName  xrtcFEmNameE
                 System.Data.DataTable m_dt = null;
                 //创建datatble
-                ElnoTro.PublicFunctions.PublicFunctions.CreateDataTable(9, ref m_dt);
+                ElnoTro.PublicFunctions.PublicFunctions.CreateDataTable(9, out m_dt);
                 for(int i = 0; i < m_arrEmItemTemp.Count; i++) {
                     ElnoTro.TBBase.EntityEmItem item = m_arrEmItemTemp[i] as ElnoTro.TBBase.EntityEmItem;
 
                     string[] strCurrent = null;
                     string[] strCurrentE = null;
-                    ElnoTro.PublicFunctions.PublicFunctions.CutStringByByte(item.EmName, 32, ref strCurrent);
-                    ElnoTro.PublicFunctions.PublicFunctions.CutStringByByte(item.EmNameE, 22, ref strCurrentE);
+                    ElnoTro.PublicFunctions.PublicFunctions.CutStringByByte(item.EmName, 32, out strCurrent);
+                    ElnoTro.PublicFunctions.PublicFunctions.CutStringByByte(item.EmNameE, 22, out strCurrentE);
                     string[] strTemp;
                     if(strCurrent.Length > strCurrentE.Length) {
                         strTemp = new string[strCurrent.Length];

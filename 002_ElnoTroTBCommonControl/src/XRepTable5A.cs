@@ -168,7 +168,7 @@ namespace ElnoTro.TBCommonControl
 			bool bIsNameFirst = false;
 			
 			DataTable dt = new DataTable();
-			PublicFunctions.PublicFunctions.CreateDataTable(5,ref dt);
+			PublicFunctions.PublicFunctions.CreateDataTable(5,out dt);
 
 			for (int i=0; i<alData.Count; i++)
 			{

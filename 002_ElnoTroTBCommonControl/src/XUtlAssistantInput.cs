@@ -46,7 +46,12 @@ namespace ElnoTro.TBCommonControl
             /// <summary>
             /// 仪表
             /// </summary>
-            Instrument
+            Instrument,
+            Product,
+            Fee,
+            Machinery = Machine,
+            Table3 = Material,
+            Table4 = Equipment
         }
         /// <summary>
         /// 事件句柄
@@ -756,15 +761,15 @@ namespace ElnoTro.TBCommonControl
                     break;
                 case AssistantTypes.Equipment:
                     CodeItemOP codeOP = new CodeItemOP();
-                    ArrayList arrCodeEquipments;
-                    if (!codeOP.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.EQUIPMENT_TYPE, out arrCodeEquipments))
+                    ArrayList arrCodeEquipments = null;
+                    if (!codeOP.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.EQUIPMENT_TYPE, ref arrCodeEquipments))
                         return;
                     FillEquiMaterialType(arrCodeEquipments);
                     break;
                 case AssistantTypes.Material:
                     codeOP = new CodeItemOP();
-                    ArrayList arrCodeMaterials;
-                    if (!codeOP.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.MATERIAL_TYPE, out arrCodeMaterials))
+                    ArrayList arrCodeMaterials = null;
+                    if (!codeOP.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.MATERIAL_TYPE, ref arrCodeMaterials))
                         return;
                     FillEquiMaterialType(arrCodeMaterials);
                     break;

@@ -787,7 +787,7 @@ namespace ElnoTro.TBDictManager
                     op.RationBaseDelete = new ArrayList();
                 op.RationBaseDelete.Add(rationBase);
                 ArrayList arrActive = null;
-                ProjRationOP.GetAllRationBaseChildren(rationBase, out arrActive);
+                ProjRationOP.GetAllRationBaseChildren(rationBase, ref arrActive);
                 op.RationBaseDelete.AddRange(arrActive);
             }
             

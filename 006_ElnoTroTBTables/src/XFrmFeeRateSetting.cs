@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList.Nodes;
@@ -86,7 +85,7 @@ namespace ElnoTro.TBTables
             feeRate.FeeRate.BudgetID = m_budgetOP.Budget.BudgetId;
 
             int irecid = 0;
-            PublicFunOP.GetID((int)ENUM_TABLE_ID.FEERATE_FEERATE, ref irecid);
+            PublicFunOP.GetID(ENUM_TABLE_ID.FEERATE_FEERATE, ref irecid);
             feeRate.FeeRate.FeeRateId = irecid;
 
             feeRate.FeeRateCatalogList = new ArrayList();
@@ -209,7 +208,7 @@ namespace ElnoTro.TBTables
             item.CatalogId = m_budgetOP.Budget.ManagerType;
 
             int irecid = 0;
-            PublicFunOP.GetID((int)ENUM_TABLE_ID.FEERATE_FEERATEITEM, ref irecid);
+            PublicFunOP.GetID(ENUM_TABLE_ID.FEERATE_FEERATEITEM, ref irecid);
 
             item.FeeRateItem.ItemId = irecid;
             item.State = ENUM_ENTITY_STATE.ADD;

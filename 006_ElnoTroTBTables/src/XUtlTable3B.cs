@@ -16,7 +16,9 @@ namespace ElnoTro.TBTables {
     public class XUtlTable3B : XtraUserControl {
         public enum ENUM_TABLETYPE {
             Table3B,
-            Table3C
+            TABLEB3 = Table3B,
+            Table3C,
+            TABLEC3 = Table3C
         }
 
         private ENUM_TABLETYPE m_tableType = ENUM_TABLETYPE.Table3B;
@@ -162,7 +164,7 @@ namespace ElnoTro.TBTables {
                 txtSum.Text = m_curManDayNo.EqPriceT2.ToString("0.##");
             }
 
-            string sCondition = string.Format("[StateValue] != {0}", (int)(EntityMetaObject.EnumStateValue.Delete));
+            string sCondition = string.Format("[StateValue] != {0}", (int)ENUM_ENTITY_STATE.Delete);
             devgvTable3BC.SetFilterString(sCondition);
         }
 

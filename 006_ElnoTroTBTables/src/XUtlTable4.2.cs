@@ -16,11 +16,8 @@ using ElnoTro.TBCommonControl;
 
 using ElnoTro.TBBase;
 
-using Messenger;
-using HYFormula;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
-using ElnoTro.TBTables.RepositoryControl;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
@@ -31,7 +28,7 @@ using DevExpress.Data;
 
 namespace ElnoTro.TBTables
 {
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary>
         /// 2006-6-16
@@ -191,7 +188,7 @@ namespace ElnoTro.TBTables
         private void AddEmItem()
         {
             EntityEmItem temp = null;
-            Table4OP.NewEmItemEntity(m_CurOpenEmNo, ref temp);
+            Table4OP.NewEmItemEntity(m_CurOpenEmNo, out temp);
             EntityEmItem row = devgvTable4.GetRow(devgvTable4.FocusedRowHandle) as EntityEmItem;
             if (row == null)
             {
@@ -379,7 +376,7 @@ namespace ElnoTro.TBTables
         private void AddEmFee()
         {
             EntityEmFee temp = null;
-            Table4OP.NewEmFeeEntity(m_CurOpenEmNo, ref temp);
+            Table4OP.NewEmFeeEntity(m_CurOpenEmNo, out temp);
             AddEmFee(temp);
             devgvFee.SelectRowAndFocusedByDataSourceData(temp);
 

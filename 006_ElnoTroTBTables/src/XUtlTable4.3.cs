@@ -5,24 +5,20 @@ using System.Collections;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.Utils;
 
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
 using ElnoTro.TBCommonIO;
  
-using HYFormula;
 
 using DevExpress.XtraEditors.Repository;
-using Messenger;
 
 namespace ElnoTro.TBTables
 {
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
 	{
         #region 内部函数
         bool DelEmFee()

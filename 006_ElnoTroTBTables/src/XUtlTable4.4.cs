@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
 
-using DrabeNix.HYFormula;
 using ElnoTro.TBCommonControl;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
@@ -20,7 +19,7 @@ namespace ElnoTro.TBTables
 	/// <summary>
 	/// XUtlTable4 的摘要说明。
 	/// </summary>
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
 	{
         #region 处理流程组成部分
         /// <summary>
@@ -414,23 +413,23 @@ namespace ElnoTro.TBTables
             {
                 case ENUM_ENNO_TYPEID.MAIN:		//主要设备
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
                     break;
                 case ENUM_ENNO_TYPEID.ATTACH:		//配套设备
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
                     break;
                 case ENUM_ENNO_TYPEID.TOOL:		//工具
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
                     break;
                 case ENUM_ENNO_TYPEID.MATERIAL:	//主材
                     this.pnlMaterial.Text = "材料信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table3);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Material);
                     break;
                 case ENUM_ENNO_TYPEID.CABLE:		//材料
                     this.pnlMaterial.Text = "材料信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table3);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Material);
                     break;
                 default:
                     return;
@@ -568,7 +567,7 @@ namespace ElnoTro.TBTables
                                 }
                                 if (null == psEmItem)
                                 {
-									Table4OP.NewEmItemEntity(m_CurOpenEmNo, psTemp, ref psEmItem);
+									Table4OP.NewEmItemEntity(m_CurOpenEmNo, psTemp, out psEmItem);
 									if (!psEntiyEmNo.EmItems.Contains(psEmItem))
     									psEntiyEmNo.EmItems.Add(psEmItem);
 								}
@@ -790,7 +789,7 @@ namespace ElnoTro.TBTables
                     p_iType = 2;
                 }
 
-                Table4OP.NewEmNoEntity(m_EBudget, p_iType, (int)m_enumCurType, xPageInfo.InputText, ref psEntiyEmNo);
+                Table4OP.NewEmNoEntity(m_EBudget, p_iType, (int)m_enumCurType, xPageInfo.InputText, out psEntiyEmNo);
                 
                 psEntiyEmNo.EmTypeId = (int)m_enumCurType;
                 DevExpress.XtraTab.XtraTabPage psPage = this.xtraTclPage.TabPages.Add(psEntiyEmNo.Rep4Name);

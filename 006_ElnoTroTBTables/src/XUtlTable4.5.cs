@@ -11,7 +11,7 @@ using ElnoTro.TBCommonIO;
 
 namespace ElnoTro.TBTables
 {
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
 	{
 		/// <summary>
 		/// 绑定设备数据和所对应的费用

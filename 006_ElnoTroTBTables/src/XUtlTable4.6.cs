@@ -12,7 +12,7 @@ namespace ElnoTro.TBTables
 	/// <summary>
 	/// 描 述:表四,主要材料表,主要设备表等编辑的页面控件，属于主线控件
 	/// </summary>
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
 	{
 		//检查页名是否重复
         private bool CheckPageNameIsExist(string p_strPageName)

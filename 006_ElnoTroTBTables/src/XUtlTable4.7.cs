@@ -3,12 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 
-using BraleZa;
 using DevExpress.XtraGrid;	
 using DevExpress.XtraGrid.Columns;	
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;	
 
 
 using ElnoTro.TBBase;
@@ -16,7 +14,7 @@ using ElnoTro.TBCommonControl;
 
 namespace ElnoTro.TBTables
 {
-	public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+	public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
 	{
 		//计算设备 材料 运杂 运保 采保费用
 		private void CaculateFee()
@@ -370,6 +368,10 @@ namespace ElnoTro.TBTables
 			m_strCurOpenPageName = m_CurOpenEmNo.Rep4Name;
 			GroupGridView();
 			SetTabPagesFocus();
+			if (CurrentEmNoChanged != null)
+			{
+				CurrentEmNoChanged(this, EventArgs.Empty);
+			}
 
 			_bXtraTclPageChange = false;
 		}
@@ -394,7 +396,7 @@ namespace ElnoTro.TBTables
 			{
 				//使用EntityEmItem的属性名字与GridView的列名保持一致的一致的.
 				EntityEmItem enoi = null;
-				ElnoTro.TBCommonIO.Table4OP.NewEmItemEntity(m_CurOpenEmNo,ref enoi);
+				ElnoTro.TBCommonIO.Table4OP.NewEmItemEntity(m_CurOpenEmNo,out enoi);
 				
 				PropertyInfo pi = (enoi as object).GetType().GetProperty(e.Column.FieldName);
 				if (pi == null) return;
@@ -491,7 +493,7 @@ namespace ElnoTro.TBTables
 			{
 				//使用EntityEmItem的属性名字与GridView的列名保持一致的一致的.
 				EntityEmFee enoi = null;
-				ElnoTro.TBCommonIO.Table4OP.NewEmFeeEntity(m_CurOpenEmNo,ref enoi);
+				ElnoTro.TBCommonIO.Table4OP.NewEmFeeEntity(m_CurOpenEmNo,out enoi);
 				
 				PropertyInfo pi = (enoi as object).GetType().GetProperty(e.Column.FieldName);
 				if (pi == null) return;

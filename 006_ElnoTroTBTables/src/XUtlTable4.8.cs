@@ -15,7 +15,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 
-using HYFormula;
 
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
@@ -27,7 +26,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace ElnoTro.TBTables
 {
-    public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+    public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
     {
         #region private void devgvTable4_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
 
@@ -714,12 +713,5 @@ namespace ElnoTro.TBTables
             base.Dispose(disposing);
         }
         #endregion
-
-        private enum ENUM_RightMenu_Type
-        {
-            EmGroup = 0,
-            EmItem,
-            EmFee
-        }
     }
 }

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ElnoTro.TBBase;
@@ -18,9 +17,9 @@ namespace ElnoTro.TBTables
     /// <summary>
     /// UtlTable 表生成工具
     /// </summary>
-    public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+    public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
     {
-        private static string m_strCurOpenPageName = "默认页";
+        private string m_strCurOpenPageName = "默认页";
         private static int m_iPasteCount = 0;
         private static int m_iCurEmNo = 1;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.Drawing;
 using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
@@ -16,7 +15,6 @@ using ElnoTro.TBCommonControl;
 using DevExpress.XtraBars.Docking;
 using ElnoTro.PublicFunctions;
 using DevExpress.XtraEditors.Repository;
-using ElnoTro.Message;
 using DevExpress.XtraEditors;
 using System.Collections;
 using DevExpress.Utils;
@@ -27,7 +25,7 @@ namespace ElnoTro.TBTables
     /// <summary>
     /// 基本建设预算表表四处理类
     /// </summary>
-    public partial class XUtlTable4 : DevExpress.XtraEditors.XtraUserControl
+    public partial class XUtlTable4Base : DevExpress.XtraEditors.XtraUserControl
     {
         private ENUM_ENNO_TYPEID m_enumCurType = ENUM_ENNO_TYPEID.Attach;//设备材料表当前类型
         private EntityBudget m_EBudget = null;//当前预算
@@ -224,8 +222,23 @@ namespace ElnoTro.TBTables
             get { return m_enumCurType; }
         }
 
+        /// <summary>
+        /// 当前设备材料表标题
+        /// </summary>
+        public string PageTitle
+        {
+            get { return xtraTabCtlTable4.SelectedTabPage.Text; }
+        }
 
-        public XUtlTable4()
+        public delegate void CurrentEmNoChangedEventHandle(object sender, EventArgs e);
+
+        /// <summary>
+        /// 当前设备材料表类型改变
+        /// </summary>
+        public event CurrentEmNoChangedEventHandle CurrentEmNoChanged;
+
+
+        public XUtlTable4Base()
         {
             InitializeComponent();
             devgvTable4.EnableDrag();
@@ -505,6 +518,8 @@ namespace ElnoTro.TBTables
                 default:
                     break;
             }
+            CaculatePrice();
+            CaculateTotalPrice();
             GroupGridView();
             return true;
         }
@@ -560,7 +575,7 @@ namespace ElnoTro.TBTables
             m_codeEmOP = new CodeEquiMaterialOP();
             m_EBudget = m_BudgeOP.Budget;
             #region 获取材料类别
-            m_citemop.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.EmType, out m_arrEmTypes);
+            m_citemop.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.EmType, ref m_arrEmTypes);
             #endregion
 
             BandingEmAndFee();
@@ -573,8 +588,12 @@ namespace ElnoTro.TBTables
             {
                 colGroupFlag.Group();
                 devgvTable4.ExpandAllGroups();
-                devgvTable4.SetFilterString(string.Format("[StateValue] != {0}", (int)ENUM_STATEVALUE.Deleted));
-                devgvFee.SetFilterString(string.Format("[StateValue] != {0}", (int)ENUM_STATEVALUE.Deleted));
+                devgvTable4.SetFilterString(string.Format("[StateValue] != {0}", (int)ENUM_ENTITY_STATE.Delete));
+                devgvFee.SetFilterString(string.Format("[StateValue] != {0}", (int)ENUM_ENTITY_STATE.Delete));
+            }
+            if (CurrentEmNoChanged != null)
+            {
+                CurrentEmNoChanged(this, EventArgs.Empty);
             }
         }
         #endregion

@@ -1,0 +1,321 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using ElnoTro.TBBase;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using ElnoTro.TBDictManager;
+using Xunit;
+
+namespace ElnoTro.Tests
+{
+    /// <summary>
+    /// The dictionary dialogs of part 005 opened as part 007 opens them, driven through their own handlers on the shipped seed.
+    /// </summary>
+    public class DictManagerTests
+    {
+        /// <summary>
+        /// Opens a dialog as part 007 does (GlobalCon switched, p_show blocks in the modal loop, GlobalCon back to local)
+        /// and runs p_steps on it after it is shown, then closes it. Message boxes are answered Yes/OK (No/Cancel when
+        /// p_bYes is false; OK when that is the only button) and their texts returned.
+        /// </summary>
+        private static List<string> Open<T>(bool p_bRemote, Action<T> p_show, Action<T> p_steps, bool p_bYes = true) where T : Form, new()
+        {
+            List<string> messages = new List<string>();
+            Exception failure = null;
+            GlobalVariables.GlobalCon = p_bRemote ? GlobalVariables.GlobalRemoteCon : GlobalVariables.GlobalLocalCon;
+            T form = new T();
+            Timer answer = new Timer { Interval = 50 };
+            Timer drive = new Timer { Interval = 200 };
+            answer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    MessageBoxButtons buttons = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    if (box.DialogResult == DialogResult.None)
+                    {
+                        messages.Add(text);
+                        box.DialogResult = buttons == MessageBoxButtons.OK ? DialogResult.OK
+                            : buttons == MessageBoxButtons.OKCancel ? (p_bYes ? DialogResult.OK : DialogResult.Cancel)
+                            : p_bYes ? DialogResult.Yes : DialogResult.No;
+                    }
+                }
+            };
+            form.Shown += delegate { drive.Start(); };
+            drive.Tick += delegate
+            {
+                drive.Stop();
+                try
+                {
+                    p_steps(form);
+                    form.Close();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                if (form.Visible)
+                {
+                    failure = failure ?? new InvalidOperationException("the dialog stayed open: " + string.Join(" | ", messages));
+                    form.Dispose();
+                }
+            };
+            answer.Start();
+            try
+            {
+                p_show(form);
+            }
+            finally
+            {
+                answer.Dispose();
+                drive.Dispose();
+                form.Dispose();
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
+            }
+            if (failure != null)
+            {
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            }
+            return messages;
+        }
+
+        private static T Get<T>(object p_form, string p_strField)
+        {
+            return (T)p_form.GetType().GetField(p_strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_form);
+        }
+
+        /// <summary>
+        /// Clicks a toolbar item or button of the dialog: calls the handler its designer wires to it.
+        /// </summary>
+        private static void Click(Form p_form, string p_strHandler)
+        {
+            p_form.GetType().GetMethod(p_strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_form, new object[] { null, null });
+        }
+
+        [Fact]
+        public void UnitAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
+                {
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    GridView view = Get<GridView>(f, "devGVUnit");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColName"), "公里");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }));
+                Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
+                    Assert.Contains("公里", Get<ArrayList>(f, "m_arrUnitList").Cast<EntityCodeItem>().Select(u => u.CodeItemName)));
+            }
+        }
+
+        [Fact]
+        public void MaterialAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
+                {
+                    Click(f, "tbiNewEquip_ItemClick");
+                    GridView view = Get<GridView>(f, "devgvEquip");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colEquipName"), "钢绞线");
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
+                    Assert.Contains("钢绞线", Get<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+            }
+        }
+
+        [Fact]
+        public void MachineAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmMachine>(false, f => f.ShowWindow(), f =>
+                {
+                    GridView view = Get<GridView>(f, "devgvMachine");
+                    view.Focus();
+                    Click(f, "tbiNew_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colNumber"), "TXJ002");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colName"), "吹缆机");
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmMachine>(false, f => f.ShowWindow(), f =>
+                    Assert.Contains("吹缆机", Get<ArrayList>(f, "m_arrMashines").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+            }
+        }
+
+        [Fact]
+        public void InstrumentAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmInstrument>(false, f => f.ShowWindow(), f =>
+                {
+                    GridView view = Get<GridView>(f, "devgvInstrument");
+                    view.Focus();
+                    Click(f, "tbiNew_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colNumber"), "TXY003");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colName"), "光功率计");
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmInstrument>(false, f => f.ShowWindow(), f =>
+                    Assert.Contains("光功率计", Get<ArrayList>(f, "m_arrInstrument").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+            }
+        }
+
+        [Fact]
+        public void ClientAddedUnderANewGroupIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmClient>(false, f => f.ShowDialog(), f =>
+                {
+                    GridView groups = Get<GridView>(f, "devgvGroup"), clients = Get<GridView>(f, "devgvCompany");
+                    groups.Focus();
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    groups.SetRowCellValue(groups.FocusedRowHandle, Get<GridColumn>(f, "ColGroupFName"), "中国移动通信集团公司");
+                    groups.SetRowCellValue(groups.FocusedRowHandle, Get<GridColumn>(f, "ColGroupSName"), "中国移动");
+                    clients.Focus();
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    clients.SetRowCellValue(clients.FocusedRowHandle, Get<GridColumn>(f, "ColCompanyName"), "移动示例分公司");
+                    clients.SetRowCellValue(clients.FocusedRowHandle, Get<GridColumn>(f, "ColIncSName"), "移动分公司");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }));
+                Open<XFrmClient>(false, f => f.ShowDialog(), f =>
+                {
+                    EntityCommGroup group = Get<ArrayList>(f, "m_arrCommGroups").Cast<EntityCommGroup>().Single(g => g.CommGroupFName == "中国移动通信集团公司");
+                    Assert.Equal(group.CommGroupID, Get<ArrayList>(f, "m_arrCommCates").Cast<EntityCommunicateIncName>()
+                        .Single(c => c.FromIncName == "移动示例分公司").CommGroupID);
+                });
+            }
+        }
+
+        [Fact]
+        public void RationAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmRation>(false, f => f.ShowDialog(), f =>
+                {
+                    TreeView tree = Get<TreeView>(f, "tvwContent");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                    GridView view = Get<GridView>(f, "devgvRation");
+                    view.Focus();
+                    Click(f, "tbiNew_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColRationName"), "TXL4-012");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColProName"), "敷设管道光缆 36芯以下");
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmRation>(false, f => f.ShowDialog(), f =>
+                {
+                    TreeView tree = Get<TreeView>(f, "tvwContent");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                    EntityProjRation ration = ((EntityRationCatalog)tree.Nodes[0].Tag).Rations.Cast<EntityProjRation>().Single(r => r.RationID == "TXL4-012");
+                    Assert.Equal("敷设管道光缆 36芯以下", ration.I_Name);
+                });
+            }
+        }
+
+        [Fact]
+        public void FeeRateAddedInTheDialogIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
+                {
+                    Click(f, "xbtnAddFee_Click");
+                    GridView view = Get<GridView>(f, "devGVFeeRate");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colFeeRateName"), "施工队伍调遣费费率");
+                    Get<GridView>(f, "devgvAllSpeciality").FocusedRowHandle = 0;
+                    Click(f, "btnIn_Click");
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
+                    Assert.Single(Get<ArrayList>(f, "m_arrFeeRateList").Cast<EntityFeeRate>().Single(r => r.FeeRateName == "施工队伍调遣费费率").FeeRateCatalogList));
+            }
+        }
+
+        [Fact]
+        public void FeeAddedToTheTemplateTreeIsSavedAndFoundOnReopen()
+        {
+            using (new TestEnv())
+            {
+                Assert.Empty(Open<XFrmCharge>(false, f => f.ShowWindow(), f =>
+                {
+                    TreeList tree = Get<TreeList>(f, "treeListCharge");
+                    tree.SetFocusedNode(tree.Nodes[1].Nodes.LastNode);
+                    Click(f, "tbiAdd_ItemClick");
+                    tree.FocusedColumn = Get<TreeListColumn>(f, "tlColFreeName");
+                    tree.ShowEditor();
+                    tree.ActiveEditor.EditValue = "工程保险费";
+                    Click(f, "tbiSave_ItemClick");
+                }));
+                Open<XFrmCharge>(false, f => f.ShowWindow(), f =>
+                    Assert.Equal("020502", Get<ArrayList>(f, "m_arrFeeList").Cast<EntityFee>().Single(e => e.FeeName == "工程保险费").FeeLayer));
+            }
+        }
+
+        /// <summary>
+        /// On the server as the remote dictionary page does: an operator added, saved and found on reopening, then deleted.
+        /// </summary>
+        [Fact]
+        public void OperatorAddedOnTheServerIsFoundOnReopenAndDeleted()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                env.ConnectRemote();
+                string id = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Assert.Empty(Open<XFrmUser>(true, f => f.ShowWindow(), f =>
+                {
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    GridView view = Get<GridView>(f, "devGVPerson");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColNum"), id);
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "Colname"), "测试员");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }));
+                List<string> messages = Open<XFrmUser>(true, f => f.ShowWindow(), f =>
+                {
+                    GridView view = Get<GridView>(f, "devGVPerson");
+                    view.FocusedRowHandle = Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().ToList().FindIndex(o => o.DisplayID == id);
+                    Assert.Equal("测试员", ((EntityOperators)view.GetFocusedRow()).O_NAME);
+                    Click(f, "tbiBtnDelete_ItemClick");
+                    Click(f, "tbiBtnSave_ItemClick");
+                });
+                Assert.Equal(new[] { "您确定要删除操作员：测试员吗？" }, messages);
+                Open<XFrmUser>(true, f => f.ShowWindow(), f =>
+                    Assert.DoesNotContain(id, Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
+            }
+        }
+
+        /// <summary>
+        /// An operator number that is already taken: Save refuses with its message and nothing reaches the database;
+        /// closing asks to save and No leaves it so.
+        /// </summary>
+        [Fact]
+        public void DuplicateOperatorNumberIsRefusedAndNothingIsSaved()
+        {
+            using (new TestEnv())
+            {
+                List<string> messages = Open<XFrmUser>(false, f => f.ShowWindow(), f =>
+                {
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    GridView view = Get<GridView>(f, "devGVPerson");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColNum"), "user1");
+                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "Colname"), "重复员");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }, false);
+                Assert.Equal(new[] { "编号存在重复或者空值!", "您当前的数据已经修改，是否保存数据？" }, messages);
+                Open<XFrmUser>(false, f => f.ShowWindow(), f =>
+                    Assert.Equal(new[] { "0", "user1" }, Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
+            }
+        }
+    }
+}
