@@ -413,23 +413,23 @@ namespace ElnoTro.TBTables
             {
                 case ENUM_ENNO_TYPEID.MAIN:		//主要设备
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
                     break;
                 case ENUM_ENNO_TYPEID.ATTACH:		//配套设备
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
                     break;
                 case ENUM_ENNO_TYPEID.TOOL:		//工具
                     this.pnlMaterial.Text = "设备信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Equipment);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table4);
                     break;
                 case ENUM_ENNO_TYPEID.MATERIAL:	//主材
                     this.pnlMaterial.Text = "材料信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Material);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table3);
                     break;
                 case ENUM_ENNO_TYPEID.CABLE:		//材料
                     this.pnlMaterial.Text = "材料信息";
-                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Material);
+                    this.xUtlAssistantInput1.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Table3);
                     break;
                 default:
                     return;

@@ -646,7 +646,7 @@ namespace ElnoTro.TBTables
         {
             get
             {
-                if (PnlRation.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
+                if (pnlFree.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
                 {
                     return true;
                 }
@@ -658,7 +658,7 @@ namespace ElnoTro.TBTables
         {
             get
             {
-                if (pnlFree.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
+                if (PnlRation.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
                 {
                     return true;
                 }
