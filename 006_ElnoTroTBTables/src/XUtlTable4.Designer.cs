@@ -145,6 +145,7 @@ namespace ElnoTro.TBTables
             // tbpgOtherEquip
             // 
             this.tbpgOtherEquip.Name = "tbpgOtherEquip";
+            this.tbpgOtherEquip.PageVisible = false;
             this.tbpgOtherEquip.Text = "配套设备";
             // 
             // tbpgTool
@@ -236,6 +237,8 @@ namespace ElnoTro.TBTables
             this.devgvTable4.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.devgvTable4_ShowingEditor);
             this.devgvTable4.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.devgvTable4_CustomDrawCell);
             this.devgvTable4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.devgvTable4_KeyDown);
+            this.devgvTable4.CustomDrawGroupRow += new DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventHandler(this.devgvTable4_CustomDrawGroupRow);
+            this.devgvTable4.StartSorting += new System.EventHandler(this.devgvTable4_StartSorting);
             // 
             // colSelfSort
             // 
@@ -672,6 +675,7 @@ namespace ElnoTro.TBTables
             this.PnlRation.Name = "PnlRation";
             this.PnlRation.Text = "关联工程量";
             this.PnlRation.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+            this.PnlRation.VisibilityChanged += new DevExpress.XtraBars.Docking.VisibilityChangedEventHandler(this.PnlRation_VisibilityChanged);
             // 
             // dockPanel1_Container
             // 

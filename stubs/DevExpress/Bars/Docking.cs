@@ -32,6 +32,8 @@ namespace DevExpress.XtraBars.Docking
         }
     }
 
+    public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
+
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
@@ -112,7 +114,7 @@ namespace DevExpress.XtraBars.Docking
 
     /// <summary>
     /// A docked panel with a caption bar (and a close button that hides it and raises
-    /// ClosedPanel). Visibility Hidden hides it; Visible and AutoHide show it (in an auto-hide
+    /// ClosedPanel). A change of Visibility raises VisibilityChanged. Visibility Hidden hides it; Visible and AutoHide show it (in an auto-hide
     /// container, Visible shows it open and AutoHide leaves only its caption at the edge). A
     /// Tabbed panel shows one of its child panels at a time, chosen by the tabs at its bottom.
     /// </summary>
@@ -139,6 +141,7 @@ namespace DevExpress.XtraBars.Docking
         public int SavedIndex { get; set; }
 
         public event DockPanelEventHandler ClosedPanel;
+        public event VisibilityChangedEventHandler VisibilityChanged;
 
         public new DockingStyle Dock
         {
@@ -175,8 +178,13 @@ namespace DevExpress.XtraBars.Docking
             get { return m_visibility; }
             set
             {
+                DockVisibility previous = m_visibility;
                 m_visibility = value;
                 ApplyVisibility();
+                if (value != previous)
+                {
+                    VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this));
+                }
             }
         }
 

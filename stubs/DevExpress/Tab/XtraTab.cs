@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTab.ViewInfo;
@@ -39,8 +40,24 @@ namespace DevExpress.XtraTab
 
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
+    /// <summary>
+    /// A page; PageVisible false hides its header (it keeps its place in TabPages and cannot be
+    /// selected).
+    /// </summary>
     public class XtraTabPage : Panel
     {
+        private bool m_pageVisible = true;
+
+        public bool PageVisible
+        {
+            get { return m_pageVisible; }
+            set
+            {
+                m_pageVisible = value;
+                (Parent as XtraTabControl)?.OnPageVisibleChanged(this);
+            }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
@@ -139,7 +156,7 @@ namespace DevExpress.XtraTab
             get { return m_selected; }
             set
             {
-                if (value == m_selected)
+                if (value == m_selected || value != null && !value.PageVisible)
                 {
                     return;
                 }
@@ -196,9 +213,34 @@ namespace DevExpress.XtraTab
             {
                 Controls.Add(page);
             }
-            if (m_selected == null || !TabPages.Contains(m_selected))
+            if (m_selected == null && page.PageVisible)
             {
-                m_selected = m_selected ?? page;
+                m_selected = page;
+            }
+            LayoutPages();
+        }
+
+        /// <summary>
+        /// Hiding the selected page selects the next shown page (else the previous one).
+        /// </summary>
+        internal void OnPageVisibleChanged(XtraTabPage page)
+        {
+            if (page == m_selected && !page.PageVisible)
+            {
+                int index = TabPages.IndexOf(page);
+                XtraTabPage next = null;
+                for (int i = 1; next == null && i < TabPages.Count; i++)
+                {
+                    next = index + i < TabPages.Count && TabPages[index + i].PageVisible ? TabPages[index + i]
+                        : index - i >= 0 && TabPages[index - i].PageVisible ? TabPages[index - i] : null;
+                }
+                m_selected = next;
+                LayoutPages();
+                if (next != null)
+                {
+                    SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page, next));
+                }
+                return;
             }
             LayoutPages();
         }
@@ -244,6 +286,10 @@ namespace DevExpress.XtraTab
             for (int i = 0; i < m_headers.Count && i < TabPages.Count; i++)
             {
                 Rectangle r = m_headers[i];
+                if (r.IsEmpty)
+                {
+                    continue;
+                }
                 bool selected = TabPages[i] == m_selected;
                 e.Graphics.FillRectangle(selected ? SystemBrushes.Window : SystemBrushes.Control, r);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
@@ -276,7 +322,7 @@ namespace DevExpress.XtraTab
             int headerWidth = 0;
             if (vertical)
             {
-                foreach (XtraTabPage page in TabPages)
+                foreach (XtraTabPage page in TabPages.Where(p => p.PageVisible))
                 {
                     headerWidth = Math.Max(headerWidth, TextRenderer.MeasureText(page.Text, BoldFont).Width + 16);
                 }
@@ -287,6 +333,11 @@ namespace DevExpress.XtraTab
                 int offset = 0;
                 foreach (XtraTabPage page in TabPages)
                 {
+                    if (!page.PageVisible)
+                    {
+                        m_headers.Add(Rectangle.Empty);
+                        continue;
+                    }
                     int width = TextRenderer.MeasureText(page.Text, BoldFont).Width + 16;
                     switch (m_headerLocation)
                     {

@@ -251,6 +251,29 @@ namespace DevExpress.XtraGrid.Views.Base
                 m_bindingList.ListChanged += OnListChanged;
             }
             BuildRows();
+            PopulateColumns();
+        }
+
+        /// <summary>
+        /// A view with no columns of its own shows a column for each field of the rows (field name,
+        /// caption from the table column or property), as the real grid fills an empty view.
+        /// </summary>
+        private void PopulateColumns()
+        {
+            if (m_list == null || Columns.Any(c => !c.Automatic))
+            {
+                return;
+            }
+            List<KeyValuePair<string, string>> fields = DataAccess.GetFields(m_list);
+            if (Columns.Select(c => c.FieldName).SequenceEqual(fields.Select(f => f.Key)))
+            {
+                return;
+            }
+            Columns.Clear();
+            for (int i = 0; i < fields.Count; i++)
+            {
+                Columns.Add(new GridColumn { Automatic = true, Name = "col" + fields[i].Key, FieldName = fields[i].Key, Caption = fields[i].Value, VisibleIndex = i });
+            }
         }
 
         /// <summary>
@@ -309,6 +332,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (m_sortLock == 0)
             {
+                if (!IsInitializing)
+                {
+                    OnStartSorting();
+                }
                 RefreshRows();
                 if (!IsInitializing)
                 {
@@ -321,6 +348,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// Rebuilds the rows and shows them (keeping the focused row where it can).
         /// </summary>
         internal abstract void RefreshRows();
+
+        internal abstract void OnStartSorting();
 
         internal abstract void OnEndSorting();
 
@@ -420,4 +449,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public ObjectInfoArgs Info { get; }
     }
+
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 }

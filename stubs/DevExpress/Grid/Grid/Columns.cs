@@ -37,6 +37,11 @@ namespace DevExpress.XtraGrid.Columns
         /// </summary>
         public ColumnView View { get; internal set; }
 
+        /// <summary>
+        /// Made by the view for a field of its data source (see ColumnView.PopulateColumns).
+        /// </summary>
+        internal bool Automatic { get; set; }
+
         public string Name { get; set; } = "";
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -188,10 +193,20 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
         }
 
+        /// <summary>
+        /// A column of the view's own replaces the columns the view made for the data source's fields.
+        /// </summary>
         protected override void InsertItem(int index, GridColumn item)
         {
             item.View = m_view;
-            base.InsertItem(index, item);
+            for (int i = Count - 1; i >= 0 && !item.Automatic; i--)
+            {
+                if (this[i].Automatic)
+                {
+                    Items.RemoveAt(i);
+                }
+            }
+            base.InsertItem(Math.Min(index, Count), item);
         }
 
         protected override void OnChanged()

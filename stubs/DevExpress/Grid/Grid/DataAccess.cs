@@ -1,9 +1,11 @@
 // Stand-in for DevExpress WinForms (DevExpress.Data): reading and writing a field of a data-source row by name, shared by the grid, the tree list and the vertical grid.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.Data
@@ -72,6 +74,22 @@ namespace DevExpress.Data
                 return ListBindingHelper.GetListItemProperties(list).Find(field, true)?.PropertyType;
             }
             return FindProperty(list[0], field)?.PropertyType;
+        }
+
+        /// <summary>
+        /// The fields of the rows of list with their captions: a table's columns (name, Caption),
+        /// else the rows' properties (name, display name).
+        /// </summary>
+        public static List<KeyValuePair<string, string>> GetFields(IList list)
+        {
+            DataView view = list as DataView;
+            if (view != null)
+            {
+                return view.Table.Columns.Cast<DataColumn>().Select(c => new KeyValuePair<string, string>(c.ColumnName, c.Caption)).ToList();
+            }
+            PropertyDescriptorCollection properties = list is ITypedList || list.Count == 0
+                ? ListBindingHelper.GetListItemProperties(list) : TypeDescriptor.GetProperties(list[0]);
+            return properties.Cast<PropertyDescriptor>().Select(p => new KeyValuePair<string, string>(p.Name, p.DisplayName)).ToList();
         }
 
         /// <summary>

@@ -232,6 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FilterPopupListBoxEventHandler ShowFilterPopupListBox;
         public event CancelEventHandler ShowingEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event EventHandler StartSorting;
         public event EventHandler EndSorting;
         public event EventHandler RowCountChanged;
         public event EventHandler DoubleClick;
@@ -240,6 +241,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseMove;
         public event MouseEventHandler MouseUp;
+
+        /// <summary>
+        /// Accepted and never raised: this grid draws no group rows.
+        /// </summary>
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow
+        {
+            add { }
+            remove { }
+        }
 
         public int IndicatorWidth
         {
@@ -683,6 +693,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             RefreshRows();
             OnLayoutChanged();
+        }
+
+        internal override void OnStartSorting()
+        {
+            StartSorting?.Invoke(this, EventArgs.Empty);
         }
 
         internal override void OnEndSorting()
