@@ -167,7 +167,7 @@ namespace ElnoTro.Tests
                 Guid.Parse(budget.BudgetId);
                 Assert.Equal(ENUM_ENTITY_STATE.Add, budget.State);
                 Assert.Equal(48, budget.ArtificerRate);
-                Assert.Equal(26, budget.FeesForAll.Count);
+                Assert.Equal(71, budget.FeesForAll.Count);
                 foreach (EntityFee fee in budget.FeesForAll)
                 {
                     Assert.Equal(budget.BudgetId, fee.FeeForall.BudgetID);
@@ -177,7 +177,7 @@ namespace ElnoTro.Tests
                 {
                     Assert.Equal(budget.BudgetId, param.BudgetId);
                 }
-                Assert.Equal(21, budget.FeeRates.Count);
+                Assert.Equal(38, budget.FeeRates.Count);
                 Assert.Equal(0.03, op.FeeManager.GetVarEntity("预备费费率").VarValue);
                 Assert.Equal("默认页", (budget.ProjManDayNos[0] as EntityProjManDayNo).Rep3Name);
                 Assert.Single(budget.EmNosMaterial);
@@ -217,8 +217,15 @@ namespace ElnoTro.Tests
                 Assert.Equal(363, Fee(op, "机械使用费").FeeValue, 6);
                 Assert.Equal(243, Fee(op, "仪表使用费").FeeValue, 6);
 
-                // Table 2 is the sum of its children; table 5 and 预备费 follow their formulas on 工程费.
-                double dBuild = Fee(op, "人工费").FeeValue + Fee(op, "国内主材费").FeeValue + 363 + 243;
+                // Table 2 is the sum of its children: 直接工程费 (人工费, 主材 + 0.3% 辅材, 机械, 仪表) + 措施费 (37.5% of 人工费
+                // in ten fees) = 直接费 10002.59, 间接费 825.80 and 利润 399.58 on 人工费, 税金 3.41% of their sum.
+                // Table 5 and 预备费 follow their formulas on 工程费.
+                double dMain = Fee(op, "国内主材费").FeeValue;
+                Assert.Equal(Fee(op, "人工费").FeeValue + dMain + Round2(dMain * 0.003) + 363 + 243, Fee(op, "直接工程费").FeeValue, 6);
+                double dBase = Fee(op, "直接费").FeeValue + Fee(op, "间接费").FeeValue + Fee(op, "利润").FeeValue;
+                Assert.Equal(Round2(dBase * 0.0341), Fee(op, "税金").FeeValue, 6);
+                double dBuild = dBase + Fee(op, "税金").FeeValue;
+                Assert.Equal(11610.84, dBuild, 6);
                 Assert.Equal(dBuild, Fee(op, "建筑安装工程费").FeeValue, 6);
                 Assert.Contains(Fee(op, "人工费"), budget.ProjFees.ToArray());
                 Assert.Equal(Round2(dBuild * 0.045), Fee(op, "设计费").FeeValue, 6);
@@ -300,12 +307,12 @@ namespace ElnoTro.Tests
                 Assert.True(op.CanUndo);
                 op.Undo();
                 Assert.Equal(48, op.Budget.ArtificerRate);
-                Assert.Equal(dLabour, ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 6);
+                Assert.Equal(dLabour, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 6);
                 Assert.False(op.CanUndo);
                 Assert.True(op.CanRedo);
                 op.Redo();
                 Assert.Equal(60, op.Budget.ArtificerRate);
-                Assert.Equal(dLabour60, ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 6);
+                Assert.Equal(dLabour60, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 6);
                 Assert.False(op.CanRedo);
             }
         }
@@ -385,11 +392,11 @@ namespace ElnoTro.Tests
                 int iFirst = 0, iSecond = 0;
                 Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.FeeId, ref iFirst));
                 Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.FeeId, ref iSecond));
-                Assert.Equal(27, iFirst); // the seed counter stands at 26
-                Assert.Equal(28, iSecond);
+                Assert.Equal(72, iFirst); // the seed counter stands at 71
+                Assert.Equal(73, iSecond);
                 CodeItem counter;
                 Assert.True(TeleBudget.TBDictDBOP.CodeItemDBOP.GetCodeItemByCodeID("30011", out counter));
-                Assert.Equal(28, counter.Num1);
+                Assert.Equal(73, counter.Num1);
                 int iOther = 0;
                 Assert.True(PublicFunOP.GetID(ENUM_TABLE_ID.RationID, ref iOther));
                 Assert.Equal(3, iOther); // each table has its own counter
@@ -431,7 +438,7 @@ namespace ElnoTro.Tests
                 labour.DotPos = p_iDotPos;
                 Recalculate(op);
                 Assert.Equal(p_dExpected, labour.FeeValue, 9);
-                Assert.Equal(p_dExpected + 7542.53 + 363 + 243, Fee(op, "建筑安装工程费").FeeValue, 9);
+                Assert.Equal(p_dExpected + 7542.53 + 22.63 + 363 + 243, Fee(op, "直接工程费").FeeValue, 9);
             }
         }
 
@@ -635,7 +642,7 @@ namespace ElnoTro.Tests
                     EnterRation(op, "TXL4-011", 1);
                     if (i > 0)
                     {
-                        AddBuildFee(op, "工程车辆使用费", "500");
+                        AddBuildFee(op, "其他直接费", "500");
                     }
                     Recalculate(op);
                     files[i] = Path.Combine(env.Dir, i + ".TB");
@@ -652,7 +659,7 @@ namespace ElnoTro.Tests
                 int iCount = 0;
                 foreach (EntityFee fee in dest.FeesForAll)
                 {
-                    if (fee.FeeName == "工程车辆使用费")
+                    if (fee.FeeName == "其他直接费")
                     {
                         iCount++;
                         Assert.Equal(1000, fee.FeeValue);
@@ -660,7 +667,7 @@ namespace ElnoTro.Tests
                     }
                 }
                 Assert.Equal(1, iCount);
-                Assert.Equal(27, dest.FeesForAll.Count);
+                Assert.Equal(72, dest.FeesForAll.Count);
             }
         }
 
@@ -771,8 +778,8 @@ namespace ElnoTro.Tests
                 // The table-3 editor and the fee recalculation now work on the budget the undo brought back.
                 EnterRation(op, "TXL6-005", 3);
                 Recalculate(op);
-                Assert.Equal(363, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 9);
-                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), ((EntityFee)op.Budget.FeesForAll[1]).FeeValue, 9);
+                Assert.Equal(363, ((EntityFee)op.Budget.FeesForAll[9]).FeeValue, 9);
+                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 9);
                 Assert.Same(op.Budget, op.FeeManager.CurrentBudget);
                 Assert.Same(op.Budget, op.SummaryOP.Budget);
             }

@@ -208,7 +208,7 @@ namespace ElnoTro.Tests
                 DBBudgetIO io = new DBBudgetIO { BudgetID = SampleBudget2, Connection = con };
                 Assert.True(io.ReadAll(), CommonDBOP.ErrorMessage);
                 Assert.Equal("示例通信管道工程", io.BudgetNochange.BudgetName);
-                Assert.Equal(new[] { 63, 26, 21, 22, 1, 10 }, new[] { io.ParamsNochange.Count, io.FeesNochange.Count, io.FeeRatesNochange.Count,
+                Assert.Equal(new[] { 63, 71, 38, 39, 1, 10 }, new[] { io.ParamsNochange.Count, io.FeesNochange.Count, io.FeeRatesNochange.Count,
                     io.FeeRateCatalogNochange.Count, io.ProjManDayNosNochange.Count, io.EmNosNochange.Count });
             }
         }
@@ -323,7 +323,7 @@ namespace ElnoTro.Tests
             {
                 ArrayList fees;
                 Assert.True(FeeDBOP.GetFeeByBudgetID("00", out fees), CommonDBOP.ErrorMessage);
-                Assert.Equal(26, fees.Count);
+                Assert.Equal(71, fees.Count);
                 Assert.Equal("建筑安装工程费", ((FeeForall)fees[0]).FeeName);
                 ArrayList feesByRef = null;
                 Assert.True(FeeDBOP.GetFeeByBudgetID("00", ref feesByRef), CommonDBOP.ErrorMessage);
@@ -332,7 +332,7 @@ namespace ElnoTro.Tests
 
                 ArrayList rates = null, catalogs = null;
                 Assert.True(FeeRateDBOP.GetFeeRateByBudgetID("00", ref rates), CommonDBOP.ErrorMessage);
-                Assert.Equal(21, rates.Count);
+                Assert.Equal(38, rates.Count);
                 Assert.True(FeeRateDBOP.GetFeeRateCatalogs(21, ref catalogs), CommonDBOP.ErrorMessage);
                 Assert.Equal(new[] { 0.03, 0.04 }, catalogs.Cast<FeeRateCatalog>().Select(c => c.Ratevalue));
                 FeeRate rate = null;

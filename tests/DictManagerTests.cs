@@ -255,11 +255,11 @@ namespace ElnoTro.Tests
                     Click(f, "tbiAdd_ItemClick");
                     tree.FocusedColumn = Get<TreeListColumn>(f, "tlColFreeName");
                     tree.ShowEditor();
-                    tree.ActiveEditor.EditValue = "工程保险费";
+                    tree.ActiveEditor.EditValue = "工程其他保险费";
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmCharge>(false, f => f.ShowWindow(), f =>
-                    Assert.Equal("020502", Get<ArrayList>(f, "m_arrFeeList").Cast<EntityFee>().Single(e => e.FeeName == "工程保险费").FeeLayer));
+                    Assert.Equal("021701", Get<ArrayList>(f, "m_arrFeeList").Cast<EntityFee>().Single(e => e.FeeName == "工程其他保险费").FeeLayer));
             }
         }
 

@@ -186,7 +186,7 @@ namespace ElnoTro.Tests
                 table1.UpdateView();
                 EntityTotalFee total = Row(Field<GridView>(table1, "devgvTable1"), "FeeName", "总计") as EntityTotalFee;
                 Assert.Equal(1331.93, Fee(op, "人工费"), 6);
-                Assert.Equal(1331.93 + 7542.53 + 363 + 243, total.BuildFee, 6);
+                Assert.Equal(11610.84, total.BuildFee, 6);
             }
         }
 
@@ -367,6 +367,7 @@ namespace ElnoTro.Tests
                 EnterTwoRations(op);
                 Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
                 double dBuild = Fee(op, "建筑安装工程费");
+                double dTax = Fee(op, "税金");
                 XUtlTable2 table5A = Show(new XUtlTable2 { TableType = ENUM_TABLE_TYPE.TYPE_MANAGERCOST });
                 XUtlTable2 table2 = Show(new XUtlTable2 { TableType = ENUM_TABLE_TYPE.TYPE_INSTALLCOST });
 
@@ -405,7 +406,7 @@ namespace ElnoTro.Tests
                 table2.BudgetOP = op;
                 table2.UpdateView();
                 EntityFee build = Row(Field<GridView>(table2, "devgvTable2"), "FeeName", "建筑安装工程费") as EntityFee;
-                Assert.Equal(dBuild - 243, build.FeeValue, 6);
+                Assert.Equal(dBuild - 243 - (dTax - Fee(op, "税金")), build.FeeValue, 6);
             }
         }
 
