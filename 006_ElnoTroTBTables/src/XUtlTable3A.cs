@@ -255,6 +255,7 @@ namespace ElnoTro.TBTables
             ArrayList arrSelected;
             devgvTable3A.GetSelectedObject(out arrSelected);
             if (arrSelected == null) return false;
+            _BudgetOP.PushUndoList();
             foreach (object obj in arrSelected)
             {
                 EntityManDay manDay = obj as EntityManDay;
@@ -279,6 +280,7 @@ namespace ElnoTro.TBTables
         {
             IDataObject data = Clipboard.GetDataObject();
             if (m_curManDayNo == null || data == null || !data.GetDataPresent(typeof(ArrayList))) return false;
+            _BudgetOP.PushUndoList();
             foreach (object obj in data.GetData(typeof(ArrayList)) as ArrayList)
             {
                 EntityManDay manDay;

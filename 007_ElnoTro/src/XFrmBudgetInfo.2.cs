@@ -23,12 +23,10 @@ using DevExpress.Utils;
 using TBComponent = ElnoTro.TBCommonControl;
 using TBBase = ElnoTro.TBBase;
 using TBIO = ElnoTro.TBCommonIO;
-using TBDataOP = ElnoTro.TBDBOP.OPFactory;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using ElnoTro.PublicFunctions;
-using TeleBudget2009.局部概预算;
 
 namespace ElnoTro
 {

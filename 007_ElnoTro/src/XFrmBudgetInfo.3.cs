@@ -11,17 +11,12 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraTab;
 using ElnoTro.TBCommonControl;
-using TBDictDBOP;
-using TBDBOP;
-using TeleBudget.Base;
-using TBTables;
 namespace ElnoTro
 {
 	/// <summary>

@@ -360,7 +360,7 @@ namespace ElnoTro
                                                 MessageBoxDefaultButton.Button1)
                                                 == DialogResult.Yes)
             {
-                if (DoSave() != BudgetOP.ENUM_OPRECT.SUCCESS)
+                if (DoSave() != SaveResult.Success)
                 {
                     return false;
                 }

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 #region 用户自定义命名空间引用
 using System.Collections.Generic;
 using DevExpress.XtraBars;
-using TB.ComponentModel;
-using TB.Functions;
-using TB.DBOP;
-using TB.DataStructDef;
 using ElnoTro.TBCommonControl;
 #endregion
 

@@ -19,7 +19,6 @@ using System.IO;
 using System.Xml.Serialization;
 
 using DevExpress.XtraEditors.Controls;
-using ADODB;
 
 
 using DrabeNix.Functions;
@@ -29,13 +28,10 @@ using ElnoTro.TBCommonIO;
 
 
 
-using DataIO;
 using ElnoTro.TBDBOP;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DrabeNix.LengthType;
 using DevExpress.XtraReports.UI;
-using TeleBudget.TBPrint;
 
 
 namespace ElnoTro

@@ -100,7 +100,7 @@ namespace ElnoTro
                     {
                         // A bound default-type file is reopened here because OpenFile and every
                         // earlier save close it after use.
-                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.Default)
+                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.FileIO)
                         {
                             bIOReady = (m_budgetOP.IO as TBBudgetIO).Open();
                         }
@@ -152,7 +152,7 @@ namespace ElnoTro
                     {
                         // The local file is closed after the write, and the else branch closes it
                         // after a failed write as well.
-                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.Default)
+                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.FileIO)
                         {
                             (m_budgetOP.IO as TBBudgetIO).Close();
                         }
@@ -169,7 +169,7 @@ namespace ElnoTro
                     }
                     else
                     {
-                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.Default)
+                        if (m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.FileIO)
                         {
                             (m_budgetOP.IO as TBBudgetIO).Close();
                         }

@@ -7,13 +7,9 @@ using System.IO;
 using DrabeNix.Base;
 using DrabeNix.Messenger;
 using DrabeNix.ADODB;
-using DrabeNix.ADODB.Impl;
 
 using DrabeNix.Functions;
 
-using DrabeNix.Dic;
-using DrabeNix.Dic.Impl;
-using DrabeNix.BelvoLio.Base;
 
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
@@ -29,7 +25,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraReports.UserDesigner;
 
 namespace ElnoTro
 {
@@ -431,8 +426,8 @@ namespace ElnoTro
                     "是否保存所做修改?");
                 if (rs == DialogResult.Yes)
                 {
-                    DialogResult rs2 = this.DoSave();
-                    if (rs2 != DialogResult.None)
+                    SaveResult rs2 = this.DoSave();
+                    if (rs2 != SaveResult.Success)
                     {
                         e.Cancel = true;
                     }
@@ -461,8 +456,8 @@ namespace ElnoTro
 
             this.m_bIsSaveButton = false;
 
-            DialogResult res = this.DoSave();
-            if (res != DialogResult.None)
+            SaveResult res = this.DoSave();
+            if (res != SaveResult.Success)
             {
                 this.m_budgetOP.IO = prevIO;
             }
@@ -995,7 +990,7 @@ namespace ElnoTro
 
                     budgetOP.IO = io;
                     string strEOperCode = "";
-                    if (!budgetOP.ReadBudget(out strEOperCode))
+                    if (!budgetOP.ReadBudget(ref strEOperCode))
                     {
                         return;
                     }

@@ -23,9 +23,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 
-using ADODB;
 
 using ElnoTro.TBCommonControl;
 using ElnoTro.TBTables;

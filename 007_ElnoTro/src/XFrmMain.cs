@@ -9,24 +9,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ElnoTro.TBCommonControl;
-using Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraBars.ViewInfo;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.Gallery;
-using DevExpress.XtraBars.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.LookAndFeel;
-using TBDBOP;
 using System.Diagnostics.CodeAnalysis;
 using DevExpress.Skins;
-using TeleBudget.报表;
 using DevExpress.Utils;
-using TBCommonUI;
 
 
 namespace ElnoTro

@@ -20,7 +20,6 @@ using ElnoTro.TBCommonIO;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
 
-using ElnoTro.TBTables.BudgetSumFy2009;
 using DrabeNix.Functions;
 
 
@@ -532,7 +531,7 @@ namespace ElnoTro
             // read here, so a ticked group with no ticked children adds nothing.
             if (this.chkEditTable1.Checked == true)
             {
-                XRepTable1.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable1.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
 
@@ -541,27 +540,27 @@ namespace ElnoTro
                 // Reset before each builder so each one receives null, just as the first call
                 // does, and does not see the previous report.
                 rep = null;
-                XRepTable2A1.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable2A1.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
 
             if(this.chkEditTable3A.Checked == true)
             {
                 rep = null;
-                XRepTable3A.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable3A.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
 
             }
             if(this.chkEditTable3B.Checked == true)
             {
                 rep = null;
-                XRepTable3B.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable3B.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEditTable3C.Checked == true)
             {
                 rep = null;
-                XRepTable3C.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable3C.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             // Domestic table-four pages follow in the order cable, equipment, material, tool,
@@ -569,25 +568,25 @@ namespace ElnoTro
             if(this.chkEdittable4Cable.Checked == true)
             {
                 rep = null;
-                XRepTable4A.NewEmNosCableReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4A.NewEmNosCableReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4Equip.Checked == true)
             {
                 rep = null;
-                XRepTable4A.NewEmNosMainReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4A.NewEmNosMainReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4Metarial.Checked == true)
             {
                 rep = null;
-                XRepTable4A.NewEmNosMaterialReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4A.NewEmNosMaterialReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4Ware.Checked == true)
             {
                 rep = null;
-                XRepTable4A.NewEmNosToolReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4A.NewEmNosToolReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             // Foreign table-four pages repeat the same cable, equipment, material, tool order
@@ -595,38 +594,38 @@ namespace ElnoTro
             if(this.chkEdittable4fCable.Checked == true)
             {
                 rep = null;
-                XRepTable4B.NewEmNosCableForeignReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4B.NewEmNosCableForeignReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4fEquip.Checked == true)
             {
                 rep = null;
-                XRepTable4B.NewEmNosMainForeignReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4B.NewEmNosMainForeignReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4fMetarial.Checked == true)
             {
                 rep = null;
-                XRepTable4B.NewEmNosMaterialForeignReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4B.NewEmNosMaterialForeignReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEdittable4fWare.Checked == true)
             {
                 rep = null;
-                XRepTable4B.NewEmNosToolForeignReport(m_BudgeOP.Budget, ref rep);
+                XRepTable4B.NewEmNosToolForeignReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             // Table-five pages come last, 5A before 5B.
             if(this.chkEditTable5A.Checked == true)
             {
                 rep = null;
-                XRepTable5A.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable5A.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
             if(this.chkEditTable5B.Checked == true)
             {
                 rep = null;
-                XRepTable5B.NewReport(m_BudgeOP.Budget, ref rep);
+                XRepTable5B.NewReport(m_BudgeOP.Budget, out rep);
                 xReport.Pages.AddRange(rep.Pages);
             }
 

@@ -67,7 +67,7 @@ namespace ElnoTro.TBCommonControl
     }//CompWindow
 
 
-    public class ImeRibbonForm : Form
+    public class ImeRibbonForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         /// <summary>
         /// 内部悬空窗体
