@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 
 using ElnoTro.TBBase;
+using ElnoTro.TBCommonIO;
 
 namespace ElnoTro.TBCommonControl
 {
@@ -43,6 +44,11 @@ namespace ElnoTro.TBCommonControl
             {
                 return false;
             }
+
+            // 表一由概预算当前的费用生成，如表一页面所做
+            BudgetOP budgetOP = new BudgetOP();
+            budgetOP.Budget = p_entBudget;
+            budgetOP.BuildTotalFee();
 
             XRepTable1 xrTable = new XRepTable1();
             xrTable.xrtcTitle.Text = "工程" + GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "总表(表一)";

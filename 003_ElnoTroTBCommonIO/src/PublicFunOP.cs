@@ -374,7 +374,6 @@ namespace ElnoTro.TBCommonIO
                 {
                     return false;
                 }
-                GlobalVariables.GlobalLocalCon = new CAdoConnection();
                 if (!GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>"))
                 {
                     return false;
@@ -404,7 +403,6 @@ namespace ElnoTro.TBCommonIO
                 {
                     return false;
                 }
-                GlobalVariables.GlobalLocalCon = new CAdoConnection();
                 if (!GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>"))
                 {
                     return false;

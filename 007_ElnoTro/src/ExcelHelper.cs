@@ -82,6 +82,7 @@ namespace ElnoTro
         public void ExportTable1()
         {
             ISheet sheet = BeginSheet("表一", "工程{0}总表(表一)", "-B1");
+            m_budgetOP.BuildTotalFee();
             int iRow = AddRows(sheet, 4, Budget.TotalFees, "", "TableCode", "FeeName", "SmallProjFee", "SetupEquipFee",
                 "NoSetupEquipFee", "BuildFee", "OtherFee", "PrepareFee", "TotalPrice", "TotalPriceU", "Notes");
             EndSheet(sheet, iRow, m_iTable1RowCount);

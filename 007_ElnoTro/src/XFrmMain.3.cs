@@ -230,7 +230,10 @@ namespace ElnoTro
            // The dialog is disposed as soon as ShowWindow returns, so a new instance is built on
            // every click.
            XFrmModifyPwd l_frmMP=new XFrmModifyPwd();
+            // The operator's password lives on the server, where the login reads it.
+            PublicFunOP.SetCurGloableCon(false);
             l_frmMP.ShowWindow(GlobalVariables.GlobalOperator.Operator);
+            PublicFunOP.SetCurGloableCon(true);
             l_frmMP.Dispose();
             l_frmMP=null;
         }

@@ -479,7 +479,7 @@ namespace ElnoTro
 
         private void cmiNewOrigion_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+            if (GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
             {
                 GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
             }
@@ -501,7 +501,7 @@ namespace ElnoTro
 
         private void cmiOpen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+            if (GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
             {
                 GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
             }
@@ -540,7 +540,7 @@ namespace ElnoTro
 
         private bool DoLoadServerResource()
         {
-            if (GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+            if (GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
             {
                 GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
             }
@@ -564,7 +564,7 @@ namespace ElnoTro
 
         private void cmiDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+            if (GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
             {
                 GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
             }

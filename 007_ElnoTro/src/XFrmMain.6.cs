@@ -534,8 +534,8 @@ namespace ElnoTro
 
 		private void cmiSearchOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			// Only a SQL Server global connection is switched to the remote connection here.
-			if(GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+			// The remote (SQL Server) connection becomes the current one here.
+			if(GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
 			{
 				GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
 			}
@@ -569,7 +569,7 @@ namespace ElnoTro
 
 		private void cmiSearchDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if(GlobalVariables.GlobalCon.DBType == DataBaseType.SQLServer)
+			if(GlobalVariables.GlobalRemoteCon.DBType == DataBaseType.SQLServer)
 			{
 				GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
 			}
@@ -628,10 +628,14 @@ namespace ElnoTro
 		private void cmiSearchTotall_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			int[] selRows = devgvSearchResult.GetSelectedRows();
-
+			// As DoAddLocalSummary, with the server budgets by ID; reading them leaves the server connection current.
+			xtctlMain.SelectedTabPage = xtbpgSummary;
 			for(int i = 0; i < selRows.Length; i ++)
 			{
+				xutlSummary.SummaryOP.AddBudget(devgvSearchResult.GetDataRow(selRows[i])["BudgetID"].ToString(), true);
 			}
+			xutlSummary.ReSummary();
+			GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
 		}
 
 		#endregion

@@ -215,6 +215,8 @@ namespace ElnoTro
 				{
 					return;
 				}
+				// The current table's edits go into the fees first, as OrganizeReport does for printing.
+				m_budgetOP.UpdateBudget();
 				// The helper is built from the template and the chosen path. Budgetop is assigned
 				// before any table call, so every Export or Set call below has the estimate
 				// available.

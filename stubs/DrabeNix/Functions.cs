@@ -18,9 +18,12 @@ namespace DrabeNix.Functions
             return File.Exists(fileName);
         }
 
+        /// <summary>
+        /// Copies over an existing file: the callers have asked the user already (SaveFileDialog).
+        /// </summary>
         public static bool CopyFile(string source, string dest)
         {
-            return CopyFile(source, dest, false);
+            return CopyFile(source, dest, true);
         }
 
         public static bool CopyFile(string source, string dest, bool overwrite)

@@ -1,0 +1,485 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DrabeNix.ADODB;
+using DrabeNix.Base;
+using ElnoTro.TBBase;
+using ElnoTro.TBCommonIO;
+using Xunit;
+using static ElnoTro.Tests.MainWindow;
+
+namespace ElnoTro.Tests
+{
+    /// <summary>
+    /// The server as the main window meets it (part 007, PostgreSQL of .ci/run): the login at start, the server budget
+    /// list and its menu, the search panel, saving a budget to the server, the remote dictionary page, and the local
+    /// dictionary's import and export, help and about. The server is shared: every budget a test adds is deleted in its
+    /// finally, and the operator's password is put back.
+    /// </summary>
+    public class ServerTests
+    {
+        private const string Cable = "示例光缆线路工程", Duct = "示例通信管道工程";
+
+        /// <summary>
+        /// The login as Program.Main offers it: on the server connection, then back to the local dictionary.
+        /// </summary>
+        private static DialogResult Login(string p_strID, string p_strPassword)
+        {
+            PublicFunOP.SetCurGloableCon(false);
+            DialogResult result = DialogResult.None;
+            using (XFrmLogin login = new XFrmLogin())
+            {
+                Answer(() => result = login.ShowDialog(), f => LoginAs(f, p_strID, p_strPassword));
+            }
+            PublicFunOP.SetCurGloableCon(true);
+            return result;
+        }
+
+        private static void LoginAs(Form p_login, string p_strID, string p_strPassword)
+        {
+            All(p_login).OfType<TextBox>().First().Text = p_strID;
+            All(p_login).OfType<TextBox>().Last().Text = p_strPassword;
+            Press(p_login, "登录");
+        }
+
+        /// <summary>
+        /// Runs a handler of the window whose item the user cannot reach as written ([Never], unplaced, or on the hidden
+        /// 远程资源 page) or that sits on a grid's right-click menu, and answers the windows it opens.
+        /// </summary>
+        private static void Handler(XFrmMain p_main, string p_strHandler, params Action<Form>[] p_answers)
+        {
+            MethodInfo method = typeof(XFrmMain).GetMethod(p_strHandler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Answer(() => method.Invoke(p_main, new object[] { null, null }), p_answers);
+        }
+
+        private static string[] Names(GridView p_view)
+        {
+            return Enumerable.Range(0, p_view.RowCount).Select(i => p_view.GetRowCellValue(i, "BudgetName").ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// Focuses (and so selects) the row of the budget with this name.
+        /// </summary>
+        private static void Focus(GridView p_view, string p_strName)
+        {
+            p_view.FocusedRowHandle = Array.IndexOf(Names(p_view), p_strName);
+            Assert.True(p_view.FocusedRowHandle >= 0, p_strName);
+        }
+
+        private static DataTable Server(string p_strSql, params object[] p_values)
+        {
+            DataTable dt;
+            Assert.True(new CDataSet(GlobalVariables.GlobalRemoteCon).Open(p_strSql, out dt, p_values));
+            return dt;
+        }
+
+        private static string[] ServerBudgets()
+        {
+            return Server("select BudgetName from BudgetBasic").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// Deletes the server budgets of these names but not the seed's (IDs 5D1E7A52-...), as the program deletes one.
+        /// </summary>
+        private static void DeleteFromServer(params string[] p_names)
+        {
+            CAdoConnection con = GlobalVariables.GlobalCon;
+            GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
+            foreach (string name in p_names)
+            {
+                foreach (DataRow row in Server("select BudgetId from BudgetBasic where BudgetName = @p0 and BudgetId not like '5D1E7A52-%'", name).Rows)
+                {
+                    Assert.True(new BudgetOP().DeleteAllBudgetInfo(row[0].ToString()));
+                }
+            }
+            GlobalVariables.GlobalCon = con;
+        }
+
+        /// <summary>
+        /// The budget info dialog of a new budget: a name, 确定.
+        /// </summary>
+        private static Action<Form> Named(string p_strName)
+        {
+            return f =>
+            {
+                Find<Control>(f, "txtEditProName").Text = "服务器测试项目";
+                Find<Control>(f, "txtEditSProName").Text = p_strName;
+                Find<Button>(f, "xbtnOK").PerformClick();
+            };
+        }
+
+        [Fact]
+        public void AdministratorLogsInAndSeesTheServerBudgets()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    GridView list = View(main, "devgcResourceBudget");
+                    Assert.Contains(Cable, Names(list));
+                    Assert.Contains(Duct, Names(list));
+                    // The administrator gets the remote dictionary page.
+                    Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                    // 刷新 reloads the list from the server.
+                    Handler(main, "cmiRefresh_ItemClick");
+                    Assert.Contains(Cable, Names(list));
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void NewServerBudgetIsSavedReadBackAndDeletedOnlyByItsOwner()
+        {
+            string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Handler(main, "cmiNewBlank_ItemClick", Named(strName));
+                    Click(main, "保存");
+                    Assert.Contains(strName, ServerBudgets());
+                    GridView list = View(main, "devgcResourceBudget");
+                    Assert.Contains(strName, Names(list));
+                    Click(main, "关闭");
+
+                    // Opened from the server list, it is the saved budget.
+                    Focus(list, strName);
+                    Handler(main, "cmiOpen_ItemClick");
+                    Assert.Equal(GlobalConstant.GlobalAppName + "-" + strName, main.Text);
+                    Assert.Equal(strName, main.Budget.BudgetName);
+
+                    // Another operator's budget stays; the administrator's own goes.
+                    Focus(list, Duct);
+                    Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"));
+                    Assert.Contains(Duct, ServerBudgets());
+                    Focus(list, strName);
+                    Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"));
+                    Assert.DoesNotContain(strName, ServerBudgets());
+                    Assert.DoesNotContain(strName, Names(list));
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                    DeleteFromServer(strName);
+                }
+            }
+        }
+
+        [Fact]
+        public void CommandLineLoginTakesTheOperatorNumberAndTheEncryptedPassword()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    // NEWREMOTE / OPENREMOTE: XFrmMain_Load connects the server and logs in with O_ID and DES password.
+                    XFrmMain main = Start();
+                    MethodInfo login = typeof(XFrmMain).GetMethod("RemoteLogin", BindingFlags.Instance | BindingFlags.NonPublic,
+                        null, new[] { typeof(string), typeof(string) }, null);
+                    PublicFunOP.SetCurGloableCon(false);
+                    Assert.False((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("wrong") }));
+                    Assert.Null(GlobalVariables.GlobalOperator);
+                    Assert.True((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("admin") }));
+                    Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
+                    PublicFunOP.SetCurGloableCon(true);
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void ReLoginChangesTheOperator()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("user1", "123"));
+                    XFrmMain main = Start();
+                    Assert.DoesNotContain(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                    Handler(main, "tbiBtnRelogin_ItemClick", f => LoginAs(f, "0", "admin"));
+                    Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
+                    Application.DoEvents();
+                    Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void SearchFindsABudgetByNameAndAddsItToTheSummary()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    // 查询 (the search panel sits in the auto-hidden dock container): with no condition it is refused.
+                    Handler(main, "btnSearch_Click", f => f.Close());
+                    Find<Control>(main, "txtBudgetName").Text = "光缆线路";
+                    Handler(main, "btnSearch_Click");
+                    GridView result = View(main, "devgcSearchResult");
+                    Assert.Equal(new[] { Cable }, Names(result));
+
+                    // 添加到汇总: the open budget's summary gets the server budget.
+                    Click(main, "空白概预算", BudgetInfo);
+                    Focus(result, Cable);
+                    Handler(main, "cmiSearchTotall_ItemClick");
+                    GridView summary = (GridView)Find<DevExpress.XtraGrid.GridControl>(main, "devGCBudGetInfo").MainView;
+                    Assert.Equal(1, summary.RowCount);
+                    Assert.Equal(Cable, summary.GetRowCellValue(0, summary.Columns[1]));
+                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                    Close(main, f => Press(f, "No"));
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void NewServerBudgetUnderAnExistingNameIsNotSaved()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Handler(main, "cmiNewBlank_ItemClick", Named(Cable));
+                    Click(main, "保存", f => f.Close());
+                    Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    Close(main, f => Press(f, "No"));
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                    DeleteFromServer(Cable);
+                }
+            }
+        }
+
+        [Fact]
+        public void NewBudgetFromASelectedServerBudgetIsSavedAsAnotherOne()
+        {
+            string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Focus(View(main, "devgcResourceBudget"), Cable);
+                    Handler(main, "cmiNewOrigion_ItemClick", Named(strName));
+                    Click(main, "保存");
+                    DataTable copy = Server("select BudgetNo, OwnerId from BudgetBasic where BudgetName = @p0", strName);
+                    Assert.Equal("GL-2023-001", copy.Rows[0][0]);
+                    Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                    DeleteFromServer(strName);
+                }
+            }
+        }
+
+        [Fact]
+        public void UploadOfABudgetNamedAsAServerBudgetAsksAndRenames()
+        {
+            string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    string strFile = Path.Combine(env.Dir, "上传.TB");
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Click(main, "空白概预算", Named(Cable));
+                    Click(main, "保存", FileName(strFile));
+                    Click(main, "关闭");
+                    Handler(main, "tbiBtnUpload_ItemClick", FileName(strFile), f => Press(f, "重命名"), f =>
+                    {
+                        All(f).OfType<TextBox>().Single().Text = strName;
+                        Press(f, "确定");
+                    });
+                    Assert.Contains(strName, ServerBudgets());
+                    Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                    DeleteFromServer(strName, Cable);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChangePasswordWritesTheNewPasswordOnTheServer()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string strOld = null;
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    strOld = Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0].ToString();
+                    XFrmMain main = Start();
+                    Handler(main, "tbiBtnChangePass_ItemClick", f =>
+                    {
+                        Find<TextBox>(f, "txtOldPwd").Text = "admin";
+                        Find<TextBox>(f, "txtNewPwd").Text = "新密码";
+                        Find<TextBox>(f, "txtConfirmPwd").Text = "新密码";
+                        Press(f, "确定");
+                    });
+                    Close(main);
+                    Assert.Equal(new DES().EncryptString("新密码"), Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0]);
+                    GlobalVariables.GlobalOperator = null;
+                    Assert.Equal(DialogResult.OK, Login("0", "新密码"));
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                    if (strOld != null)
+                    {
+                        Assert.Equal(1, GlobalVariables.GlobalRemoteCon.ExecuteSQL("update Operators set O_PassWord = @p0 where DisplayID = '0'", strOld));
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void RemoteDictionaryPageOpensTheDictionariesOnTheServer()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Click(main, "远程基础库");
+                    foreach (string strCaption in new[] { "预算定额", "设备库", "材料库", "委托单位管理", "计量单位管理", "人员管理" })
+                    {
+                        CAdoConnection con = null;
+                        Click(main, strCaption, f => { con = GlobalVariables.GlobalCon; f.Close(); });
+                        Assert.Same(GlobalVariables.GlobalRemoteCon, con);
+                        Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                    }
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        [Fact]
+        public void UpdateFromTheServerRewritesTheLocalDictionary()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = Start();
+                    Assert.True(GlobalVariables.GlobalLocalCon.ExecuteSQL("delete from CommunicateIncName") > 0);
+                    Handler(main, "tbiBtnUpdate_ItemClick", f => f.Close());
+                    DataTable local;
+                    Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select FromIncName from CommunicateIncName order by FromIncCode", out local));
+                    Assert.Equal(Server("select FromIncName from CommunicateIncName order by FromIncCode").Rows.Cast<DataRow>().Select(r => r[0]),
+                        local.Rows.Cast<DataRow>().Select(r => r[0]));
+                    Close(main);
+                }
+                finally
+                {
+                    GlobalVariables.GlobalOperator = null;
+                }
+            }
+        }
+
+        private static string[] Rows(string p_strTable)
+        {
+            DataTable dt;
+            Assert.True(new CDataSet(GlobalVariables.GlobalCon).Open("select * from " + p_strTable, out dt));
+            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+        }
+
+        [Fact]
+        public void ExportedLocalDictionaryImportsBackWithTheSameRows()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                string strFile = Path.Combine(env.Dir, "字典备份.mdb");
+                XFrmMain main = Start();
+                Click(main, "本地基础库");
+                string[] before = Rows("CommunicateIncName");
+                Click(main, "导出", FileName(strFile), f => f.Close());
+                Assert.True(File.Exists(strFile));
+                Assert.True(GlobalVariables.GlobalLocalCon.ExecuteSQL("delete from CommunicateIncName") > 0);
+                Click(main, "导入", FileName(strFile), f => f.Close());
+                // The program's current connection is the reconnected local dictionary.
+                Assert.Equal(before, Rows("CommunicateIncName"));
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void HelpWithoutTheManualDoesNothing()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                XFrmMain main = Start();
+                Assert.False(File.Exists(GlobalVariables.HelpFileName));
+                Click(main, "帮助");
+                Click(main, "使用手册");
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheSplashWithItsButton()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                XFrmMain main = Start();
+                Click(main, "帮助");
+                bool bButton = false;
+                Click(main, "关于", f =>
+                {
+                    bButton = f is XFrmSplash && All(f).OfType<Button>().Single().Visible;
+                    Press(f, "确定");
+                });
+                Assert.True(bButton);
+                Close(main);
+            }
+        }
+    }
+}
