@@ -1,10 +1,10 @@
 using System;
-using System.Collections;
 using System.IO;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
 using ElnoTro.TBDBOP;
 using Xunit;
+using static ElnoTro.Tests.Budgets;
 
 namespace ElnoTro.Tests
 {
@@ -15,110 +15,20 @@ namespace ElnoTro.Tests
     public class BudgetTests
     {
         /// <summary>
-        /// New budget as XFrmMain.NewBudget does after the info dialog: template copy, fee rates, variables, fees, table 1.
+        /// The budget named, recalculated and saved to a new .TB file of that name as XFrmMain.DoSave does; returns the file.
         /// </summary>
-        private static BudgetOP NewBudget()
+        private static string Save(BudgetOP op, TestEnv p_env, string p_strName)
         {
-            BudgetOP op = new BudgetOP();
-            Assert.True(op.NewBudget());
-            op.SetBudgetFeeRate(false);
-            Assert.True(op.FeeManager.InitVariable(op.Budget));
-            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
-            Assert.True(op.FeeManager.CalculateFee(op.Budget.FeesForAll[0] as EntityVariable), op.FeeManager.ErrorMessage);
-            op.BuildTotalFee();
-            return op;
-        }
-
-        /// <summary>
-        /// A ration row with a quantity on a table-3 page. Table3OP makes the row and its materials, machines
-        /// and instruments from the dictionary; the row and page man-days are what the table-3A editor (not in the
-        /// project) sets: unit man-days x quantity x adjustment, page totals plus their adjustments.
-        /// </summary>
-        private static EntityManDay EnterRation(BudgetOP op, string p_strCode, double p_dAmount, int p_iPage = 0)
-        {
-            EntityProjManDayNo page = op.Budget.ProjManDayNos[p_iPage] as EntityProjManDayNo;
-            ArrayList rations;
-            Assert.True(ProjRationOP.GetProjRationByCode(p_strCode, out rations));
-            EntityManDay day;
-            Assert.True(Table3OP.NewManDay(page, rations[0] as EntityProjRation, op.Budget.IsAutoRelate,
-                op.Budget.IsAutoRelateMachine, op.Budget.IsAutoRelateInstrument, out day));
-            day.Amount = p_dAmount;
-            UpdateManDays(op);
-            return day;
-        }
-
-        private static void UpdateManDays(BudgetOP op)
-        {
-            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
-            {
-                foreach (EntityManDay day in page.ProjManDays)
-                {
-                    day.ArtificerT = day.Artificer * day.Amount * day.AdjParam;
-                    day.CommWorkerT = day.CommWorker * day.Amount * day.AdjParam;
-                }
-                Assert.True(Table3OP.UpdatePageManDayBase(page));
-            }
-            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
-            {
-                Assert.True(Table3OP.UpdatePageManDayAdj(page));
-                page.SumArtificerT = page.ArtificerT + page.AdjArtificerT;
-                page.SumCommworkerT = page.CommworkerT + page.AdjCommworkerT;
-            }
-        }
-
-        /// <summary>
-        /// Recalculation as the program does it: parameters into their variables (XFrmMain.DoShowInfo), then
-        /// BudgetOP.UpdateBudget (tables 3 and 4 into their fees, all fees) and table 1.
-        /// </summary>
-        private static void Recalculate(BudgetOP op)
-        {
-            _ = op.Budget.ArtificerT + op.Budget.CommWorkerT; // the getters put the pages' man-days into the parameters
-            foreach (BudgetParam param in op.Budget.Params)
-            {
-                EntityVariable var = op.FeeManager.GetVarEntity(param.ParamMean);
-                if (var != null)
-                {
-                    var.VarValue = param.num1;
-                }
-            }
-            op.ChangeFlag = true;
-            Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
-            op.BuildTotalFee();
-        }
-
-        /// <summary>
-        /// Save to a new .TB file as XFrmMain.DoSave does.
-        /// </summary>
-        private static void Save(BudgetOP op, string p_strFile)
-        {
+            op.Budget.BudgetName = p_strName;
+            Recalculate(op);
+            string strFile = Path.Combine(p_env.Dir, p_strName + ".TB");
             TBBudgetIO io = new TBBudgetIO();
-            Assert.True(io.Create(p_strFile));
+            Assert.True(io.Create(strFile));
             op.IO = io;
             Assert.True(op.UpdateBudget());
             Assert.True(op.WriteBudget());
             io.Close();
-        }
-
-        /// <summary>
-        /// Open a .TB file as XFrmMain.OpenFile does.
-        /// </summary>
-        private static BudgetOP Open(string p_strFile)
-        {
-            BudgetOP op = new BudgetOP();
-            TBBudgetIO io = new TBBudgetIO();
-            Assert.True(io.Open(p_strFile));
-            op.IO = io;
-            string strMsg = "";
-            Assert.True(op.ReadBudget(ref strMsg), strMsg);
-            io.Close();
-            return op;
-        }
-
-        private static EntityFee Fee(BudgetOP op, string p_strName)
-        {
-            EntityFee fee = op.FeeManager.GetVarEntity(p_strName) as EntityFee;
-            Assert.NotNull(fee);
-            return fee;
+            return strFile;
         }
 
         private static EntityTotalFee TotalFee(EntityBudget p_budget, string p_strName)
@@ -247,13 +157,8 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                BudgetOP op = NewBudget();
-                op.Budget.BudgetName = "线路工程甲";
-                EnterRation(op, "TXL4-011", 2);
-                EnterRation(op, "TXL6-005", 3);
-                Recalculate(op);
-                string strFile = Path.Combine(env.Dir, "甲.TB");
-                Save(op, strFile);
+                BudgetOP op = BudgetWithRations();
+                string strFile = Save(op, env, "线路工程甲");
                 Assert.Equal(ENUM_ENTITY_STATE.NoChange, op.Budget.State);
 
                 BudgetOP read = Open(strFile);
@@ -287,7 +192,7 @@ namespace ElnoTro.Tests
         }
 
         [Fact]
-        public void UndoAndRedoRestoreTheEarlierAndLaterState()
+        public void UndoAndRedoRestoreTheEarlierAndLaterStateAndWorkGoesOnInTheRestoredOne()
         {
             using (new TestEnv())
             {
@@ -310,6 +215,15 @@ namespace ElnoTro.Tests
                 Assert.Equal(dLabour, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 6);
                 Assert.False(op.CanUndo);
                 Assert.True(op.CanRedo);
+
+                // The table-3 editor and the fee recalculation now work on the budget the undo brought back.
+                EnterRation(op, "TXL6-005", 3);
+                Recalculate(op);
+                Assert.Equal(363, ((EntityFee)op.Budget.FeesForAll[9]).FeeValue, 9);
+                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 9);
+                Assert.Same(op.Budget, op.FeeManager.CurrentBudget);
+                Assert.Same(op.Budget, op.SummaryOP.Budget);
+
                 op.Redo();
                 Assert.Equal(60, op.Budget.ArtificerRate);
                 Assert.Equal(dLabour60, ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 6);
@@ -323,18 +237,12 @@ namespace ElnoTro.Tests
             using (TestEnv env = new TestEnv())
             {
                 BudgetOP a = NewBudget();
-                a.Budget.BudgetName = "甲";
                 EnterRation(a, "TXL4-011", 2);
-                Recalculate(a);
-                string strA = Path.Combine(env.Dir, "甲.TB");
-                Save(a, strA);
+                string strA = Save(a, env, "甲");
                 BudgetOP b = NewBudget();
-                b.Budget.BudgetName = "乙";
                 EnterRation(b, "TXL4-011", 1);
                 EnterRation(b, "TXL6-005", 3);
-                Recalculate(b);
-                string strB = Path.Combine(env.Dir, "乙.TB");
-                Save(b, strB);
+                string strB = Save(b, env, "乙");
                 double dBuildA = Fee(a, "建筑安装工程费").FeeValue, dBuildB = Fee(b, "建筑安装工程费").FeeValue;
 
                 // The summary table of the open budget (XUtlTableSummary.ReSummary): one row per added file.
@@ -403,24 +311,6 @@ namespace ElnoTro.Tests
             }
         }
 
-        [Fact]
-        public void FormulaWithAnErrorIsRefusedWithItsMessage()
-        {
-            using (new TestEnv())
-            {
-                BudgetOP op = NewBudget();
-                EnterRation(op, "TXL4-011", 2);
-                Recalculate(op);
-                double dDesign = Fee(op, "设计费").FeeValue;
-                // As XFrmFormulaEdit.CheckFormula: the edited formula goes into the queue, which refuses it.
-                EntityFee design = Fee(op, "设计费");
-                design.Formula = "设计费计算基础*设计费费率+";
-                Assert.False(op.FeeManager.InsertCalcQueue(design));
-                Assert.Equal("公式尾为非法字符", op.FeeManager.ErrorMessage);
-                Assert.Equal(dDesign, design.FeeValue);
-            }
-        }
-
         [Theory]
         [InlineData(0, 1, 1331.9)]   // toward the smaller value, to tenths
         [InlineData(1, -1, 1330)]    // half away from zero, to tens
@@ -430,9 +320,7 @@ namespace ElnoTro.Tests
         {
             using (new TestEnv())
             {
-                BudgetOP op = NewBudget();
-                EnterRation(op, "TXL4-011", 2);
-                EnterRation(op, "TXL6-005", 3);
+                BudgetOP op = BudgetWithRations();
                 EntityFee labour = Fee(op, "人工费"); // 48 x 17.825 + 19 x 25.07 = 1331.93
                 labour.RoundType = p_iRoundType;
                 labour.DotPos = p_iDotPos;
@@ -499,13 +387,7 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                BudgetOP op = NewBudget();
-                EnterRation(op, "TXL4-011", 2);
-                EnterRation(op, "TXL6-005", 3);
-                Recalculate(op);
-                string strFile = Path.Combine(env.Dir, "甲.TB");
-                Save(op, strFile);
-
+                string strFile = Save(BudgetWithRations(), env, "甲");
                 BudgetOP read = Open(strFile);
                 EntityProjManDayNo page = read.Budget.ProjManDayNos[0] as EntityProjManDayNo;
                 Assert.True(Table3OP.DeleteManDay(page, page.ProjManDays[0] as EntityManDay));
@@ -535,6 +417,7 @@ namespace ElnoTro.Tests
 
         [Theory]
         [InlineData("设计费计算基础*(设计费费率", "公式括号不匹配")]
+        [InlineData("设计费计算基础*设计费费率+", "公式尾为非法字符")]
         [InlineData("*设计费计算基础", "公式头为非法字符")]
         [InlineData("设计费计算基础*/设计费费率", "表达式语法错误")]
         [InlineData("设计费计算基础*勘察费率", "勘察费率是非法费用变量")]
@@ -644,9 +527,7 @@ namespace ElnoTro.Tests
                     {
                         AddBuildFee(op, "其他直接费", "500");
                     }
-                    Recalculate(op);
-                    files[i] = Path.Combine(env.Dir, i + ".TB");
-                    Save(op, files[i]);
+                    files[i] = Save(op, env, i.ToString());
                 }
                 MergeBudgetOP merge = new MergeBudgetOP();
                 EntityBudget dest = null;
@@ -677,18 +558,14 @@ namespace ElnoTro.Tests
             using (TestEnv env = new TestEnv())
             {
                 BudgetOP a = NewBudget();
-                a.Budget.BudgetName = "甲";
                 EnterRation(a, "TXL4-011", 2);
-                Recalculate(a);
-                string strA = Path.Combine(env.Dir, "甲.TB");
-                Save(a, strA);
+                string strA = Save(a, env, "甲");
 
                 BudgetOP op = NewBudget();
                 op.SummaryOP.AddBudget(strA, false);
                 op.SummaryOP.AddDefaults();
                 Assert.True(op.SummaryOP.ReSummarize());
-                string strFile = Path.Combine(env.Dir, "汇总表.TB");
-                Save(op, strFile);
+                string strFile = Save(op, env, "汇总表");
                 File.Delete(strA); // the saved summary does not read its sources again
 
                 BudgetOP read = Open(strFile);
@@ -759,29 +636,6 @@ namespace ElnoTro.Tests
                 MakeSegmentRate(op, 3);
                 dBase = Fee(op, "设计费计算基础").FeeValue;
                 Assert.Equal(Round2(5000 * 0.05 + (dBase - 5000) * 0.045), Fee(op, "设计费").FeeValue, 9);
-            }
-        }
-
-        [Fact]
-        public void WorkAfterAnUndoGoesIntoTheRestoredBudget()
-        {
-            using (new TestEnv())
-            {
-                BudgetOP op = NewBudget();
-                EnterRation(op, "TXL4-011", 2);
-                Recalculate(op);
-                op.PushUndoList();
-                op.Budget.ArtificerRate = 60;
-                Recalculate(op);
-                op.Undo();
-
-                // The table-3 editor and the fee recalculation now work on the budget the undo brought back.
-                EnterRation(op, "TXL6-005", 3);
-                Recalculate(op);
-                Assert.Equal(363, ((EntityFee)op.Budget.FeesForAll[9]).FeeValue, 9);
-                Assert.Equal(Round2(48 * 17.825 + 19 * 25.07), ((EntityFee)op.Budget.FeesForAll[3]).FeeValue, 9);
-                Assert.Same(op.Budget, op.FeeManager.CurrentBudget);
-                Assert.Same(op.Budget, op.SummaryOP.Budget);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -15,6 +14,8 @@ using ElnoTro.TBCommonControl;
 using ElnoTro.TBCommonIO;
 using TeleBudget.TBDictDBOP;
 using Xunit;
+using static ElnoTro.Tests.Budgets;
+using static ElnoTro.Tests.MainWindow;
 
 namespace ElnoTro.Tests
 {
@@ -24,57 +25,6 @@ namespace ElnoTro.Tests
     /// </summary>
     public class CommonControlTests
     {
-        /// <summary>
-        /// A budget as in BudgetTests: template '00', 2 x TXL4-011 and 3 x TXL6-005 on the default page, recalculated.
-        /// </summary>
-        private static BudgetOP BudgetWithRations()
-        {
-            BudgetOP op = new BudgetOP();
-            Assert.True(op.NewBudget());
-            op.SetBudgetFeeRate(false);
-            Assert.True(op.FeeManager.InitVariable(op.Budget));
-            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
-            EntityProjManDayNo page = op.Budget.ProjManDayNos[0] as EntityProjManDayNo;
-            EnterRation(op, page, "TXL4-011", 2);
-            EnterRation(op, page, "TXL6-005", 3);
-            Assert.True(Table3OP.UpdatePageManDayBase(page));
-            Assert.True(Table3OP.UpdatePageManDayAdj(page));
-            page.SumArtificerT = page.ArtificerT + page.AdjArtificerT;
-            page.SumCommworkerT = page.CommworkerT + page.AdjCommworkerT;
-            _ = op.Budget.ArtificerT + op.Budget.CommWorkerT;
-            foreach (BudgetParam param in op.Budget.Params)
-            {
-                EntityVariable var = op.FeeManager.GetVarEntity(param.ParamMean);
-                if (var != null)
-                {
-                    var.VarValue = param.num1;
-                }
-            }
-            op.ChangeFlag = true;
-            Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
-            return op;
-        }
-
-        /// <summary>
-        /// A ration row with a quantity and its man-days, as the table-3A editor sets them.
-        /// </summary>
-        private static void EnterRation(BudgetOP op, EntityProjManDayNo p_page, string p_strCode, double p_dAmount)
-        {
-            ArrayList rations;
-            Assert.True(ProjRationOP.GetProjRationByCode(p_strCode, out rations));
-            EntityManDay day;
-            Assert.True(Table3OP.NewManDay(p_page, rations[0] as EntityProjRation, op.Budget.IsAutoRelate,
-                op.Budget.IsAutoRelateMachine, op.Budget.IsAutoRelateInstrument, out day));
-            day.Amount = p_dAmount;
-            day.ArtificerT = day.Artificer * day.Amount * day.AdjParam;
-            day.CommWorkerT = day.CommWorker * day.Amount * day.AdjParam;
-        }
-
-        private static EntityFee Fee(BudgetOP op, string p_strName)
-        {
-            return op.FeeManager.GetVarEntity(p_strName) as EntityFee;
-        }
-
         /// <summary>
         /// The cells of a report's pages, as its HTML export writes them.
         /// </summary>
@@ -90,41 +40,15 @@ namespace ElnoTro.Tests
             return "\">" + p_value + "</td>";
         }
 
-        /// <summary>
-        /// Runs p_act once on the first visible open form p_isIt accepts, from the modal loop that shows it (a dialog or a message box).
-        /// </summary>
-        private static void WhenOpen(Func<Form, bool> p_isIt, Action<Form> p_act)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(p_isIt);
-                if (form != null && form.Visible)
-                {
-                    timer.Dispose();
-                    p_act(form);
-                }
-            };
-            timer.Start();
-        }
-
-        private static bool IsMessageBox(Form p_form)
-        {
-            return p_form.GetType().Name == "MessageBoxForm";
-        }
-
-        private static T Find<T>(Control p_parent, string p_strName) where T : Control
-        {
-            return (T)p_parent.Controls.Find(p_strName, true).Single();
-        }
-
         [Fact]
-        public void Table2ReportCarriesTheBudgetsFees()
+        public void ReportsOfTables2To5ACarryTheBudgetsRows()
         {
             using (TestEnv env = new TestEnv())
             {
                 BudgetOP op = BudgetWithRations();
                 XtraReport report;
+
+                // Table 2: each fee with its basis and amount.
                 Assert.True(XRepTable2A.NewReport(op.Budget, out report));
                 string html = Html(report, env.Dir);
                 Assert.Contains(Cell("建筑安装工程费"), html);
@@ -133,20 +57,10 @@ namespace ElnoTro.Tests
                 Assert.NotEmpty(Fee(op, "人工费").FeeDepDisplay);
                 Assert.Contains(Cell(Fee(op, "人工费").FeeDepDisplay), html);
                 Assert.Contains(Cell(string.Format("{0:N}", (float)Fee(op, "人工费").FeeValue)), html);
-            }
-        }
-
-        [Fact]
-        public void Tables3B4A5AReportsCarryTheBudgetsRows()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                BudgetOP op = BudgetWithRations();
-                XtraReport report;
 
                 // Table 3B: 光缆接续车 0.5 台班 per 头, 3 头 at 242.
                 Assert.True(XRepTable3B.NewReport(op.Budget, out report));
-                string html = Html(report, env.Dir);
+                html = Html(report, env.Dir);
                 Assert.Contains(Cell("光缆接续车"), html);
                 Assert.Contains(Cell("TXL6-005"), html);
                 Assert.Contains(Cell("363.00"), html);
@@ -177,21 +91,22 @@ namespace ElnoTro.Tests
                 double dLabour = Fee(op, "人工费").FeeValue;
                 double dOther = Fee(op, "工程建设其他费").FeeValue;
                 string strInfo = null, strResult = null;
+                bool bSaved = false;
                 using (XFrmFormulaEdit frm = new XFrmFormulaEdit())
                 {
-                    frm.Shown += delegate
+                    Answer(() => bSaved = frm.ShowWindow(op.FeeManager, "勘察费", true), f =>
                     {
-                        RichTextBox rt = Find<RichTextBox>(frm, "rtEditExpress");
+                        RichTextBox rt = Find<RichTextBox>(f, "rtEditExpress");
                         rt.Text = "人工费";
                         rt.SelectionStart = rt.Text.Length;
-                        Find<Button>(frm, "sBtnMul").PerformClick();
+                        Find<Button>(f, "sBtnMul").PerformClick();
                         rt.Text += "2";
-                        strInfo = Find<Label>(frm, "lblInfo").Text;
-                        strResult = Find<Control>(frm, "txtResult").Text;
-                        Find<Button>(frm, "sBtnOK").PerformClick();
-                    };
-                    Assert.True(frm.ShowWindow(op.FeeManager, "勘察费", true));
+                        strInfo = Find<Label>(f, "lblInfo").Text;
+                        strResult = Find<Control>(f, "txtResult").Text;
+                        Find<Button>(f, "sBtnOK").PerformClick();
+                    });
                 }
+                Assert.True(bSaved);
                 Assert.Equal("公式正确", strInfo);
                 Assert.Equal((dLabour * 2).ToString(), strResult);
                 Assert.Equal("人工费*2", Fee(op, "勘察费").Formula);
@@ -209,19 +124,18 @@ namespace ElnoTro.Tests
                 string strFormula = Fee(op, "设计费").Formula;
                 double dDesign = Fee(op, "设计费").FeeValue;
                 string strInfo = null;
-                bool bRefused = false;
+                bool bSaved = true;
                 using (XFrmFormulaEdit frm = new XFrmFormulaEdit())
                 {
-                    frm.Shown += delegate
+                    // OK is refused with a message and the editor stays open.
+                    Answer(() => bSaved = frm.ShowWindow(op.FeeManager, "设计费", true), f =>
                     {
-                        Find<RichTextBox>(frm, "rtEditExpress").Text = "设计费计算基础*无此变量";
-                        strInfo = Find<Label>(frm, "lblInfo").Text;
-                        WhenOpen(IsMessageBox, box => { bRefused = true; box.Close(); frm.DialogResult = DialogResult.Cancel; });
-                        Find<Button>(frm, "sBtnOK").PerformClick();
-                    };
-                    Assert.False(frm.ShowWindow(op.FeeManager, "设计费", true));
+                        Find<RichTextBox>(f, "rtEditExpress").Text = "设计费计算基础*无此变量";
+                        strInfo = Find<Label>(f, "lblInfo").Text;
+                        Find<Button>(f, "sBtnOK").PerformClick();
+                    }, box => box.Close(), f => f.Close());
                 }
-                Assert.True(bRefused);
+                Assert.False(bSaved);
                 Assert.NotEqual("公式正确", strInfo);
                 Assert.Equal(strFormula, Fee(op, "设计费").Formula);
                 Assert.Equal(dDesign, Fee(op, "设计费").FeeValue);
@@ -232,11 +146,8 @@ namespace ElnoTro.Tests
         public void AssistantInputListsRationsAndMaterialsAndRaisesDoubleClick()
         {
             using (new TestEnv())
-            using (Form host = new Form { Size = new Size(900, 500) })
             {
-                XUtlAssistantInput input = new XUtlAssistantInput { Dock = DockStyle.Fill, Name = "xutlAssistantInput" };
-                host.Controls.Add(input);
-                host.Show();
+                XUtlAssistantInput input = Show(new XUtlAssistantInput { Name = "xutlAssistantInput" });
                 GridView view = (GridView)Find<GridControl>(input, "devgcInput").MainView;
 
                 input.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Ration);
@@ -252,11 +163,8 @@ namespace ElnoTro.Tests
                 Application.DoEvents();
                 DataGridView table = view.GridControl.Controls.OfType<DataGridView>().Single();
                 Rectangle cell = table.GetCellDisplayRectangle(table.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 1, false);
-                Point point = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
-                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                MethodInfo onDoubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                onMouseDown.Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
-                onDoubleClick.Invoke(table, new object[] { EventArgs.Empty });
+                Call(table, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+                Call(table, "OnDoubleClick", EventArgs.Empty);
                 Assert.NotNull(picked);
                 Assert.Equal("镀锌铁线", ((DataRow)picked.Cast<object>().Single())["EmName"]);
 
@@ -273,47 +181,19 @@ namespace ElnoTro.Tests
             {
                 Operators op = OperatorsDBOP.GetOperatorByID("user1");
                 string strStored = op.O_PassWord;
-                int iRefused = 0;
-                bool bKept = true;
+                bool bKept = true, bSaved = false;
+                Action<Form> refused = box =>
+                {
+                    bKept &= op.O_PassWord == strStored && OperatorsDBOP.GetOperatorByID("user1").O_PassWord == strStored;
+                    box.Close();
+                };
                 using (XFrmModifyPwd frm = new XFrmModifyPwd())
                 {
-                    TextBox txtOld = Find<TextBox>(frm, "txtOldPwd"), txtNew = Find<TextBox>(frm, "txtNewPwd"), txtConfirm = Find<TextBox>(frm, "txtConfirmPwd");
-                    Button btnOK = Find<Button>(frm, "sBtnOK");
-                    Action refuse = null;
-                    refuse = delegate
-                    {
-                        WhenOpen(IsMessageBox, box =>
-                        {
-                            box.Close();
-                            bKept &= op.O_PassWord == strStored && OperatorsDBOP.GetOperatorByID("user1").O_PassWord == strStored;
-                            frm.BeginInvoke((Action)delegate
-                            {
-                                // first the wrong old password, then a confirmation that differs, then both right
-                                if (++iRefused == 1)
-                                {
-                                    txtOld.Text = "123";
-                                    txtConfirm.Text = "465";
-                                    refuse();
-                                }
-                                else
-                                {
-                                    txtConfirm.Text = "456";
-                                }
-                                btnOK.PerformClick();
-                            });
-                        });
-                    };
-                    frm.Shown += delegate
-                    {
-                        txtOld.Text = "wrong";
-                        txtNew.Text = "456";
-                        txtConfirm.Text = "456";
-                        refuse();
-                        btnOK.PerformClick();
-                    };
-                    Assert.True(frm.ShowWindow(op));
+                    // First the wrong old password, then a confirmation that differs, then both right.
+                    Answer(() => bSaved = frm.ShowWindow(op), Passwords("wrong", "456", "456"), refused,
+                        Passwords("123", "456", "465"), refused, Passwords("123", "456", "456"));
                 }
-                Assert.Equal(2, iRefused);
+                Assert.True(bSaved);
                 Assert.True(bKept);
                 Assert.Equal("456", new EntityOperators(OperatorsDBOP.GetOperatorByID("user1")).O_PassWord);
                 Assert.Equal("456", new EntityOperators(op).O_PassWord);

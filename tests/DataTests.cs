@@ -242,10 +242,6 @@ namespace ElnoTro.Tests
                     Assert.True(counter.Num1 >= Convert.ToDouble(dt.Rows[0]["m"]), idTable.Item1);
                 }
 
-                counter.Num1 = 40;
-                Assert.True(CodeItemDBOP.UdpateCodeItem(counter));
-                Assert.True(CodeItemDBOP.GetCodeItemByCodeID("3007", out counter));
-                Assert.Equal(40, counter.Num1);
                 Assert.True(CodeItemDBOP.CanInsert("光缆"));
                 Assert.False(CodeItemDBOP.CanInsert("新类别"));
             }

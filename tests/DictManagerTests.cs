@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using ElnoTro.TBBase;
@@ -12,6 +11,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using ElnoTro.TBDictManager;
 using Xunit;
+using static ElnoTro.Tests.MainWindow;
 
 namespace ElnoTro.Tests
 {
@@ -37,8 +37,8 @@ namespace ElnoTro.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
                 {
-                    string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    MessageBoxButtons buttons = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    string text = Field<string>(box, "msgbox_text");
+                    MessageBoxButtons buttons = Field<MessageBoxButtons>(box, "msgbox_buttons");
                     if (box.DialogResult == DialogResult.None)
                     {
                         messages.Add(text);
@@ -86,17 +86,12 @@ namespace ElnoTro.Tests
             return messages;
         }
 
-        private static T Get<T>(object p_form, string p_strField)
-        {
-            return (T)p_form.GetType().GetField(p_strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_form);
-        }
-
         /// <summary>
         /// Clicks a toolbar item or button of the dialog: calls the handler its designer wires to it.
         /// </summary>
         private static void Click(Form p_form, string p_strHandler)
         {
-            p_form.GetType().GetMethod(p_strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_form, new object[] { null, null });
+            Call(p_form, p_strHandler, null, null);
         }
 
         [Fact]
@@ -107,12 +102,12 @@ namespace ElnoTro.Tests
                 Assert.Empty(Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
                 {
                     Click(f, "tbiBtnAdd_ItemClick");
-                    GridView view = Get<GridView>(f, "devGVUnit");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColName"), "公里");
+                    GridView view = Field<GridView>(f, "devGVUnit");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColName"), "公里");
                     Click(f, "tbiBtnSave_ItemClick");
                 }));
                 Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
-                    Assert.Contains("公里", Get<ArrayList>(f, "m_arrUnitList").Cast<EntityCodeItem>().Select(u => u.CodeItemName)));
+                    Assert.Contains("公里", Field<ArrayList>(f, "m_arrUnitList").Cast<EntityCodeItem>().Select(u => u.CodeItemName)));
             }
         }
 
@@ -124,12 +119,12 @@ namespace ElnoTro.Tests
                 Assert.Empty(Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
                 {
                     Click(f, "tbiNewEquip_ItemClick");
-                    GridView view = Get<GridView>(f, "devgvEquip");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colEquipName"), "钢绞线");
+                    GridView view = Field<GridView>(f, "devgvEquip");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "钢绞线");
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
-                    Assert.Contains("钢绞线", Get<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+                    Assert.Contains("钢绞线", Field<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
             }
         }
 
@@ -140,15 +135,15 @@ namespace ElnoTro.Tests
             {
                 Assert.Empty(Open<XFrmMachine>(false, f => f.ShowWindow(), f =>
                 {
-                    GridView view = Get<GridView>(f, "devgvMachine");
+                    GridView view = Field<GridView>(f, "devgvMachine");
                     view.Focus();
                     Click(f, "tbiNew_ItemClick");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colNumber"), "TXJ002");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colName"), "吹缆机");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colNumber"), "TXJ002");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colName"), "吹缆机");
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmMachine>(false, f => f.ShowWindow(), f =>
-                    Assert.Contains("吹缆机", Get<ArrayList>(f, "m_arrMashines").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+                    Assert.Contains("吹缆机", Field<ArrayList>(f, "m_arrMashines").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
             }
         }
 
@@ -159,15 +154,15 @@ namespace ElnoTro.Tests
             {
                 Assert.Empty(Open<XFrmInstrument>(false, f => f.ShowWindow(), f =>
                 {
-                    GridView view = Get<GridView>(f, "devgvInstrument");
+                    GridView view = Field<GridView>(f, "devgvInstrument");
                     view.Focus();
                     Click(f, "tbiNew_ItemClick");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colNumber"), "TXY003");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colName"), "光功率计");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colNumber"), "TXY003");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colName"), "光功率计");
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmInstrument>(false, f => f.ShowWindow(), f =>
-                    Assert.Contains("光功率计", Get<ArrayList>(f, "m_arrInstrument").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+                    Assert.Contains("光功率计", Field<ArrayList>(f, "m_arrInstrument").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
             }
         }
 
@@ -178,21 +173,21 @@ namespace ElnoTro.Tests
             {
                 Assert.Empty(Open<XFrmClient>(false, f => f.ShowDialog(), f =>
                 {
-                    GridView groups = Get<GridView>(f, "devgvGroup"), clients = Get<GridView>(f, "devgvCompany");
+                    GridView groups = Field<GridView>(f, "devgvGroup"), clients = Field<GridView>(f, "devgvCompany");
                     groups.Focus();
                     Click(f, "tbiBtnAdd_ItemClick");
-                    groups.SetRowCellValue(groups.FocusedRowHandle, Get<GridColumn>(f, "ColGroupFName"), "中国移动通信集团公司");
-                    groups.SetRowCellValue(groups.FocusedRowHandle, Get<GridColumn>(f, "ColGroupSName"), "中国移动");
+                    groups.SetRowCellValue(groups.FocusedRowHandle, Field<GridColumn>(f, "ColGroupFName"), "中国移动通信集团公司");
+                    groups.SetRowCellValue(groups.FocusedRowHandle, Field<GridColumn>(f, "ColGroupSName"), "中国移动");
                     clients.Focus();
                     Click(f, "tbiBtnAdd_ItemClick");
-                    clients.SetRowCellValue(clients.FocusedRowHandle, Get<GridColumn>(f, "ColCompanyName"), "移动示例分公司");
-                    clients.SetRowCellValue(clients.FocusedRowHandle, Get<GridColumn>(f, "ColIncSName"), "移动分公司");
+                    clients.SetRowCellValue(clients.FocusedRowHandle, Field<GridColumn>(f, "ColCompanyName"), "移动示例分公司");
+                    clients.SetRowCellValue(clients.FocusedRowHandle, Field<GridColumn>(f, "ColIncSName"), "移动分公司");
                     Click(f, "tbiBtnSave_ItemClick");
                 }));
                 Open<XFrmClient>(false, f => f.ShowDialog(), f =>
                 {
-                    EntityCommGroup group = Get<ArrayList>(f, "m_arrCommGroups").Cast<EntityCommGroup>().Single(g => g.CommGroupFName == "中国移动通信集团公司");
-                    Assert.Equal(group.CommGroupID, Get<ArrayList>(f, "m_arrCommCates").Cast<EntityCommunicateIncName>()
+                    EntityCommGroup group = Field<ArrayList>(f, "m_arrCommGroups").Cast<EntityCommGroup>().Single(g => g.CommGroupFName == "中国移动通信集团公司");
+                    Assert.Equal(group.CommGroupID, Field<ArrayList>(f, "m_arrCommCates").Cast<EntityCommunicateIncName>()
                         .Single(c => c.FromIncName == "移动示例分公司").CommGroupID);
                 });
             }
@@ -205,18 +200,18 @@ namespace ElnoTro.Tests
             {
                 Assert.Empty(Open<XFrmRation>(false, f => f.ShowDialog(), f =>
                 {
-                    TreeView tree = Get<TreeView>(f, "tvwContent");
+                    TreeView tree = Field<TreeView>(f, "tvwContent");
                     tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
-                    GridView view = Get<GridView>(f, "devgvRation");
+                    GridView view = Field<GridView>(f, "devgvRation");
                     view.Focus();
                     Click(f, "tbiNew_ItemClick");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColRationName"), "TXL4-012");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColProName"), "敷设管道光缆 36芯以下");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColRationName"), "TXL4-012");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColProName"), "敷设管道光缆 36芯以下");
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmRation>(false, f => f.ShowDialog(), f =>
                 {
-                    TreeView tree = Get<TreeView>(f, "tvwContent");
+                    TreeView tree = Field<TreeView>(f, "tvwContent");
                     tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
                     EntityProjRation ration = ((EntityRationCatalog)tree.Nodes[0].Tag).Rations.Cast<EntityProjRation>().Single(r => r.RationID == "TXL4-012");
                     Assert.Equal("敷设管道光缆 36芯以下", ration.I_Name);
@@ -232,14 +227,14 @@ namespace ElnoTro.Tests
                 Assert.Empty(Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
                 {
                     Click(f, "xbtnAddFee_Click");
-                    GridView view = Get<GridView>(f, "devGVFeeRate");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "colFeeRateName"), "施工队伍调遣费费率");
-                    Get<GridView>(f, "devgvAllSpeciality").FocusedRowHandle = 0;
+                    GridView view = Field<GridView>(f, "devGVFeeRate");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colFeeRateName"), "施工队伍调遣费费率");
+                    Field<GridView>(f, "devgvAllSpeciality").FocusedRowHandle = 0;
                     Click(f, "btnIn_Click");
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
-                    Assert.Single(Get<ArrayList>(f, "m_arrFeeRateList").Cast<EntityFeeRate>().Single(r => r.FeeRateName == "施工队伍调遣费费率").FeeRateCatalogList));
+                    Assert.Single(Field<ArrayList>(f, "m_arrFeeRateList").Cast<EntityFeeRate>().Single(r => r.FeeRateName == "施工队伍调遣费费率").FeeRateCatalogList));
             }
         }
 
@@ -250,16 +245,16 @@ namespace ElnoTro.Tests
             {
                 Assert.Empty(Open<XFrmCharge>(false, f => f.ShowWindow(), f =>
                 {
-                    TreeList tree = Get<TreeList>(f, "treeListCharge");
+                    TreeList tree = Field<TreeList>(f, "treeListCharge");
                     tree.SetFocusedNode(tree.Nodes[1].Nodes.LastNode);
                     Click(f, "tbiAdd_ItemClick");
-                    tree.FocusedColumn = Get<TreeListColumn>(f, "tlColFreeName");
+                    tree.FocusedColumn = Field<TreeListColumn>(f, "tlColFreeName");
                     tree.ShowEditor();
                     tree.ActiveEditor.EditValue = "工程其他保险费";
                     Click(f, "tbiSave_ItemClick");
                 }));
                 Open<XFrmCharge>(false, f => f.ShowWindow(), f =>
-                    Assert.Equal("021701", Get<ArrayList>(f, "m_arrFeeList").Cast<EntityFee>().Single(e => e.FeeName == "工程其他保险费").FeeLayer));
+                    Assert.Equal("021701", Field<ArrayList>(f, "m_arrFeeList").Cast<EntityFee>().Single(e => e.FeeName == "工程其他保险费").FeeLayer));
             }
         }
 
@@ -276,22 +271,22 @@ namespace ElnoTro.Tests
                 Assert.Empty(Open<XFrmUser>(true, f => f.ShowWindow(), f =>
                 {
                     Click(f, "tbiBtnAdd_ItemClick");
-                    GridView view = Get<GridView>(f, "devGVPerson");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColNum"), id);
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "Colname"), "测试员");
+                    GridView view = Field<GridView>(f, "devGVPerson");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColNum"), id);
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "Colname"), "测试员");
                     Click(f, "tbiBtnSave_ItemClick");
                 }));
                 List<string> messages = Open<XFrmUser>(true, f => f.ShowWindow(), f =>
                 {
-                    GridView view = Get<GridView>(f, "devGVPerson");
-                    view.FocusedRowHandle = Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().ToList().FindIndex(o => o.DisplayID == id);
+                    GridView view = Field<GridView>(f, "devGVPerson");
+                    view.FocusedRowHandle = Field<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().ToList().FindIndex(o => o.DisplayID == id);
                     Assert.Equal("测试员", ((EntityOperators)view.GetFocusedRow()).O_NAME);
                     Click(f, "tbiBtnDelete_ItemClick");
                     Click(f, "tbiBtnSave_ItemClick");
                 });
                 Assert.Equal(new[] { "您确定要删除操作员：测试员吗？" }, messages);
                 Open<XFrmUser>(true, f => f.ShowWindow(), f =>
-                    Assert.DoesNotContain(id, Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
+                    Assert.DoesNotContain(id, Field<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
             }
         }
 
@@ -307,14 +302,14 @@ namespace ElnoTro.Tests
                 List<string> messages = Open<XFrmUser>(false, f => f.ShowWindow(), f =>
                 {
                     Click(f, "tbiBtnAdd_ItemClick");
-                    GridView view = Get<GridView>(f, "devGVPerson");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "ColNum"), "user1");
-                    view.SetRowCellValue(view.FocusedRowHandle, Get<GridColumn>(f, "Colname"), "重复员");
+                    GridView view = Field<GridView>(f, "devGVPerson");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColNum"), "user1");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "Colname"), "重复员");
                     Click(f, "tbiBtnSave_ItemClick");
                 }, false);
                 Assert.Equal(new[] { "编号存在重复或者空值!", "您当前的数据已经修改，是否保存数据？" }, messages);
                 Open<XFrmUser>(false, f => f.ShowWindow(), f =>
-                    Assert.Equal(new[] { "0", "user1" }, Get<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
+                    Assert.Equal(new[] { "0", "user1" }, Field<ArrayList>(f, "m_arrOperatorList").Cast<EntityOperators>().Select(o => o.DisplayID)));
             }
         }
     }

@@ -1,17 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 using DrabeNix.Functions;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
-using ElnoTro.TBDBOP;
 using Xunit;
+using static ElnoTro.Tests.Budgets;
+using static ElnoTro.Tests.MainWindow;
 
 namespace ElnoTro.Tests
 {
@@ -22,157 +26,12 @@ namespace ElnoTro.Tests
     /// </summary>
     public class MainTests
     {
-        private static IEnumerable<Control> All(Control p_parent)
-        {
-            foreach (Control control in p_parent.Controls)
-            {
-                yield return control;
-                foreach (Control child in All(control))
-                {
-                    yield return child;
-                }
-            }
-        }
-
-        private static T Find<T>(Control p_parent, string p_strName) where T : Control
-        {
-            return All(p_parent).OfType<T>().First(c => c.Name == p_strName);
-        }
-
-        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection p_items)
-        {
-            foreach (ToolStripItem item in p_items)
-            {
-                yield return item;
-                ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-                if (dropDown != null)
-                {
-                    foreach (ToolStripItem child in Items(dropDown.DropDownItems))
-                    {
-                        yield return child;
-                    }
-                }
-            }
-        }
-
-        private static IEnumerable<ToolStripItem> Ribbon(Form p_form)
-        {
-            return All(Find<Control>(p_form, "ribbon")).OfType<ToolStrip>().SelectMany(s => Items(s.Items));
-        }
-
-        /// <summary>
-        /// Clicks the ribbon (or quick access) button with this caption, as the user does (a disabled button fails),
-        /// and answers the windows it opens.
-        /// </summary>
-        private static void Click(Form p_form, string p_strCaption, params Action<Form>[] p_answers)
-        {
-            ToolStripItem item = Ribbon(p_form).First(i => i.Text == p_strCaption && i.Available);
-            Assert.True(item.Enabled, p_strCaption + " is disabled");
-            Answer(item.PerformClick, p_answers);
-        }
-
         /// <summary>
         /// A key as the window's command-key processing gets it.
         /// </summary>
         private static void Key(Form p_form, Keys p_keys)
         {
-            Answer(() => typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(p_form, new object[] { new Message(), p_keys }));
-        }
-
-        private static void Press(Form p_form, string p_strText)
-        {
-            All(p_form).OfType<Button>().First(b => b.Text == p_strText).PerformClick();
-        }
-
-        /// <summary>
-        /// Runs p_action while a timer answers the modal windows it opens: each window that comes on top gets the next
-        /// answer. Every answer must be used; a window beyond them is closed and fails the test.
-        /// </summary>
-        private static void Answer(Action p_action, params Action<Form>[] p_answers)
-        {
-            Form last = null;
-            int next = 0;
-            string strUnexpected = "";
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += delegate
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (top == null || top == last)
-                    {
-                        return;
-                    }
-                    last = top;
-                    Action<Form> answer = next < p_answers.Length ? p_answers[next++] : f => { strUnexpected += f.Text + ";"; f.Close(); };
-                    top.BeginInvoke(new Action(() => answer(top)));
-                };
-                timer.Start();
-                p_action();
-                Application.DoEvents();
-            }
-            Assert.Equal("", strUnexpected);
-            Assert.Equal(p_answers.Length, next);
-        }
-
-        /// <summary>
-        /// Types a file name into Mono's save/open file dialog and accepts it.
-        /// </summary>
-        private static Action<Form> FileName(string p_strPath)
-        {
-            return f =>
-            {
-                All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = p_strPath;
-                ((Button)f.AcceptButton).PerformClick();
-            };
-        }
-
-        /// <summary>
-        /// Fills the budget info dialog's compilation data and presses 确定.
-        /// </summary>
-        private static void BudgetInfo(Form p_dialog)
-        {
-            Find<Control>(p_dialog, "txtEditProName").Text = "城域网光缆工程";
-            Find<Control>(p_dialog, "txtEditSProName").Text = "管道光缆单项";
-            Find<Control>(p_dialog, "txtEditNum").Text = "TB-2024-01";
-            Find<Button>(p_dialog, "xbtnOK").PerformClick();
-        }
-
-        /// <summary>
-        /// The main window as Program.Main opens it behind the licence check (TestEnv: program folder, local dictionary).
-        /// </summary>
-        private static XFrmMain Start()
-        {
-            XFrmMain main = new XFrmMain();
-            Answer(main.Show);
-            return main;
-        }
-
-        private static void Close(XFrmMain p_main, params Action<Form>[] p_answers)
-        {
-            Answer(p_main.Close, p_answers);
-            Assert.True(p_main.IsDisposed);
-        }
-
-        private static void Table(XFrmMain p_main, string p_strPage)
-        {
-            Answer(() => Find<XtraTabControl>(p_main, "xtctlMain").SelectedTabPage = Find<XtraTabPage>(p_main, p_strPage));
-        }
-
-        /// <summary>
-        /// Types a value into the focused row's cell of the grid, as the grid's editor takes it.
-        /// </summary>
-        private static void Type(GridView p_view, string p_strField, object p_value)
-        {
-            p_view.FocusedColumn = p_view.Columns[p_strField];
-            p_view.ShowEditor();
-            p_view.ActiveEditor.EditValue = p_value;
-            Answer(p_view.CloseEditor);
-        }
-
-        private static GridView View(XFrmMain p_main, string p_strGrid)
-        {
-            return (GridView)Find<GridControl>(p_main, p_strGrid).MainView;
+            Answer(() => Call(p_form, "ProcessCmdKey", new Message(), p_keys));
         }
 
         /// <summary>
@@ -199,16 +58,41 @@ namespace ElnoTro.Tests
         }
 
         /// <summary>
-        /// 空白概预算 with the info dialog, then one ration with its quantity on table 3A (插入, code, quantity).
+        /// The amount a table page's grid shows in the row of this name.
         /// </summary>
-        private static void NewBudgetWithRation(XFrmMain p_main)
+        private static double Amount(XFrmMain p_main, string p_strTable, string p_strRow, int p_iColumn)
         {
-            Click(p_main, "空白概预算", BudgetInfo);
-            Table(p_main, "xtbpgTable3A");
-            Click(p_main, "插入");
-            GridView view = View(p_main, "devgcTable3A");
-            Type(view, "RationID", "TXL4-011");
-            Type(view, "Amount", 2.0);
+            Table(p_main, "xtbpg" + p_strTable);
+            DataGridViewRow row = Find<GridControl>(p_main, "devgc" + p_strTable).Controls.OfType<DataGridView>().Single().Rows
+                .Cast<DataGridViewRow>().First(r => (string)r.Cells[1].FormattedValue == p_strRow);
+            return double.Parse((string)row.Cells[p_iColumn].FormattedValue, NumberStyles.Any);
+        }
+
+        private static double Table1(XFrmMain p_main, string p_strRow)
+        {
+            return Amount(p_main, "Table1", p_strRow, 8);
+        }
+
+        private static double Table2(XFrmMain p_main, string p_strRow)
+        {
+            return Amount(p_main, "Table2", p_strRow, 3);
+        }
+
+        private static TreeListNode FindNode(TreeList p_tree, TreeListNodes p_nodes, string p_strFeeName)
+        {
+            foreach (TreeListNode node in p_nodes)
+            {
+                if ((p_tree.GetDataRecordByNode(node) as EntityFee).FeeName == p_strFeeName)
+                {
+                    return node;
+                }
+                TreeListNode found = FindNode(p_tree, node.Nodes, p_strFeeName);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         [Fact]
@@ -243,7 +127,8 @@ namespace ElnoTro.Tests
                 XFrmMain main = Start();
                 NewBudgetWithRation(main);
                 Assert.Contains("TXL4-011|敷设管道光缆 12芯以下|千米条|2|", Shown(main, "xtbpgTable3A"));
-                string[] tables = { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A") };
+                string[] tables = { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") };
+                Assert.Contains("设计费", tables[3]);
 
                 Click(main, "保存", FileName(strFile));
                 Assert.True(File.Exists(strFile));
@@ -252,11 +137,10 @@ namespace ElnoTro.Tests
                 // Started again: the file is on the application menu's recent list (DATA\mrf.ini); a click on it opens it.
                 main = Start();
                 Click(main, "=");
-                Control files = (Control)typeof(XFrmMain).GetField("pcAppMenuFileLabels", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-                Label recent = All(files).OfType<Label>().Single(l => l.Text == "1 管道光缆.TB");
-                Answer(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { EventArgs.Empty }));
+                Label recent = All(Field<Control>(main, "pcAppMenuFileLabels")).OfType<Label>().Single(l => l.Text == "1 管道光缆.TB");
+                Answer(() => Call(recent, "OnClick", EventArgs.Empty));
                 Assert.Equal(GlobalConstant.GlobalAppName + "-管道光缆.TB", main.Text);
-                Assert.Equal(tables, new[] { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A") });
+                Assert.Equal(tables, new[] { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") });
                 Close(main);
             }
         }
@@ -281,6 +165,7 @@ namespace ElnoTro.Tests
                 Close(main, f => Press(f, "No"));
             }
         }
+
         [Fact]
         public void BudgetInfoChangeRecalculatesTheFees()
         {
@@ -290,7 +175,7 @@ namespace ElnoTro.Tests
                 NewBudgetWithRation(main);
                 // 人工费 = 技工工日单价 x 技工总工日 + 普工工日单价 x 普工总工日; the page's 技工 total is shown on table 3A.
                 double dArtificerT = double.Parse(Find<Control>(main, "txtArtificerT").Text);
-                double dBefore = LabourFee(main);
+                double dBefore = Table2(main, "人工费");
                 double dOldRate = 0;
                 Click(main, "基本信息", f =>
                 {
@@ -298,17 +183,9 @@ namespace ElnoTro.Tests
                     Find<Control>(f, "spinEditArtPrice").Text = "100";
                     Find<Button>(f, "xbtnOK").PerformClick();
                 });
-                Assert.Equal(dBefore + (100 - dOldRate) * dArtificerT, LabourFee(main), 2);
+                Assert.Equal(dBefore + (100 - dOldRate) * dArtificerT, Table2(main, "人工费"), 2);
                 Close(main, f => Press(f, "No"));
             }
-        }
-
-        private static double LabourFee(XFrmMain p_main)
-        {
-            Table(p_main, "xtbpgTable2");
-            DataGridView grid = Find<GridControl>(p_main, "devgcTable2").Controls.OfType<DataGridView>().Single();
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].FormattedValue == "人工费");
-            return double.Parse((string)row.Cells[3].FormattedValue);
         }
 
         [Fact]
@@ -344,14 +221,8 @@ namespace ElnoTro.Tests
                 Table(main, "xtbpgTable1");
                 Close(main);
 
-                TBBudgetIO io = new TBBudgetIO();
-                Assert.True(io.Open(strFile));
-                BudgetOP op = new BudgetOP();
-                op.IO = io;
-                string strMsg = "";
-                Assert.True(op.ReadBudget(ref strMsg), strMsg);
-                io.Close();
-                Assert.Equal("TXL6-005", ((EntityManDay)((EntityProjManDayNo)op.Budget.ProjManDayNos[0]).ProjManDays[0]).RationID);
+                EntityProjManDayNo page = (EntityProjManDayNo)Open(strFile).Budget.ProjManDayNos[0];
+                Assert.Equal("TXL6-005", ((EntityManDay)page.ProjManDays[0]).RationID);
                 Assert.Equal("1", INIFun.IniReadValue(GlobalVariables.INIFileName, "Setting", "SaveOnChangeTable"));
             }
         }
@@ -371,6 +242,7 @@ namespace ElnoTro.Tests
                 Assert.False(Directory.Exists(GlobalVariables.SystemLayoutPath));
             }
         }
+
         [Fact]
         public void CopyAndPasteRowsOnTable3A()
         {
@@ -385,17 +257,6 @@ namespace ElnoTro.Tests
                 Assert.Equal(1, Rows(main, "devgcTable3A").Split('\n').Count(r => r.StartsWith("TXL4-011|")));
                 Close(main, f => Press(f, "No"));
             }
-        }
-        private static EntityBudget ReadFile(string p_strFile)
-        {
-            TBBudgetIO io = new TBBudgetIO();
-            Assert.True(io.Open(p_strFile));
-            BudgetOP op = new BudgetOP();
-            op.IO = io;
-            string strMsg = "";
-            Assert.True(op.ReadBudget(ref strMsg), strMsg);
-            io.Close();
-            return op.Budget;
         }
 
         private static int Rations(EntityBudget p_budget)
@@ -417,8 +278,8 @@ namespace ElnoTro.Tests
                 Type(View(main, "devgcTable3A"), "RationID", "TXL4-011");
                 Click(main, "另存为", FileName(strSecond));
                 Assert.Equal(GlobalConstant.GlobalAppName + "-B.TB", main.Text);
-                Assert.Equal(0, Rations(ReadFile(strFirst)));
-                Assert.Equal(1, Rations(ReadFile(strSecond)));
+                Assert.Equal(0, Rations(Open(strFirst).Budget));
+                Assert.Equal(1, Rations(Open(strSecond).Budget));
                 Close(main);
             }
         }
@@ -440,23 +301,16 @@ namespace ElnoTro.Tests
                 });
                 Assert.Equal(GlobalConstant.GlobalAppName, main.Text);
                 Click(main, "保存", FileName(strCopy));
-                Assert.Equal("管道光缆单项", ReadFile(strSource).BudgetName);
-                EntityBudget copy = ReadFile(strCopy);
+                Assert.Equal("管道光缆单项", Open(strSource).Budget.BudgetName);
+                EntityBudget copy = Open(strCopy).Budget;
                 Assert.Equal("复制的单项", copy.BudgetName);
                 Assert.Equal(1, Rations(copy));
                 Close(main);
             }
         }
-        private static double Table1(XFrmMain p_main, string p_strRow)
-        {
-            Table(p_main, "xtbpgTable1");
-            DataGridViewRow row = Find<GridControl>(p_main, "devgcTable1").Controls.OfType<DataGridView>().Single().Rows
-                .Cast<DataGridViewRow>().First(r => (string)r.Cells[1].FormattedValue == p_strRow);
-            return double.Parse((string)row.Cells[8].FormattedValue, System.Globalization.NumberStyles.Any);
-        }
 
         [Fact]
-        public void FeeRateSettingRecalculatesTheFees()
+        public void FeeRateAndFeeSettingsRecalculateTheFees()
         {
             using (TestEnv env = new TestEnv())
             {
@@ -478,9 +332,24 @@ namespace ElnoTro.Tests
                     Find<Button>(f, "btnOk").PerformClick();
                 });
                 Assert.Equal(Math.Round(Table1(main, "合计") * 0.1), Table1(main, "预备费"));
+
+                // 人工费 no longer counted in its parent 直接工程费, through the fee dialog's 计入 check.
+                double dDirect = Table2(main, "直接工程费"), dLabour = Table2(main, "人工费");
+                Click(main, "费用设置", f =>
+                {
+                    TreeList tree = Field<TreeList>(f, "treeListCharge");
+                    tree.SetFocusedNode(FindNode(tree, tree.Nodes, "人工费"));
+                    tree.FocusedColumn = Field<TreeListColumn>(f, "tlColCountLine");
+                    tree.ShowEditor();
+                    tree.ActiveEditor.EditValue = false;
+                    tree.CloseEditor();
+                    Find<Button>(f, "btnOk").PerformClick();
+                });
+                Assert.Equal(dDirect - dLabour, Table2(main, "直接工程费"), 2);
                 Close(main, f => Press(f, "No"));
             }
         }
+
         [Fact]
         public void ViewChecksFollowTheTable()
         {
@@ -505,37 +374,6 @@ namespace ElnoTro.Tests
                 Click(main, "材料");
                 Assert.Equal(!bShown, table3A.MaterrialViewVisable);
                 Close(main, f => Press(f, "No"));
-            }
-        }
-            [Fact]
-        public void LoginChecksTheOperatorOnTheServerAndTheWindowShowsIt()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                try
-                {
-                    // As Program.Main: the login on the server connection, then back to the local dictionary.
-                    env.ConnectRemote();
-                    XFrmLogin login = new XFrmLogin();
-                    DialogResult result = DialogResult.None;
-                    Answer(() => result = login.ShowDialog(),
-                        f => { All(f).OfType<TextBox>().First().Text = "user1"; All(f).OfType<TextBox>().Last().Text = "321"; Press(f, "登录"); },
-                        f => f.Close(),
-                        f => { All(f).OfType<TextBox>().Last().Text = "123"; Press(f, "登录"); });
-                    Assert.Equal(DialogResult.OK, result);
-                    Assert.Equal("user1", GlobalVariables.GlobalOperator.DisplayID);
-                    GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
-
-                    XFrmMain main = Start();
-                    // The status bar names the operator, and the server's budget list is filled.
-                    Assert.Contains(All(main).OfType<ToolStrip>().SelectMany(t => Items(t.Items)), i => i.Text.StartsWith("操作员：编制员"));
-                    Assert.True(Find<GridControl>(main, "devgcResourceBudget").DataSource is System.Data.DataTable);
-                    Close(main);
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
             }
         }
     }

@@ -11,6 +11,7 @@ using ElnoTro.TBBase;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ElnoTro.Tests.Budgets;
 using static ElnoTro.Tests.MainWindow;
 
 namespace ElnoTro.Tests
@@ -200,7 +201,7 @@ namespace ElnoTro.Tests
             {
                 XFrmMain main = Start();
                 string[] files = TwoBudgets(main, env);
-                EntityBudget a = ReadFile(files[0]), b = ReadFile(files[1]);
+                EntityBudget a = Open(files[0]).Budget, b = Open(files[1]).Budget;
                 Click(main, "空白概预算", BudgetInfo);
                 Click(main, "添加", FileName("\"" + files[0] + "\" \"" + files[1] + "\""));
                 DataGridView grid = Find<GridControl>(main, "devGCBudGetInfo").Controls.OfType<DataGridView>().Single();
@@ -221,7 +222,7 @@ namespace ElnoTro.Tests
 
                 string strMerged = Path.Combine(env.Dir, "汇总.TB");
                 Click(main, "汇总概预算", FileName(strMerged), f => Press(f, "No"));
-                EntityBudget merged = ReadFile(strMerged);
+                EntityBudget merged = Open(strMerged).Budget;
                 Assert.Equal(Total(a).BuildFee + Total(b).BuildFee, Total(merged).BuildFee, 6);
                 Close(main, f => Press(f, "No"));
             }

@@ -27,23 +27,38 @@ namespace ElnoTro.Tests
         /// <summary>
         /// The login as Program.Main offers it: on the server connection, then back to the local dictionary.
         /// </summary>
-        private static DialogResult Login(string p_strID, string p_strPassword)
+        private static DialogResult Login(params Action<Form>[] p_answers)
         {
             PublicFunOP.SetCurGloableCon(false);
             DialogResult result = DialogResult.None;
             using (XFrmLogin login = new XFrmLogin())
             {
-                Answer(() => result = login.ShowDialog(), f => LoginAs(f, p_strID, p_strPassword));
+                Answer(() => result = login.ShowDialog(), p_answers);
             }
             PublicFunOP.SetCurGloableCon(true);
             return result;
         }
 
-        private static void LoginAs(Form p_login, string p_strID, string p_strPassword)
+        /// <summary>
+        /// Fills the login dialog and presses 登录.
+        /// </summary>
+        private static Action<Form> LoginAs(string p_strID, string p_strPassword)
         {
-            All(p_login).OfType<TextBox>().First().Text = p_strID;
-            All(p_login).OfType<TextBox>().Last().Text = p_strPassword;
-            Press(p_login, "登录");
+            return f =>
+            {
+                All(f).OfType<TextBox>().First().Text = p_strID;
+                All(f).OfType<TextBox>().Last().Text = p_strPassword;
+                Press(f, "登录");
+            };
+        }
+
+        /// <summary>
+        /// The main window after the administrator's login.
+        /// </summary>
+        private static XFrmMain StartAsAdministrator()
+        {
+            Assert.Equal(DialogResult.OK, Login(LoginAs("0", "admin")));
+            return Start();
         }
 
         /// <summary>
@@ -52,8 +67,7 @@ namespace ElnoTro.Tests
         /// </summary>
         private static void Handler(XFrmMain p_main, string p_strHandler, params Action<Form>[] p_answers)
         {
-            MethodInfo method = typeof(XFrmMain).GetMethod(p_strHandler, BindingFlags.Instance | BindingFlags.NonPublic);
-            Answer(() => method.Invoke(p_main, new object[] { null, null }), p_answers);
+            Answer(() => Call(p_main, p_strHandler, null, null), p_answers);
         }
 
         private static string[] Names(GridView p_view)
@@ -113,28 +127,24 @@ namespace ElnoTro.Tests
         }
 
         [Fact]
-        public void AdministratorLogsInAndSeesTheServerBudgets()
+        public void LoginRefusesAWrongPasswordAndTheAdministratorSeesTheServerBudgets()
         {
             using (TestEnv env = new TestEnv())
             {
-                try
-                {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
-                    GridView list = View(main, "devgcResourceBudget");
-                    Assert.Contains(Cable, Names(list));
-                    Assert.Contains(Duct, Names(list));
-                    // The administrator gets the remote dictionary page.
-                    Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
-                    // 刷新 reloads the list from the server.
-                    Handler(main, "cmiRefresh_ItemClick");
-                    Assert.Contains(Cable, Names(list));
-                    Close(main);
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                Assert.Equal(DialogResult.OK, Login(LoginAs("0", "wrong"), f => f.Close(), LoginAs("0", "admin")));
+                Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
+                XFrmMain main = Start();
+                // The status bar names the operator.
+                Assert.Contains(All(main).OfType<ToolStrip>().SelectMany(t => Items(t.Items)), i => i.Text.StartsWith("操作员：管理员"));
+                GridView list = View(main, "devgcResourceBudget");
+                Assert.Contains(Cable, Names(list));
+                Assert.Contains(Duct, Names(list));
+                // The administrator gets the remote dictionary page.
+                Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                // 刷新 reloads the list from the server.
+                Handler(main, "cmiRefresh_ItemClick");
+                Assert.Contains(Cable, Names(list));
+                Close(main);
             }
         }
 
@@ -146,8 +156,7 @@ namespace ElnoTro.Tests
             {
                 try
                 {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
+                    XFrmMain main = StartAsAdministrator();
                     Handler(main, "cmiNewBlank_ItemClick", Named(strName));
                     Click(main, "保存");
                     Assert.Contains(strName, ServerBudgets());
@@ -173,7 +182,6 @@ namespace ElnoTro.Tests
                 }
                 finally
                 {
-                    GlobalVariables.GlobalOperator = null;
                     DeleteFromServer(strName);
                 }
             }
@@ -184,24 +192,17 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                try
-                {
-                    // NEWREMOTE / OPENREMOTE: XFrmMain_Load connects the server and logs in with O_ID and DES password.
-                    XFrmMain main = Start();
-                    MethodInfo login = typeof(XFrmMain).GetMethod("RemoteLogin", BindingFlags.Instance | BindingFlags.NonPublic,
-                        null, new[] { typeof(string), typeof(string) }, null);
-                    PublicFunOP.SetCurGloableCon(false);
-                    Assert.False((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("wrong") }));
-                    Assert.Null(GlobalVariables.GlobalOperator);
-                    Assert.True((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("admin") }));
-                    Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
-                    PublicFunOP.SetCurGloableCon(true);
-                    Close(main);
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                // NEWREMOTE / OPENREMOTE: XFrmMain_Load connects the server and logs in with O_ID and DES password.
+                XFrmMain main = Start();
+                MethodInfo login = typeof(XFrmMain).GetMethod("RemoteLogin", BindingFlags.Instance | BindingFlags.NonPublic,
+                    null, new[] { typeof(string), typeof(string) }, null);
+                PublicFunOP.SetCurGloableCon(false);
+                Assert.False((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("wrong") }));
+                Assert.Null(GlobalVariables.GlobalOperator);
+                Assert.True((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("admin") }));
+                Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
+                PublicFunOP.SetCurGloableCon(true);
+                Close(main);
             }
         }
 
@@ -210,22 +211,15 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                try
-                {
-                    Assert.Equal(DialogResult.OK, Login("user1", "123"));
-                    XFrmMain main = Start();
-                    Assert.DoesNotContain(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
-                    Handler(main, "tbiBtnRelogin_ItemClick", f => LoginAs(f, "0", "admin"));
-                    Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
-                    Application.DoEvents();
-                    Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
-                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
-                    Close(main);
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                Assert.Equal(DialogResult.OK, Login(LoginAs("user1", "123")));
+                XFrmMain main = Start();
+                Assert.DoesNotContain(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                Handler(main, "tbiBtnRelogin_ItemClick", LoginAs("0", "admin"));
+                Assert.Equal("0", GlobalVariables.GlobalOperator.DisplayID);
+                Application.DoEvents();
+                Assert.Contains(Ribbon(main), i => i.Text == "远程基础库" && i.Available);
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                Close(main);
             }
         }
 
@@ -234,31 +228,23 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                try
-                {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
-                    // 查询 (the search panel sits in the auto-hidden dock container): with no condition it is refused.
-                    Handler(main, "btnSearch_Click", f => f.Close());
-                    Find<Control>(main, "txtBudgetName").Text = "光缆线路";
-                    Handler(main, "btnSearch_Click");
-                    GridView result = View(main, "devgcSearchResult");
-                    Assert.Equal(new[] { Cable }, Names(result));
+                XFrmMain main = StartAsAdministrator();
+                // 查询 (the search panel sits in the auto-hidden dock container): with no condition it is refused.
+                Handler(main, "btnSearch_Click", f => f.Close());
+                Find<Control>(main, "txtBudgetName").Text = "光缆线路";
+                Handler(main, "btnSearch_Click");
+                GridView result = View(main, "devgcSearchResult");
+                Assert.Equal(new[] { Cable }, Names(result));
 
-                    // 添加到汇总: the open budget's summary gets the server budget.
-                    Click(main, "空白概预算", BudgetInfo);
-                    Focus(result, Cable);
-                    Handler(main, "cmiSearchTotall_ItemClick");
-                    GridView summary = (GridView)Find<DevExpress.XtraGrid.GridControl>(main, "devGCBudGetInfo").MainView;
-                    Assert.Equal(1, summary.RowCount);
-                    Assert.Equal(Cable, summary.GetRowCellValue(0, summary.Columns[1]));
-                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
-                    Close(main, f => Press(f, "No"));
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                // 添加到汇总: the open budget's summary gets the server budget.
+                Click(main, "空白概预算", BudgetInfo);
+                Focus(result, Cable);
+                Handler(main, "cmiSearchTotall_ItemClick");
+                GridView summary = (GridView)Find<DevExpress.XtraGrid.GridControl>(main, "devGCBudGetInfo").MainView;
+                Assert.Equal(1, summary.RowCount);
+                Assert.Equal(Cable, summary.GetRowCellValue(0, summary.Columns[1]));
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                Close(main, f => Press(f, "No"));
             }
         }
 
@@ -269,8 +255,7 @@ namespace ElnoTro.Tests
             {
                 try
                 {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
+                    XFrmMain main = StartAsAdministrator();
                     Handler(main, "cmiNewBlank_ItemClick", Named(Cable));
                     Click(main, "保存", f => f.Close());
                     Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
@@ -278,7 +263,6 @@ namespace ElnoTro.Tests
                 }
                 finally
                 {
-                    GlobalVariables.GlobalOperator = null;
                     DeleteFromServer(Cable);
                 }
             }
@@ -292,8 +276,7 @@ namespace ElnoTro.Tests
             {
                 try
                 {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
+                    XFrmMain main = StartAsAdministrator();
                     Focus(View(main, "devgcResourceBudget"), Cable);
                     Handler(main, "cmiNewOrigion_ItemClick", Named(strName));
                     Click(main, "保存");
@@ -304,7 +287,6 @@ namespace ElnoTro.Tests
                 }
                 finally
                 {
-                    GlobalVariables.GlobalOperator = null;
                     DeleteFromServer(strName);
                 }
             }
@@ -319,8 +301,7 @@ namespace ElnoTro.Tests
                 try
                 {
                     string strFile = Path.Combine(env.Dir, "上传.TB");
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
+                    XFrmMain main = StartAsAdministrator();
                     Click(main, "空白概预算", Named(Cable));
                     Click(main, "保存", FileName(strFile));
                     Click(main, "关闭");
@@ -335,7 +316,6 @@ namespace ElnoTro.Tests
                 }
                 finally
                 {
-                    GlobalVariables.GlobalOperator = null;
                     DeleteFromServer(strName, Cable);
                 }
             }
@@ -349,24 +329,16 @@ namespace ElnoTro.Tests
                 string strOld = null;
                 try
                 {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
+                    XFrmMain main = StartAsAdministrator();
                     strOld = Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0].ToString();
-                    XFrmMain main = Start();
-                    Handler(main, "tbiBtnChangePass_ItemClick", f =>
-                    {
-                        Find<TextBox>(f, "txtOldPwd").Text = "admin";
-                        Find<TextBox>(f, "txtNewPwd").Text = "新密码";
-                        Find<TextBox>(f, "txtConfirmPwd").Text = "新密码";
-                        Press(f, "确定");
-                    });
+                    Handler(main, "tbiBtnChangePass_ItemClick", Passwords("admin", "新密码", "新密码"));
                     Close(main);
                     Assert.Equal(new DES().EncryptString("新密码"), Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0]);
                     GlobalVariables.GlobalOperator = null;
-                    Assert.Equal(DialogResult.OK, Login("0", "新密码"));
+                    Assert.Equal(DialogResult.OK, Login(LoginAs("0", "新密码")));
                 }
                 finally
                 {
-                    GlobalVariables.GlobalOperator = null;
                     if (strOld != null)
                     {
                         Assert.Equal(1, GlobalVariables.GlobalRemoteCon.ExecuteSQL("update Operators set O_PassWord = @p0 where DisplayID = '0'", strOld));
@@ -380,24 +352,16 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                try
+                XFrmMain main = StartAsAdministrator();
+                Click(main, "远程基础库");
+                foreach (string strCaption in new[] { "预算定额", "设备库", "材料库", "委托单位管理", "计量单位管理", "人员管理" })
                 {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
-                    Click(main, "远程基础库");
-                    foreach (string strCaption in new[] { "预算定额", "设备库", "材料库", "委托单位管理", "计量单位管理", "人员管理" })
-                    {
-                        CAdoConnection con = null;
-                        Click(main, strCaption, f => { con = GlobalVariables.GlobalCon; f.Close(); });
-                        Assert.Same(GlobalVariables.GlobalRemoteCon, con);
-                        Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
-                    }
-                    Close(main);
+                    CAdoConnection con = null;
+                    Click(main, strCaption, f => { con = GlobalVariables.GlobalCon; f.Close(); });
+                    Assert.Same(GlobalVariables.GlobalRemoteCon, con);
+                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
                 }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                Close(main);
             }
         }
 
@@ -406,22 +370,14 @@ namespace ElnoTro.Tests
         {
             using (TestEnv env = new TestEnv())
             {
-                try
-                {
-                    Assert.Equal(DialogResult.OK, Login("0", "admin"));
-                    XFrmMain main = Start();
-                    Assert.True(GlobalVariables.GlobalLocalCon.ExecuteSQL("delete from CommunicateIncName") > 0);
-                    Handler(main, "tbiBtnUpdate_ItemClick", f => f.Close());
-                    DataTable local;
-                    Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select FromIncName from CommunicateIncName order by FromIncCode", out local));
-                    Assert.Equal(Server("select FromIncName from CommunicateIncName order by FromIncCode").Rows.Cast<DataRow>().Select(r => r[0]),
-                        local.Rows.Cast<DataRow>().Select(r => r[0]));
-                    Close(main);
-                }
-                finally
-                {
-                    GlobalVariables.GlobalOperator = null;
-                }
+                XFrmMain main = StartAsAdministrator();
+                Assert.True(GlobalVariables.GlobalLocalCon.ExecuteSQL("delete from CommunicateIncName") > 0);
+                Handler(main, "tbiBtnUpdate_ItemClick", f => f.Close());
+                DataTable local;
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select FromIncName from CommunicateIncName order by FromIncCode", out local));
+                Assert.Equal(Server("select FromIncName from CommunicateIncName order by FromIncCode").Rows.Cast<DataRow>().Select(r => r[0]),
+                    local.Rows.Cast<DataRow>().Select(r => r[0]));
+                Close(main);
             }
         }
 

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -10,15 +8,16 @@ using DevExpress.XtraTab;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
 using ElnoTro.TBCommonIO;
-using ElnoTro.TBDBOP;
 using ElnoTro.TBTables;
 using Xunit;
+using static ElnoTro.Tests.Budgets;
+using static ElnoTro.Tests.MainWindow;
 
 namespace ElnoTro.Tests
 {
     /// <summary>
     /// Part 006's table controls and dialogs on a budget made from the shipped seed, driven as the main window and a
-    /// user drive them: tables 3A, 3B/3C, 1, 4A and its pages, 2 and 5A after the fee-rate and fee dialogs, the summary.
+    /// user drive them: tables 3A, 3B/3C, 1, 4A and their pages.
     /// </summary>
     public class TablesTests
     {
@@ -26,77 +25,35 @@ namespace ElnoTro.Tests
         // (242), 光时域反射仪 0.2 (153) and 光纤熔接机 0.3 (168). Budget '00': 48 / 19 per man-day.
 
         /// <summary>
-        /// New budget as XFrmMain.NewBudget does after the info dialog.
-        /// </summary>
-        private static BudgetOP NewBudget()
-        {
-            BudgetOP op = new BudgetOP();
-            Assert.True(op.NewBudget());
-            op.SetBudgetFeeRate(false);
-            Assert.True(op.FeeManager.InitVariable(op.Budget));
-            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
-            Assert.True(op.FeeManager.CalculateFee(op.Budget.FeesForAll[0] as EntityVariable), op.FeeManager.ErrorMessage);
-            op.BuildTotalFee();
-            return op;
-        }
-
-        /// <summary>
-        /// The control docked in a shown form, as on a page of the main window.
-        /// </summary>
-        private static T Show<T>(T p_control) where T : Control
-        {
-            Form form = new Form { Width = 1000, Height = 700 };
-            p_control.Dock = DockStyle.Fill;
-            form.Controls.Add(p_control);
-            form.Show();
-            Application.DoEvents();
-            return p_control;
-        }
-
-        private static T Field<T>(object p_obj, string p_strName)
-        {
-            return (T)p_obj.GetType().GetField(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_obj);
-        }
-
-        private static void Invoke(object p_obj, string p_strMethod, params object[] p_args)
-        {
-            Type type = p_obj.GetType();
-            MethodInfo method = null;
-            for (; method == null && type != null; type = type.BaseType)
-            {
-                method = type.GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            }
-            method.Invoke(p_obj, p_args);
-        }
-
-        /// <summary>
         /// A click on a bar item of a control's menu (the item's own click path, which raises ItemClick).
         /// </summary>
         private static void ClickItem(object p_control, string p_strItem)
         {
-            Invoke(Field<DevExpress.XtraBars.BarItem>(p_control, p_strItem), "OnViewClick");
+            Call(Field<DevExpress.XtraBars.BarItem>(p_control, p_strItem), "OnViewClick");
         }
 
         /// <summary>
-        /// Runs p_action on the next shown form of type T (a modal dialog the code opens), from the dialog's own loop.
+        /// Answers the page dialog (XFrmPageInfo): the name, OK.
         /// </summary>
-        private static void WhenShown<T>(Action<T> p_action) where T : Form
+        private static Action<Form> PageName(string p_strName)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            return f =>
             {
-                foreach (Form form in Application.OpenForms)
-                {
-                    T dialog = form as T;
-                    if (dialog != null && dialog.Visible && dialog.Modal)
-                    {
-                        timer.Dispose();
-                        p_action(dialog);
-                        return;
-                    }
-                }
+                Field<TextEdit>(f, "txtPageName").Text = p_strName;
+                Field<SimpleButton>(f, "sBtnOK").PerformClick();
             };
-            timer.Start();
+        }
+
+        /// <summary>
+        /// Table 4A (domestic equipment) on the budget, as its page of the main window shows it.
+        /// </summary>
+        private static XUtlTable4Base Table4A(BudgetOP op)
+        {
+            XUtlTable4Base table4A = Show(new XUtlTable4Base());
+            table4A.BudgetOP = op;
+            table4A.IsInCountry = true;
+            table4A.UpdateView();
+            return table4A;
         }
 
         private static object Row(GridView p_view, string p_strField, object p_value)
@@ -109,11 +66,6 @@ namespace ElnoTro.Tests
                 }
             }
             throw new Xunit.Sdk.XunitException("no row " + p_strField + " = " + p_value);
-        }
-
-        private static double Fee(BudgetOP op, string p_strName)
-        {
-            return (op.FeeManager.GetVarEntity(p_strName) as EntityFee).FeeValue;
         }
 
         /// <summary>
@@ -185,7 +137,7 @@ namespace ElnoTro.Tests
                 table1.BudgetOP = op;
                 table1.UpdateView();
                 EntityTotalFee total = Row(Field<GridView>(table1, "devgvTable1"), "FeeName", "总计") as EntityTotalFee;
-                Assert.Equal(1331.93, Fee(op, "人工费"), 6);
+                Assert.Equal(1331.93, Fee(op, "人工费").FeeValue, 6);
                 Assert.Equal(11610.84, total.BuildFee, 6);
             }
         }
@@ -226,29 +178,18 @@ namespace ElnoTro.Tests
                 BudgetOP op = NewBudget();
                 XUtlTable3A table3A = EnterTwoRations(op);
                 XtraTabControl pages = Field<XtraTabControl>(table3A, "xtraTabCtlTable3A");
-                WhenShown<XFrmPageInfo>(delegate (XFrmPageInfo dlg)
-                {
-                    Field<TextEdit>(dlg, "txtPageName").Text = "管道";
-                    Field<SimpleButton>(dlg, "sBtnOK").PerformClick();
-                });
-                ClickItem(table3A, "cmiNewPage");
+                Answer(() => ClickItem(table3A, "cmiNewPage"), PageName("管道"));
                 Assert.Equal(2, pages.TabPages.Count);
                 Assert.Equal(1, pages.SelectedTabPageIndex);
                 Assert.Equal("管道", (op.Budget.ProjManDayNos[1] as EntityProjManDayNo).Rep3Name);
                 Assert.Equal(0, Field<GridView>(table3A, "devgvTable3A").RowCount);
 
-                WhenShown<XFrmPageInfo>(delegate (XFrmPageInfo dlg)
-                {
-                    Field<TextEdit>(dlg, "txtPageName").Text = "管道二";
-                    Field<SimpleButton>(dlg, "sBtnOK").PerformClick();
-                });
-                ClickItem(table3A, "cmiReNamePage");
+                Answer(() => ClickItem(table3A, "cmiReNamePage"), PageName("管道二"));
                 Assert.Equal("管道二", pages.TabPages[1].Text);
 
                 pages.SelectedTabPageIndex = 0;
                 Assert.Equal(2, Field<GridView>(table3A, "devgvTable3A").RowCount);
-                WhenShown<Form>(delegate (Form box) { box.DialogResult = DialogResult.Yes; });
-                ClickItem(table3A, "cmiDeletePage");
+                Answer(() => ClickItem(table3A, "cmiDeletePage"), box => box.DialogResult = DialogResult.Yes);
                 Assert.Single(pages.TabPages);
                 Assert.Equal("管道二", pages.TabPages[0].Text);
                 Assert.Equal(0, op.Budget.ArtificerT, 6);
@@ -265,11 +206,8 @@ namespace ElnoTro.Tests
                 XUtlTable3A table3A = Show(new XUtlTable3A());
                 table3A.BudgetOP = op;
                 table3A.UpdateView();
-                bool bMessage = false;
-                WhenShown<Form>(delegate (Form box) { bMessage = true; box.Close(); });
                 GridView view = Field<GridView>(table3A, "devgvTable3A");
-                view.SetRowCellValue(GridControl.NewItemRowHandle, Field<GridColumn>(table3A, "colRationID"), "XX-999");
-                Assert.True(bMessage);
+                Answer(() => view.SetRowCellValue(GridControl.NewItemRowHandle, Field<GridColumn>(table3A, "colRationID"), "XX-999"), box => box.Close());
                 EntityManDay day = (op.Budget.ProjManDayNos[0] as EntityProjManDayNo).ProjManDays[0] as EntityManDay;
                 Assert.Equal(0, day.Artificer);
                 Assert.Empty(day.ProjManDayTemps);
@@ -281,11 +219,7 @@ namespace ElnoTro.Tests
         {
             using (new TestEnv())
             {
-                BudgetOP op = NewBudget();
-                XUtlTable4Base table4A = Show(new XUtlTable4Base());
-                table4A.BudgetOP = op;
-                table4A.IsInCountry = true;
-                table4A.UpdateView();
+                XUtlTable4Base table4A = Table4A(NewBudget());
                 Assert.Equal("国内需要安装的设备", table4A.PageTitle);
                 GridView view = Field<GridView>(table4A, "devgvTable4");
                 TextEdit txtStotal = Field<TextEdit>(table4A, "txtStotalPrice");
@@ -299,7 +233,7 @@ namespace ElnoTro.Tests
                 GridControl grid = Field<GridControl>(table4A, "devgcTable4");
                 view.FocusedRowHandle = 0;
                 view.SelectRow(0);
-                Invoke(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 10, 30, 0));
+                Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 10, 30, 0));
                 Field<DevExpress.XtraBars.PopupMenu>(table4A, "cmuMain").HidePopup();
                 Assert.True(table4A.DoCopy());
                 Assert.True(table4A.DoPaste());
@@ -328,25 +262,16 @@ namespace ElnoTro.Tests
             using (new TestEnv())
             {
                 BudgetOP op = NewBudget();
-                XUtlTable4Base table4A = Show(new XUtlTable4Base());
-                table4A.BudgetOP = op;
-                table4A.IsInCountry = true;
-                table4A.UpdateView();
+                XUtlTable4Base table4A = Table4A(op);
                 XtraTabControl pages = Field<XtraTabControl>(table4A, "xtraTclPage");
 
-                WhenShown<XFrmPageInfo>(delegate (XFrmPageInfo dlg) { Field<SimpleButton>(dlg, "sBtnOK").PerformClick(); });
-                ClickItem(table4A, "cmiNewEmNo");
+                Answer(() => ClickItem(table4A, "cmiNewEmNo"), dlg => Field<SimpleButton>(dlg, "sBtnOK").PerformClick());
                 Assert.Equal(2, pages.TabPages.Count);
                 Assert.Equal("页1", pages.TabPages[1].Text);
                 Assert.Equal(2, op.Budget.EmNosMain.Count);
 
                 pages.SelectedTabPageIndex = 1;
-                WhenShown<XFrmPageInfo>(delegate (XFrmPageInfo dlg)
-                {
-                    Field<TextEdit>(dlg, "txtPageName").Text = "机房设备";
-                    Field<SimpleButton>(dlg, "sBtnOK").PerformClick();
-                });
-                ClickItem(table4A, "cmiReName");
+                Answer(() => ClickItem(table4A, "cmiReName"), PageName("机房设备"));
                 Assert.Equal("机房设备", pages.TabPages[1].Text);
                 Assert.Equal("机房设备", (op.Budget.EmNosMain[1] as EntityEmNo).Rep4Name);
 
@@ -355,123 +280,6 @@ namespace ElnoTro.Tests
                 Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
                 Assert.Equal("国内主要材料", strTitle);
                 Assert.Equal(ENUM_ENNO_TYPEID.EmNosMaterial, table4A.SelEmNoType);
-            }
-        }
-
-        [Fact]
-        public void FeeRateAndFeeDialogsRecalculateTables2And5A()
-        {
-            using (new TestEnv())
-            {
-                BudgetOP op = NewBudget();
-                EnterTwoRations(op);
-                Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
-                double dBuild = Fee(op, "建筑安装工程费");
-                double dTax = Fee(op, "税金");
-                XUtlTable2 table5A = Show(new XUtlTable2 { TableType = ENUM_TABLE_TYPE.TYPE_MANAGERCOST });
-                XUtlTable2 table2 = Show(new XUtlTable2 { TableType = ENUM_TABLE_TYPE.TYPE_INSTALLCOST });
-
-                // 设计费费率 0.045 -> 0.05 in the fee-rate dialog, then XFrmMain.BudgetFeeRateSetup's recalculation.
-                XFrmFeeRateSetting rates = new XFrmFeeRateSetting();
-                WhenShown<XFrmFeeRateSetting>(delegate (XFrmFeeRateSetting dlg)
-                {
-                    GridView rateView = Field<GridView>(dlg, "devGVFeeRate");
-                    rateView.FocusedRowHandle = op.Budget.FeeRates.IndexOf(op.FeeManager.GetVarEntity("设计费费率"));
-                    Field<TextEdit>(dlg, "txtRateValue").Text = "0.05";
-                    Field<SimpleButton>(dlg, "btnOk").PerformClick();
-                });
-                Assert.Equal(DialogResult.OK, rates.ShowWindow(null, op));
-                Assert.True(rates.IsChanged);
-                Assert.True(op.FeeManager.GentCalcQueue() && op.FeeManager.CalculateAllFee(), op.FeeManager.ErrorMessage);
-                table5A.BudgetOP = op;
-                table5A.UpdateView();
-                EntityFee design = Row(Field<GridView>(table5A, "devgvTable2"), "FeeName", "设计费") as EntityFee;
-                Assert.Equal(Math.Round(Fee(op, "设计费计算基础") * 0.05, 2), design.FeeValue, 6);
-
-                // 仪表使用费 no longer counted in its parent, through the fee dialog's 计入 check.
-                XFrmChargeSetting charges = new XFrmChargeSetting();
-                WhenShown<XFrmChargeSetting>(delegate (XFrmChargeSetting dlg)
-                {
-                    DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(dlg, "treeListCharge");
-                    tree.SetFocusedNode(FindNode(tree, tree.Nodes, "仪表使用费"));
-                    tree.FocusedColumn = Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(dlg, "tlColCountLine");
-                    tree.ShowEditor();
-                    tree.ActiveEditor.EditValue = false;
-                    tree.CloseEditor();
-                    Field<SimpleButton>(dlg, "btnOk").PerformClick();
-                });
-                Assert.Equal(DialogResult.OK, charges.ShowWindow(null, op));
-                Assert.True(charges.IsChanged);
-                Assert.True(op.FeeManager.GentCalcQueue() && op.FeeManager.CalculateAllFee(), op.FeeManager.ErrorMessage);
-                table2.BudgetOP = op;
-                table2.UpdateView();
-                EntityFee build = Row(Field<GridView>(table2, "devgvTable2"), "FeeName", "建筑安装工程费") as EntityFee;
-                Assert.Equal(dBuild - 243 - (dTax - Fee(op, "税金")), build.FeeValue, 6);
-            }
-        }
-
-        private static DevExpress.XtraTreeList.Nodes.TreeListNode FindNode(DevExpress.XtraTreeList.TreeList p_tree, DevExpress.XtraTreeList.Nodes.TreeListNodes p_nodes, string p_strFeeName)
-        {
-            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in p_nodes)
-            {
-                if ((p_tree.GetDataRecordByNode(node) as EntityFee).FeeName == p_strFeeName)
-                {
-                    return node;
-                }
-                DevExpress.XtraTreeList.Nodes.TreeListNode found = FindNode(p_tree, node.Nodes, p_strFeeName);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
-        }
-
-        [Fact]
-        public void SummaryTableSumsTwoSavedBudgetFiles()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                string[] files = { Path.Combine(env.Dir, "甲.TB"), Path.Combine(env.Dir, "乙.TB") };
-                double[] builds = new double[2];
-                for (int i = 0; i < 2; i++)
-                {
-                    BudgetOP op = NewBudget();
-                    op.Budget.BudgetName = i == 0 ? "甲" : "乙";
-                    XUtlTable3A table3A = EnterTwoRations(op);
-                    if (i == 1)
-                    {
-                        Field<GridView>(table3A, "devgvTable3A").SetRowCellValue(0, Field<GridColumn>(table3A, "colAmount"), 4.0);
-                    }
-                    TBBudgetIO io = new TBBudgetIO();
-                    Assert.True(io.Create(files[i]));
-                    op.IO = io;
-                    Assert.True(op.UpdateBudget());
-                    Assert.True(op.WriteBudget());
-                    io.Close();
-                    builds[i] = Fee(op, "建筑安装工程费");
-                }
-
-                // XFrmMain's 添加 on the summary page: each file added, then ReSummary.
-                XUtlTableSummary summary = Show(new XUtlTableSummary());
-                summary.BudgetOP = NewBudget();
-                summary.UpdateView();
-                summary.SummaryOP.AddBudget(files[0], false);
-                summary.SummaryOP.AddBudget(files[1], false);
-                Assert.True(summary.ReSummary());
-                GridView view = Field<GridView>(summary, "devGVBudGetInfo");
-                Assert.Equal(2, view.RowCount);
-                GridColumn build = null;
-                foreach (GridColumn column in view.Columns)
-                {
-                    if (column.Caption == "建筑安装工程费")
-                    {
-                        build = column;
-                    }
-                }
-                Assert.True(build != null, "the summary grid shows no 建筑安装工程费 column");
-                Assert.Equal((float)builds[0], Convert.ToSingle(view.GetRowCellValue(0, build)));
-                Assert.Equal((float)builds[1], Convert.ToSingle(view.GetRowCellValue(1, build)));
             }
         }
     }

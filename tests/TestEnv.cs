@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -20,6 +22,7 @@ namespace ElnoTro.Tests
     /// A fresh copy of the program's DATA folder and an empty Layout folder in a temp folder, GlobalVariables.SystemPath
     /// pointing at it (trailing backslash, as the program sets it) and the local dictionary connected as the current
     /// connection, as PublicFunOP.SetCurGloableCon(true) does. ConnectRemote connects the server as SetCurGloableCon(false) does.
+    /// Dispose also logs out the operator a test logged in.
     /// </summary>
     public sealed class TestEnv : IDisposable
     {
@@ -69,13 +72,15 @@ namespace ElnoTro.Tests
                 GlobalVariables.GlobalRemoteCon.Close();
             }
             GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon = GlobalVariables.GlobalRemoteCon = null;
+            GlobalVariables.GlobalOperator = null;
             Directory.Delete(Dir, true);
         }
     }
 
     /// <summary>
     /// The main window as a user meets it, shared by the window's tests: ribbon clicks, table tabs, grid typing and the
-    /// modal windows they open, each answered by a timer.
+    /// modal windows they open, each answered by a timer; and the parts' controls and dialogs reached as the window
+    /// reaches them (shown in a form, their designer fields and non-public handlers).
     /// </summary>
     public static class MainWindow
     {
@@ -187,6 +192,20 @@ namespace ElnoTro.Tests
         }
 
         /// <summary>
+        /// Fills the change-password dialog (XFrmModifyPwd) and presses 确定.
+        /// </summary>
+        public static Action<Form> Passwords(string p_strOld, string p_strNew, string p_strConfirm)
+        {
+            return f =>
+            {
+                Find<TextBox>(f, "txtOldPwd").Text = p_strOld;
+                Find<TextBox>(f, "txtNewPwd").Text = p_strNew;
+                Find<TextBox>(f, "txtConfirmPwd").Text = p_strConfirm;
+                Press(f, "确定");
+            };
+        }
+
+        /// <summary>
         /// The main window as Program.Main opens it behind the licence check (TestEnv: program folder, local dictionary).
         /// </summary>
         public static XFrmMain Start()
@@ -236,16 +255,147 @@ namespace ElnoTro.Tests
             Type(view, "Amount", p_dAmount);
         }
 
-        public static EntityBudget ReadFile(string p_strFile)
+        /// <summary>
+        /// The control docked in a shown form, as on a page of the main window.
+        /// </summary>
+        public static T Show<T>(T p_control) where T : Control
         {
+            Form form = new Form { Width = 1000, Height = 700 };
+            p_control.Dock = DockStyle.Fill;
+            form.Controls.Add(p_control);
+            form.Show();
+            Application.DoEvents();
+            return p_control;
+        }
+
+        public static T Field<T>(object p_obj, string p_strName)
+        {
+            return (T)p_obj.GetType().GetField(p_strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p_obj);
+        }
+
+        /// <summary>
+        /// Calls an instance method of the object or its base types by name, non-public ones too.
+        /// </summary>
+        public static void Call(object p_obj, string p_strMethod, params object[] p_args)
+        {
+            MethodInfo method = null;
+            for (Type type = p_obj.GetType(); method == null && type != null; type = type.BaseType)
+            {
+                method = type.GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            }
+            method.Invoke(p_obj, p_args);
+        }
+    }
+
+    /// <summary>
+    /// Budgets as XFrmMain builds them on the shipped seed, without the window.
+    /// </summary>
+    public static class Budgets
+    {
+        /// <summary>
+        /// New budget as XFrmMain.NewBudget does after the info dialog: template copy, fee rates, variables, fees, table 1.
+        /// </summary>
+        public static BudgetOP NewBudget()
+        {
+            BudgetOP op = new BudgetOP();
+            Assert.True(op.NewBudget());
+            op.SetBudgetFeeRate(false);
+            Assert.True(op.FeeManager.InitVariable(op.Budget));
+            Assert.True(op.FeeManager.GentCalcQueue(), op.FeeManager.ErrorMessage);
+            Assert.True(op.FeeManager.CalculateFee(op.Budget.FeesForAll[0] as EntityVariable), op.FeeManager.ErrorMessage);
+            op.BuildTotalFee();
+            return op;
+        }
+
+        /// <summary>
+        /// A new budget with 2 x TXL4-011 and 3 x TXL6-005 on the default page, recalculated.
+        /// </summary>
+        public static BudgetOP BudgetWithRations()
+        {
+            BudgetOP op = NewBudget();
+            EnterRation(op, "TXL4-011", 2);
+            EnterRation(op, "TXL6-005", 3);
+            Recalculate(op);
+            return op;
+        }
+
+        /// <summary>
+        /// A ration row with a quantity on a table-3 page. Table3OP makes the row and its materials, machines
+        /// and instruments from the dictionary; the row and page man-days are what the table-3A editor sets:
+        /// unit man-days x quantity x adjustment, page totals plus their adjustments.
+        /// </summary>
+        public static EntityManDay EnterRation(BudgetOP op, string p_strCode, double p_dAmount, int p_iPage = 0)
+        {
+            EntityProjManDayNo page = op.Budget.ProjManDayNos[p_iPage] as EntityProjManDayNo;
+            ArrayList rations;
+            Assert.True(ProjRationOP.GetProjRationByCode(p_strCode, out rations));
+            EntityManDay day;
+            Assert.True(Table3OP.NewManDay(page, rations[0] as EntityProjRation, op.Budget.IsAutoRelate,
+                op.Budget.IsAutoRelateMachine, op.Budget.IsAutoRelateInstrument, out day));
+            day.Amount = p_dAmount;
+            UpdateManDays(op);
+            return day;
+        }
+
+        public static void UpdateManDays(BudgetOP op)
+        {
+            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
+            {
+                foreach (EntityManDay day in page.ProjManDays)
+                {
+                    day.ArtificerT = day.Artificer * day.Amount * day.AdjParam;
+                    day.CommWorkerT = day.CommWorker * day.Amount * day.AdjParam;
+                }
+                Assert.True(Table3OP.UpdatePageManDayBase(page));
+            }
+            foreach (EntityProjManDayNo page in op.Budget.ProjManDayNos)
+            {
+                Assert.True(Table3OP.UpdatePageManDayAdj(page));
+                page.SumArtificerT = page.ArtificerT + page.AdjArtificerT;
+                page.SumCommworkerT = page.CommworkerT + page.AdjCommworkerT;
+            }
+        }
+
+        /// <summary>
+        /// Recalculation as the program does it: parameters into their variables (XFrmMain.DoShowInfo), then
+        /// BudgetOP.UpdateBudget (tables 3 and 4 into their fees, all fees) and table 1.
+        /// </summary>
+        public static void Recalculate(BudgetOP op)
+        {
+            _ = op.Budget.ArtificerT + op.Budget.CommWorkerT; // the getters put the pages' man-days into the parameters
+            foreach (BudgetParam param in op.Budget.Params)
+            {
+                EntityVariable var = op.FeeManager.GetVarEntity(param.ParamMean);
+                if (var != null)
+                {
+                    var.VarValue = param.num1;
+                }
+            }
+            op.ChangeFlag = true;
+            Assert.True(op.UpdateBudget(), op.FeeManager.ErrorMessage);
+            op.BuildTotalFee();
+        }
+
+        /// <summary>
+        /// Open a .TB file as XFrmMain.OpenFile does.
+        /// </summary>
+        public static BudgetOP Open(string p_strFile)
+        {
+            BudgetOP op = new BudgetOP();
             TBBudgetIO io = new TBBudgetIO();
             Assert.True(io.Open(p_strFile));
-            BudgetOP op = new BudgetOP();
             op.IO = io;
             string strMsg = "";
             Assert.True(op.ReadBudget(ref strMsg), strMsg);
             io.Close();
-            return op.Budget;
+            return op;
+        }
+
+        public static EntityFee Fee(BudgetOP op, string p_strName)
+        {
+            EntityFee fee = op.FeeManager.GetVarEntity(p_strName) as EntityFee;
+            Assert.NotNull(fee);
+            return fee;
         }
     }
 }

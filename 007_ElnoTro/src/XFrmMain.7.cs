@@ -563,7 +563,7 @@ namespace ElnoTro
 
         private void xutlTable4B_CurrentEmNoChanged(object sender, EventArgs e)
         {
-            lblCountry.Text = "（" + xutlTable4A.PageTitle + "）表";
+            lblCountry.Text = "（" + xutlTable4B.PageTitle + "）表";
         }
         #endregion
 
