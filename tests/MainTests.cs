@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -134,6 +135,10 @@ namespace ElnoTro.Tests
                 Assert.True(File.Exists(strFile));
                 Close(main);
 
+                // Started again with OPEN <file>: the window reads its own process's command line, so a child process
+                // runs this assembly's Main, which does what Program.Main does after the licence check.
+                Assert.Equal(tables, StartedWith(env, "OPEN", strFile));
+
                 // Started again: the file is on the application menu's recent list (DATA\mrf.ini); a click on it opens it.
                 main = Start();
                 Click(main, "=");
@@ -143,6 +148,38 @@ namespace ElnoTro.Tests
                 Assert.Equal(tables, new[] { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") });
                 Close(main);
             }
+        }
+
+        /// <summary>
+        /// The program started with these arguments in the test's folder; the tables 1, 2, 3A and 5A it shows.
+        /// </summary>
+        private static string[] StartedWith(TestEnv p_env, params string[] p_args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(MainTests).Assembly.Location + "\" \"" + string.Join("\" \"", p_args) + "\"");
+            info.UseShellExecute = false;
+            info.EnvironmentVariables["ELNOTRO_DIR"] = p_env.Dir;
+            using (Process child = Process.Start(info))
+            {
+                Assert.True(child.WaitForExit(120000));
+                Assert.Equal(0, child.ExitCode);
+            }
+            return File.ReadAllText(Path.Combine(p_env.Dir, "tables.txt")).Split('\f');
+        }
+
+        /// <summary>
+        /// What Program.Main does after the licence check, in the folder ELNOTRO_DIR names, with this process's command
+        /// line; writes the tables the window shows to tables.txt there.
+        /// </summary>
+        [STAThread]
+        public static int Main()
+        {
+            GlobalVariables.SystemPath = Environment.GetEnvironmentVariable("ELNOTRO_DIR") + "\\";
+            PublicFunOP.SetCurGloableCon(true);
+            XFrmMain main = Start();
+            string[] tables = { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") };
+            File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("ELNOTRO_DIR"), "tables.txt"), string.Join("\f", tables));
+            Close(main);
+            return 0;
         }
 
         [Fact]
