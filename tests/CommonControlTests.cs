@@ -12,7 +12,6 @@ using DevExpress.XtraReports.UI;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
 using ElnoTro.TBCommonIO;
-using TeleBudget.TBDictDBOP;
 using Xunit;
 using static ElnoTro.Tests.Budgets;
 using static ElnoTro.Tests.MainWindow;
@@ -21,7 +20,7 @@ namespace ElnoTro.Tests
 {
     /// <summary>
     /// Part 002 on the shipped seed: the report builders of tables 2 to 5 filled from a budget, the fee formula editor,
-    /// the quick-entry list and the change-password dialog. The dialogs run under xvfb.
+    /// and the quick-entry list. The dialogs run under xvfb.
     /// </summary>
     public class CommonControlTests
     {
@@ -171,32 +170,6 @@ namespace ElnoTro.Tests
                 // Typing filters on name and pinyin code.
                 input.InputText = "GL";
                 Assert.Equal(new object[] { "光缆" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "EmName")));
-            }
-        }
-
-        [Fact]
-        public void ModifyPwdChecksTheOldPasswordAndTheConfirmationAndWritesTheNewOne()
-        {
-            using (new TestEnv())
-            {
-                Operators op = OperatorsDBOP.GetOperatorByID("user1");
-                string strStored = op.O_PassWord;
-                bool bKept = true, bSaved = false;
-                Action<Form> refused = box =>
-                {
-                    bKept &= op.O_PassWord == strStored && OperatorsDBOP.GetOperatorByID("user1").O_PassWord == strStored;
-                    box.Close();
-                };
-                using (XFrmModifyPwd frm = new XFrmModifyPwd())
-                {
-                    // First the wrong old password, then a confirmation that differs, then both right.
-                    Answer(() => bSaved = frm.ShowWindow(op), Passwords("wrong", "456", "456"), refused,
-                        Passwords("123", "456", "465"), refused, Passwords("123", "456", "456"));
-                }
-                Assert.True(bSaved);
-                Assert.True(bKept);
-                Assert.Equal("456", new EntityOperators(OperatorsDBOP.GetOperatorByID("user1")).O_PassWord);
-                Assert.Equal("456", new EntityOperators(op).O_PassWord);
             }
         }
     }

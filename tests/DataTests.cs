@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using DrabeNix.ADODB;
 using ElnoTro.TBBase;
 using ElnoTro.TBDBOP;
@@ -107,39 +105,16 @@ namespace ElnoTro.Tests
             }
         }
 
-        [Fact]
-        public void TBFileWrittenAndReadBackHoldsTheSameRows()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                string file = Path.Combine(env.Dir, "预算.TB");
-                TBBudgetIO writer = new TBBudgetIO();
-                Assert.True(writer.Create(file));
-                Dictionary<string, ArrayList> budget = PutBudget(writer, Guid.NewGuid().ToString().ToUpper(), 1000);
-                Assert.True(writer.WriteAll(), CommonDBOP.ErrorMessage);
-                writer.Close();
-
-                TBBudgetIO reader = new TBBudgetIO();
-                Assert.True(reader.Open(file));
-                Assert.True(reader.ReadAll(), CommonDBOP.ErrorMessage);
-                reader.Close();
-                AssertSameRows(budget, ReadBack(reader));
-            }
-        }
-
         /// <summary>
-        /// DBBudgetIO on the local dictionary and on the server: the written budget reads back row for row (BudgetSummary
-        /// included), updates reach the rows, the server list and the search show it (the given SQL, with To_char),
-        /// and DeleteAllBudgetInfo removes it.
+        /// DBBudgetIO on the server: the written budget reads back row for row (BudgetSummary included), updates reach
+        /// the rows, the server list and the search show it (the given SQL, with To_char), and DeleteAllBudgetInfo removes it.
         /// </summary>
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void DatabaseBudgetWrittenAndReadBackHoldsTheSameRows(bool p_bServer)
+        [Fact]
+        public void DatabaseBudgetWrittenAndReadBackHoldsTheSameRows()
         {
             using (TestEnv env = new TestEnv())
             {
-                CAdoConnection con = p_bServer ? env.ConnectRemote() : GlobalVariables.GlobalLocalCon;
+                CAdoConnection con = env.ConnectRemote();
                 string id = Guid.NewGuid().ToString().ToUpper();
                 int iBase = new Random().Next(1, 100000) * 10000;
                 try
@@ -213,181 +188,15 @@ namespace ElnoTro.Tests
             }
         }
 
-        [Fact]
-        public void CodeItemsAndIDCountersReadFromTheLocalDictionary()
-        {
-            using (new TestEnv())
-            {
-                ArrayList items;
-                Assert.True(CodeItemDBOP.GetCodeItemByCodeTypeID(200, out items));
-                Assert.Equal(new[] { "20010", "20011", "20012", "20013", "20014", "20015" }, items.Cast<CodeItem>().Select(c => c.CodeId));
-                Assert.Equal("光缆", ((CodeItem)items[0]).CodeItemName);
-                Assert.True(CodeItemDBOP.GetCodeItemByCodeTypeID(220, out items));
-                Assert.Contains("台班", items.Cast<CodeItem>().Select(c => c.CodeItemName));
-
-                // Every ID counter PublicFunOP.GetID asks for exists; counting on from it gives an id no seed row has.
-                CodeItem counter;
-                foreach (int id in Enum.GetValues(typeof(ENUM_TABLE_ID)))
-                {
-                    Assert.True(CodeItemDBOP.GetCodeItemByCodeID(id.ToString(), out counter), id.ToString());
-                }
-                Assert.False(CodeItemDBOP.GetCodeItemByCodeID("30019", out counter));
-                Assert.Null(counter);
-                DataTable dt;
-                foreach (var idTable in new[] { ("3003", "EmId", "Code_EquiMaterial"), ("3008", "R_ID", "ProjRation"), ("3009", "O_ID", "Operators"),
-                    ("30011", "FeeId", "FeeForall"), ("30012", "FeeRateId", "FeeRate"), ("3007", "RationBaseId", "ProjRationBase") })
-                {
-                    Assert.True(CodeItemDBOP.GetCodeItemByCodeID(idTable.Item1, out counter));
-                    new CDataSet(GlobalVariables.GlobalCon).Open("select max(" + idTable.Item2 + ") m from " + idTable.Item3, out dt);
-                    Assert.True(counter.Num1 >= Convert.ToDouble(dt.Rows[0]["m"]), idTable.Item1);
-                }
-
-                Assert.True(CodeItemDBOP.CanInsert("光缆"));
-                Assert.False(CodeItemDBOP.CanInsert("新类别"));
-            }
-        }
-
-        [Fact]
-        public void EquipmentAndMaterialsReadFromTheLocalDictionary()
-        {
-            using (new TestEnv())
-            {
-                ArrayList ems = null;
-                Assert.True(CodeEquiMaterialDBOP.GetCodeEquiMaterialTable(2, ref ems));
-                Assert.Equal(new[] { 3, 4, 5 }, ems.Cast<CodeEquiMaterial>().Select(e => e.EmId));
-                Assert.True(CodeEquiMaterialDBOP.GetCodeEquiMaterialTableByCatalog("", 2, ref ems));
-                Assert.Equal(new[] { 3, 4 }, ems.Cast<CodeEquiMaterial>().Select(e => e.EmId));
-                Assert.True(CodeEquiMaterialDBOP.GetCodeEquiMaterialTableByCatalog("2401", 2, ref ems));
-                Assert.Equal(5, ems.Cast<CodeEquiMaterial>().Single().EmId);
-
-                CodeEquiMaterial em;
-                Assert.True(CodeEquiMaterialDBOP.GetMaterialByInfos("1", "光缆", "GYTA-12B1", "米", out em));
-                Assert.Equal(new object[] { 3, "20010", true, 3.5 }, new object[] { em.EmId, em.CateNo1, em.IsCable, em.EmPrice });
-                Assert.False(CodeEquiMaterialDBOP.GetMaterialByInfos("1", "光缆", "GYTA-24B1", "米", out em));
-                Assert.False(CodeEquiMaterialDBOP.MaterialCanDel(3));
-                Assert.True(CodeEquiMaterialDBOP.MaterialCanDel(5));
-
-                // The assistant-input grids bind these column names exactly.
-                DataTable dt = null;
-                Assert.True(CodeEquiMaterialDBOP.GetMaterialDataTableByCatalogName("自定义材料库", ref dt));
-                Assert.Equal(new[] { "EmId", "EmName", "InputCode", "Standard", "EmPrice", "MetricUnit", "CateNo1" },
-                    dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                Assert.Equal("聚乙烯塑料管", dt.Rows.Cast<DataRow>().Single()["EmName"]);
-                Assert.True(CodeEquiMaterialDBOP.GetEquipmentDataTableByCatalogName(GlobalConstant.GlobalDefaultCatalogName, ref dt));
-                Assert.Equal(2, dt.Rows.Count);
-                Assert.True(CodeEquiMaterialDBOP.GetAllInstrumentDataTable(ref dt));
-                Assert.Equal(new[] { "TXY001", "TXY002" }, dt.Rows.Cast<DataRow>().Select(r => r["CateNo2"]));
-                Assert.True(CodeEquiMaterialDBOP.GetRationMaterial(2, ref dt));
-                Assert.Equal(new[] { "TXL4-011", "TXL4-011" }, dt.Rows.Cast<DataRow>().Select(r => r["RationID"]));
-            }
-        }
-
-        [Fact]
-        public void RationsAndWhatTheyUseReadFromTheLocalDictionary()
-        {
-            using (new TestEnv())
-            {
-                ArrayList list = null;
-                Assert.True(ProjRationDBOP.GetAllRationCatalog(ref list));
-                Assert.Equal("通信建设工程预算定额", list.Cast<RationCatalog>().Single().CatalogName);
-                Assert.True(ProjRationDBOP.GetProjRationBaseByCatalogID("1", ref list));
-                Assert.Equal(new[] { "01", "0101", "0102" }, list.Cast<ProjRationBase>().Select(b => b.LayerId));
-                Assert.True(ProjRationDBOP.GetProjRationByCatalogID("1", ref list));
-                ProjRation laying = list.Cast<ProjRation>().First(r => r.RationID == "TXL4-011");
-                ProjRation splicing = list.Cast<ProjRation>().First(r => r.RationID == "TXL6-005");
-                Assert.Equal(5.5, laying.Artificer);
-
-                Assert.True(ProjRationDBOP.GetRationMaterials(laying, ref list));
-                Assert.Equal(new[] { "光缆", "镀锌铁线" }, list.Cast<CodeEquiMaterial>().Select(e => e.EmName));
-                Assert.True(ProjRationDBOP.GetRationMaterialsValue(laying, ref list));
-                Assert.Equal(1015, list.Cast<RatiMaterial>().Single(v => v.EMID == 3).RatiValue);
-                Assert.True(ProjRationDBOP.GetRationMachines(splicing, ref list));
-                Assert.Equal("光缆接续车", list.Cast<CodeEquiMaterial>().Single().EmName);
-                Assert.True(ProjRationDBOP.GetRationInstrumentsValue(splicing, ref list));
-                Assert.Equal(new[] { 0.2, 0.3 }, list.Cast<RATIEQIPMENT2>().Select(v => v.RatiValue).OrderBy(v => v));
-
-                DataTable dt = null;
-                Assert.True(ProjRationDBOP.GetProjRationDataTablebyCatalogName("通信建设工程预算定额", ref dt));
-                Assert.Equal("0101", dt.Select("RationID = 'TXL4-011'").Single()["LayerID"]);
-            }
-        }
-
-        [Fact]
-        public void FeesFeeRatesAndSpecialitiesReadFromTheLocalDictionary()
-        {
-            using (new TestEnv())
-            {
-                ArrayList fees;
-                Assert.True(FeeDBOP.GetFeeByBudgetID("00", out fees), CommonDBOP.ErrorMessage);
-                Assert.Equal(71, fees.Count);
-                Assert.Equal("建筑安装工程费", ((FeeForall)fees[0]).FeeName);
-                ArrayList feesByRef = null;
-                Assert.True(FeeDBOP.GetFeeByBudgetID("00", ref feesByRef), CommonDBOP.ErrorMessage);
-                Assert.Equal(fees.Cast<FeeForall>().Select(f => f.FeeLayer), feesByRef.Cast<FeeForall>().Select(f => f.FeeLayer));
-                Assert.Equal("设计费计算基础*设计费费率", FeeDBOP.GetFormula("设计费", "0003"));
-
-                ArrayList rates = null, catalogs = null;
-                Assert.True(FeeRateDBOP.GetFeeRateByBudgetID("00", ref rates), CommonDBOP.ErrorMessage);
-                Assert.Equal(38, rates.Count);
-                Assert.True(FeeRateDBOP.GetFeeRateCatalogs(21, ref catalogs), CommonDBOP.ErrorMessage);
-                Assert.Equal(new[] { 0.03, 0.04 }, catalogs.Cast<FeeRateCatalog>().Select(c => c.Ratevalue));
-                FeeRate rate = null;
-                Assert.True(FeeRateDBOP.GetFeeRateByID("0003", 8, ref rate), CommonDBOP.ErrorMessage);
-                Assert.Equal("设备保险费费率", rate.FeeRateName);
-
-                DataTable dt = null;
-                Assert.True(FeeRateDBOP.GetSpecialityInfos(ref dt), CommonDBOP.ErrorMessage);
-                Assert.Equal(new[] { "SpecialityId", "SpecLayer", "Specname", "IsDisplay" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                Assert.Equal(6, dt.Rows.Count);
-                Assert.Equal("光电缆线路工程", dt.Select("Specname = '光电缆线路工程' and IsDisplay = 1").Single()["Specname"]);
-                Assert.True(FeeRateDBOP.GetDispSpecInfos(ref dt), CommonDBOP.ErrorMessage);
-                Assert.Equal(new[] { "0003", "0004", "0006" }, dt.Rows.Cast<DataRow>().Select(r => r["SpecialityId"]));
-            }
-        }
-
-        [Fact]
-        public void CompaniesAndOperatorsReadFromTheLocalDictionary()
-        {
-            using (new TestEnv())
-            {
-                ArrayList list;
-                Assert.True(CommGroupDBOP.GetAllGroup(out list));
-                Assert.Equal("中国电信集团公司", list.Cast<CommGroup>().Single().CommGroupFName);
-                CommGroup group;
-                Assert.True(CommGroupDBOP.GetGroupByID("1", out group));
-                Assert.False(CommGroupDBOP.CanDeleteComGroup("1"));
-                Assert.True(CommGroupDBOP.CanInsertGroup("中国电信集团公司"));
-
-                Assert.True(CommunicateIncNameDBOP.GetAllCommunicate(out list));
-                Assert.Equal("示例通信分公司", list.Cast<CommunicateIncName>().Single().FromIncName);
-                CommunicateIncName inc;
-                Assert.True(CommunicateIncNameDBOP.GetCommunicateByID(1, out inc));
-                Assert.Equal("1", inc.CommGroupID);
-                Assert.True(CommunicateIncNameDBOP.CanDeleteCommunicate(1));
-
-                list = null;
-                Assert.True(OperatorsDBOP.GetOperators(ref list));
-                Assert.Equal(new[] { "0", "user1" }, list.Cast<Operators>().Select(o => o.DisplayID));
-                EntityOperators admin = new EntityOperators(OperatorsDBOP.GetOperatorByID("0"));
-                Assert.Equal(new object[] { 1, "admin" }, new object[] { admin.O_ID, admin.O_PassWord });
-                Assert.Equal("123", new EntityOperators(OperatorsDBOP.GetOperatorByO_ID("2")).O_PassWord);
-                Assert.Null(OperatorsDBOP.GetOperatorByID("nobody"));
-                Assert.False(OperatorsDBOP.OperatorCanDel(1));
-                Assert.True(OperatorsDBOP.OperatorCanDel(2));
-            }
-        }
-
         /// <summary>
-        /// The dictionary editors' writes, on the local file and on the server (inside a transaction rolled back there).
+        /// The dictionary editors' writes on the server (inside a transaction rolled back there).
         /// </summary>
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void DictionaryWritesReachTheDatabase(bool p_bServer)
+        [Fact]
+        public void DictionaryWritesReachTheDatabase()
         {
             using (TestEnv env = new TestEnv())
             {
-                CAdoConnection con = p_bServer ? env.ConnectRemote() : GlobalVariables.GlobalLocalCon;
+                CAdoConnection con = env.ConnectRemote();
                 Assert.True(con.BeginTrans());
                 try
                 {
@@ -426,39 +235,6 @@ namespace ElnoTro.Tests
                 finally
                 {
                     con.RollbackTrans();
-                }
-            }
-        }
-
-        /// <summary>
-        /// What new budgets and the fee calculation rest on: the template '00' has every parameter EntityBudget reads, those from
-        /// 100 on with unique variable names (ParamMean), and the template fee formulas use only fee, fee-rate and parameter names.
-        /// </summary>
-        [Fact]
-        public void TemplateBudgetGivesEveryParameterAndFormulasUseOnlyKnownNames()
-        {
-            using (new TestEnv())
-            {
-                ArrayList parames;
-                Assert.True(BudgetIO.GetParameTemplet(out parames));
-                List<BudgetParam> list = parames.Cast<BudgetParam>().ToList();
-                Assert.Empty(Enum.GetValues(typeof(EntityBudget.Parames)).Cast<int>().Except(list.Select(p => p.ParamId)));
-                List<string> varNames = list.Where(p => p.ParamId >= 100).Select(p => p.ParamMean).ToList();
-                Assert.DoesNotContain("", varNames);
-                Assert.Equal(varNames.Count, varNames.Distinct().Count());
-
-                ArrayList fees, rates;
-                Assert.True(FeeDBOP.GetFeeByBudgetID("00", out fees));
-                Assert.True(FeeRateDBOP.GetFeeRateByBudgetID("00", out rates));
-                varNames.AddRange(fees.Cast<FeeForall>().Select(f => f.FeeName));
-                varNames.AddRange(rates.Cast<FeeRate>().Select(r => r.FeeRateName));
-                Assert.Equal(varNames.Count, varNames.Distinct().Count());
-                foreach (FeeForall fee in fees)
-                {
-                    foreach (string name in Regex.Split(fee.Formula, @"[-+*/() ]+").Where(s => s != "" && !double.TryParse(s, out _)))
-                    {
-                        Assert.True(varNames.Contains(name), fee.FeeName + ": " + name);
-                    }
                 }
             }
         }

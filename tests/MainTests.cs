@@ -146,6 +146,8 @@ namespace ElnoTro.Tests
                 Answer(() => Call(recent, "OnClick", EventArgs.Empty));
                 Assert.Equal(GlobalConstant.GlobalAppName + "-管道光缆.TB", main.Text);
                 Assert.Equal(tables, new[] { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") });
+                // Behind the tables, table 4's materials came back too: 2 x 1015 m 光缆.
+                Assert.Equal(2030, ((EntityEmItem)((EntityEmNo)main.Budget.EmNosMaterial[0]).EmItems[0]).Amout, 6);
                 Close(main);
             }
         }
@@ -199,6 +201,11 @@ namespace ElnoTro.Tests
                 Assert.DoesNotContain("TXL4-011", Rows(main, "devgcTable3A"));
                 Key(main, Keys.Control | Keys.Z);
                 Assert.Equal(strWithRow, Rows(main, "devgcTable3A"));
+                // The fees follow the row the undo brought back: twice its quantity, twice its labour.
+                double dLabour = Table2(main, "人工费");
+                Table(main, "xtbpgTable3A");
+                Type(View(main, "devgcTable3A"), "Amount", 4.0);
+                Assert.Equal(2 * dLabour, Table2(main, "人工费"), 2);
                 Close(main, f => Press(f, "No"));
             }
         }
@@ -290,6 +297,9 @@ namespace ElnoTro.Tests
                 Click(main, "复制");
                 Click(main, "粘贴");
                 Assert.Equal(2, Rows(main, "devgcTable3A").Split('\n').Count(r => r.StartsWith("TXL4-011|")));
+                // The copy counts in the man-days (2 x 2 x 5.5 plus 15%) and has its own materials.
+                Assert.Equal("25.3", Find<Control>(main, "txtArtificerT").Text);
+                Assert.Equal(2, ((EntityManDay)((EntityProjManDayNo)main.Budget.ProjManDayNos[0]).ProjManDays[1]).ProjManDayTemps.Count);
                 Click(main, "剪切");
                 Assert.Equal(1, Rows(main, "devgcTable3A").Split('\n').Count(r => r.StartsWith("TXL4-011|")));
                 Close(main, f => Press(f, "No"));

@@ -224,6 +224,12 @@ namespace ElnoTro.Tests
                 Click(main, "汇总概预算", FileName(strMerged), f => Press(f, "No"));
                 EntityBudget merged = Open(strMerged).Budget;
                 Assert.Equal(Total(a).BuildFee + Total(b).BuildFee, Total(merged).BuildFee, 6);
+                // Their rows on one page, their small-job adjustments (15% of 11 and of 4.5 技工) in one row after them.
+                EntityProjManDayNo page = (EntityProjManDayNo)merged.ProjManDayNos[0];
+                EntityManDay adjusted = (EntityManDay)page.ProjManDays[2];
+                Assert.Equal("累计工日调整", adjusted.ProjName);
+                Assert.Equal(0.15 * 11 + 0.15 * 4.5, adjusted.Artificer, 6);
+                Assert.Empty(page.ProjManDayAdjs);
                 Close(main, f => Press(f, "No"));
             }
         }

@@ -331,7 +331,9 @@ namespace ElnoTro.Tests
                 {
                     XFrmMain main = StartAsAdministrator();
                     strOld = Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0].ToString();
-                    Handler(main, "tbiBtnChangePass_ItemClick", Passwords("admin", "新密码", "新密码"));
+                    // A wrong old password and a confirmation that differs are refused, then both right.
+                    Handler(main, "tbiBtnChangePass_ItemClick", Passwords("wrong", "新密码", "新密码"), f => f.Close(),
+                        Passwords("admin", "新密码", "新码"), f => f.Close(), Passwords("admin", "新密码", "新密码"));
                     Close(main);
                     Assert.Equal(new DES().EncryptString("新密码"), Server("select O_PassWord from Operators where DisplayID = '0'").Rows[0][0]);
                     GlobalVariables.GlobalOperator = null;

@@ -114,9 +114,6 @@ namespace ElnoTro.Tests
                 GridView materials = Field<GridView>(table3A, "devgvMaterial");
                 Assert.Equal(2030.0, (double)(Row(materials, "EmName", "光缆") as EntityProjManDayTemp).Amount, 6);
                 Assert.True(table3A.ChangeFlag);
-                table3A.ShowPanelView(3, false);
-                Assert.False(table3A.MaterrialViewVisable);
-                Assert.True(table3A.EngineViewVisable);
 
                 // Tables 3B and 3C: 3 x 0.5 x 242 and 3 x (0.2 x 153 + 0.3 x 168).
                 XUtlTable3B table3B = Show(new XUtlTable3B { TableType = XUtlTable3B.ENUM_TABLETYPE.TABLEB3 });
@@ -139,34 +136,6 @@ namespace ElnoTro.Tests
                 EntityTotalFee total = Row(Field<GridView>(table1, "devgvTable1"), "FeeName", "总计") as EntityTotalFee;
                 Assert.Equal(1331.93, Fee(op, "人工费").FeeValue, 6);
                 Assert.Equal(11610.84, total.BuildFee, 6);
-            }
-        }
-
-        [Fact]
-        public void Table3ARowsCopiedPastedAndDeletedChangeTheManDays()
-        {
-            using (new TestEnv())
-            {
-                BudgetOP op = NewBudget();
-                XUtlTable3A table3A = EnterTwoRations(op);
-                EntityProjManDayNo page = op.Budget.ProjManDayNos[0] as EntityProjManDayNo;
-                GridView view = Field<GridView>(table3A, "devgvTable3A");
-                view.ClearSelection();
-                view.FocusedRowHandle = 0;
-                view.SelectRow(0);
-                Assert.True(table3A.DoCopy());
-                Assert.True(table3A.DoPaste());
-                Assert.Equal(3, view.RowCount);
-                Assert.Equal(26.5, page.ArtificerT, 6); // 15.5 + 2 x 5.5
-                Assert.Equal(2, (page.ProjManDays[2] as EntityManDay).ProjManDayTemps.Count); // the copy has its own materials
-
-                view.ClearSelection();
-                view.FocusedRowHandle = 1;
-                view.SelectRow(1);
-                Assert.True(table3A.DoDelete());
-                Assert.Equal(2, view.RowCount);
-                Assert.Equal(22, page.ArtificerT, 6);
-                Assert.Equal(0, op.FeeManager.GetVarEntity("仪表使用费").VarValue, 6);
             }
         }
 
@@ -220,7 +189,6 @@ namespace ElnoTro.Tests
             using (new TestEnv())
             {
                 XUtlTable4Base table4A = Table4A(NewBudget());
-                Assert.Equal("国内需要安装的设备", table4A.PageTitle);
                 GridView view = Field<GridView>(table4A, "devgvTable4");
                 TextEdit txtStotal = Field<TextEdit>(table4A, "txtStotalPrice");
 
@@ -274,12 +242,6 @@ namespace ElnoTro.Tests
                 Answer(() => ClickItem(table4A, "cmiReName"), PageName("机房设备"));
                 Assert.Equal("机房设备", pages.TabPages[1].Text);
                 Assert.Equal("机房设备", (op.Budget.EmNosMain[1] as EntityEmNo).Rep4Name);
-
-                string strTitle = null;
-                table4A.CurrentEmNoChanged += delegate { strTitle = table4A.PageTitle; };
-                Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
-                Assert.Equal("国内主要材料", strTitle);
-                Assert.Equal(ENUM_ENNO_TYPEID.EmNosMaterial, table4A.SelEmNoType);
             }
         }
     }

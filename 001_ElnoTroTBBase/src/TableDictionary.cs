@@ -190,7 +190,6 @@ namespace ElnoTro.TBBase
         ENUM_STATE_MODIFIED = Edit,
         ENTITY_MODIFY = Edit,
         Updated = Edit,
-        ENUM_ENTITY_STATE_UPDATED = Delete, // XUtlTable4.2 marks the rows it removes with it
         state_modify = Edit,
         STATE_MODIFIED = Edit,
         Changed = Edit

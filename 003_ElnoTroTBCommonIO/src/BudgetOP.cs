@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 
+using DrabeNix.HYFormula;
+
 namespace ElnoTro.TBCommonIO
 {
 	/// <summary>

@@ -7,6 +7,11 @@ using System.Collections;
 using ElnoTro.TBBase;
 #endregion
 
+#region HYSoft
+using HYSoft.HYFormula;
+using DrabeNix.HYFormula;
+#endregion
+
 namespace ElnoTro.TBCommonIO
 {
 	/// <summary>

@@ -1521,7 +1521,7 @@ namespace ElnoTro.TBDBOP
 					string sqlDelete = "";
 					BudgetSummary Param = SummarysDelete[i] as BudgetSummary;
 					sqlDelete = String.Format("delete from BudgetSummary where BudgetId = '{0}' and SourceBudgetID = '{1}' and FeeEnumValue = {2}",
-						EscapeSqlValue(Param.BudgetId),EscapeSqlValue(Param.SourceBudgetID), Param.FeeEnumValue);
+						EscapeSqlValue(Param.BudgetId),Param.SourceBudgetID, Param.FeeEnumValue);
 					if (_Connection.ExecuteSQL(sqlDelete) == -1)
 					{
 						return false;

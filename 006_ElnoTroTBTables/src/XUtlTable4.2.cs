@@ -443,7 +443,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -465,7 +465,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -489,7 +489,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -511,7 +511,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -535,7 +535,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -557,7 +557,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -581,7 +581,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -603,7 +603,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -627,7 +627,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }
@@ -649,7 +649,7 @@ namespace ElnoTro.TBTables
                                     }
                                     else
                                     {
-                                        p_entEmItem.State = ENUM_ENTITY_STATE.ENUM_ENTITY_STATE_UPDATED;
+                                        p_entEmItem.State = ENUM_ENTITY_STATE.DELETE;
                                     }
                                 }
                             }

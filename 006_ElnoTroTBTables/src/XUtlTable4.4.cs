@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
 
+using DrabeNix.HYFormula;
 using ElnoTro.TBCommonControl;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;

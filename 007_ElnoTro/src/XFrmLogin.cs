@@ -6,7 +6,6 @@
  * so the program goes on locally.
  */
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 using DrabeNix.Messenger;
@@ -16,32 +15,11 @@ using ElnoTro.TBCommonIO;
 
 namespace ElnoTro
 {
-    public class XFrmLogin : ImeXtraForm
+    public partial class XFrmLogin : ImeXtraForm
     {
-        private TextBox txtOperatorID = new TextBox();
-        private TextBox txtPassword = new TextBox();
-
         public XFrmLogin()
         {
-            Text = "登录服务器";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterScreen;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(300, 130);
-            Label lblOperatorID = new Label { Text = "操作员编号:", Location = new Point(12, 18), AutoSize = true };
-            txtOperatorID.Location = new Point(100, 15);
-            txtOperatorID.Width = 185;
-            Label lblPassword = new Label { Text = "密码:", Location = new Point(12, 52), AutoSize = true };
-            txtPassword.Location = new Point(100, 49);
-            txtPassword.Width = 185;
-            txtPassword.PasswordChar = '*';
-            Button btnOK = new Button { Text = "登录", Location = new Point(110, 90) };
-            Button btnCancel = new Button { Text = "取消", Location = new Point(200, 90), DialogResult = DialogResult.Cancel };
-            btnOK.Click += new EventHandler(btnOK_Click);
-            Controls.AddRange(new Control[] { lblOperatorID, txtOperatorID, lblPassword, txtPassword, btnOK, btnCancel });
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
+            InitializeComponent();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

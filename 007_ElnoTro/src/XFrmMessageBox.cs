@@ -4,7 +4,6 @@
  * through XFrmReName (MsgReName), 取消 ends the upload (MsgCancel).
  */
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 using ElnoTro.TBBase;
@@ -12,35 +11,37 @@ using ElnoTro.TBCommonControl;
 
 namespace ElnoTro
 {
-    public class XFrmMessageBox : ImeXtraForm
+    public partial class XFrmMessageBox : ImeXtraForm
     {
-        private Label lblMessage = new Label();
         private ENUM_MESSAGE_TYPE m_enumType;
 
         public XFrmMessageBox()
         {
-            Text = GlobalConstant.GlobalMsgInfo;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(400, 100);
-            lblMessage.Location = new Point(12, 15);
-            lblMessage.Size = new Size(376, 40);
-            Controls.Add(lblMessage);
-            string[] captions = { "是", "否", "重命名", "取消" };
-            ENUM_MESSAGE_TYPE[] types = { ENUM_MESSAGE_TYPE.MsgbtnOK, ENUM_MESSAGE_TYPE.MsgNo, ENUM_MESSAGE_TYPE.MsgReName, ENUM_MESSAGE_TYPE.MsgCancel };
-            for (int i = 0; i < captions.Length; i++)
-            {
-                ENUM_MESSAGE_TYPE type = types[i];
-                Button btn = new Button { Text = captions[i], Location = new Point(70 + i * 82, 65) };
-                btn.Click += delegate
-                {
-                    m_enumType = type;
-                    DialogResult = DialogResult.OK;
-                };
-                Controls.Add(btn);
-            }
+            InitializeComponent();
+        }
+
+        private void btnYes_Click(object sender, EventArgs e)
+        {
+            m_enumType = ENUM_MESSAGE_TYPE.MsgbtnOK;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnNo_Click(object sender, EventArgs e)
+        {
+            m_enumType = ENUM_MESSAGE_TYPE.MsgNo;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnReName_Click(object sender, EventArgs e)
+        {
+            m_enumType = ENUM_MESSAGE_TYPE.MsgReName;
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            m_enumType = ENUM_MESSAGE_TYPE.MsgCancel;
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

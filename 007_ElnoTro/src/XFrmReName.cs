@@ -3,7 +3,6 @@
  * budget of the same name is already on the server.
  */
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 using DrabeNix.Messenger;
@@ -11,27 +10,11 @@ using ElnoTro.TBCommonControl;
 
 namespace ElnoTro
 {
-    public class XFrmReName : ImeXtraForm
+    public partial class XFrmReName : ImeXtraForm
     {
-        private TextBox txtName = new TextBox();
-
         public XFrmReName()
         {
-            Text = "重命名";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ClientSize = new Size(320, 95);
-            Label lblName = new Label { Text = "新名称:", Location = new Point(12, 18), AutoSize = true };
-            txtName.Location = new Point(80, 15);
-            txtName.Width = 225;
-            Button btnOK = new Button { Text = "确定", Location = new Point(130, 55) };
-            Button btnCancel = new Button { Text = "取消", Location = new Point(220, 55), DialogResult = DialogResult.Cancel };
-            btnOK.Click += new EventHandler(btnOK_Click);
-            Controls.AddRange(new Control[] { lblName, txtName, btnOK, btnCancel });
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
+            InitializeComponent();
         }
 
         /// <summary>

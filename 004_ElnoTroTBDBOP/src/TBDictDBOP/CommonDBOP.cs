@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using DrabeNix.ADODB;
@@ -67,21 +66,27 @@ namespace TeleBudget.TBDictDBOP
         public static bool UpdateObject(object p_entity, string p_strTable, string[] p_astrKeys)
         {
             PropertyInfo[] props = p_entity.GetType().GetProperties();
-            Predicate<PropertyInfo> isKey = prop => Array.Exists(p_astrKeys, key => string.Equals(key, prop.Name, StringComparison.OrdinalIgnoreCase));
-            List<object> values = new List<object>();
+            object[] values = new object[props.Length];
             string strWhere = "";
             string strSet = "";
-            foreach (PropertyInfo prop in Array.FindAll(props, isKey))
+            for (int i = 0; i < props.Length; i++)
             {
-                values.Add(ToDBValue(prop.GetValue(p_entity, null), prop.PropertyType));
-                strWhere += (strWhere == "" ? "" : " and ") + prop.Name + " = @p" + (values.Count - 1);
+                values[i] = ToDBValue(props[i].GetValue(p_entity, null), props[i].PropertyType);
+                bool bKey = false;
+                foreach (string strKey in p_astrKeys)
+                {
+                    bKey = bKey || string.Equals(strKey, props[i].Name, StringComparison.OrdinalIgnoreCase);
+                }
+                if (bKey)
+                {
+                    strWhere += (strWhere == "" ? "" : " and ") + props[i].Name + " = @p" + i;
+                }
+                else
+                {
+                    strSet += (strSet == "" ? "" : ",") + props[i].Name + " = @p" + i;
+                }
             }
-            foreach (PropertyInfo prop in Array.FindAll(props, prop => !isKey(prop)))
-            {
-                values.Add(ToDBValue(prop.GetValue(p_entity, null), prop.PropertyType));
-                strSet += (strSet == "" ? "" : ",") + prop.Name + " = @p" + (values.Count - 1);
-            }
-            return ExecuteSQL("update " + p_strTable + " set " + strSet + " where " + strWhere, values.ToArray());
+            return ExecuteSQL("update " + p_strTable + " set " + strSet + " where " + strWhere, values);
         }
 
         /// <summary>
