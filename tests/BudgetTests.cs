@@ -278,6 +278,10 @@ namespace ElnoTro.Tests
 
                 BudgetOP merged = Open(strMerged);
                 Assert.Equal(dBuildA + dBuildB, Fee(merged, "建筑安装工程费").FeeValue, 6);
+                foreach (string strTop in new string[] { "工程建设其他费", "预备费", "工程费", "设计费计算基础" })
+                {
+                    Assert.Equal(Fee(a, strTop).FeeValue + Fee(b, strTop).FeeValue, Fee(merged, strTop).FeeValue, 6);
+                }
                 Assert.Equal(Fee(a, "人工费").FeeValue + Fee(b, "人工费").FeeValue, Fee(merged, "人工费").FeeValue, 6);
                 Assert.Equal(363, Fee(merged, "机械使用费").FeeValue, 6);
                 Assert.Equal(3045, Material(merged.Budget, "光缆").Amout, 6);

@@ -1093,7 +1093,7 @@ namespace ElnoTro.TBCommonControl {
             foreach(ElnoTro.TBBase.EntityEmNo og_emNo in m_arrForeign) {
                 XRepTable4B xrTable3 = new XRepTable4B();
                 //专门统一表名处理
-                xrTable3.xrtcTitle.Text="建筑安装工程量" + ElnoTro.TBBase.GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表四)乙";
+                xrTable3.xrtcTitle.Text="引进器材" + ElnoTro.TBBase.GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表四)乙";
                 if(og_emNo.Rep4Name =="默认页") {
                     xrTable3.xrtcTypeName.Text = "(" + strForeignName + ")表";
                     strEmNoName = "";
@@ -1288,7 +1288,7 @@ namespace ElnoTro.TBCommonControl {
             }
             XRepTable4B xrTable3 = new XRepTable4B();
             //专门统一表名处理
-            xrTable3.xrtcTitle.Text = "建筑安装工程量" + ElnoTro.TBBase.GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表四)乙";
+            xrTable3.xrtcTitle.Text = "引进器材" + ElnoTro.TBBase.GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表四)乙";
             if(p_emNo.Rep4Name =="默认页") {
                 xrTable3.xrtcTypeName.Text = "(" + strForeignName + ")表";
             } else {

@@ -255,24 +255,10 @@ namespace ElnoTro.TBCommonIO
 
 		private string m_strError="";
 		
-		/// 创建一个费用树
+		/// 创建一个费用树，根为空层的空费用，其子节点为全部顶层费用
 		private bool CreateFeeTree(ArrayList p_arrFees,ref EntityFeeTree p_feeTree)
 		{
-			p_feeTree=null;
-			for(int i=0;i<p_arrFees.Count;i++)
-			{
-				ElnoTro.TBBase.EntityFee ent=p_arrFees[i] as ElnoTro.TBBase.EntityFee;
-				if(ent.FeeLayer.CompareTo("01")==0)
-				{
-					p_feeTree=new EntityFeeTree(ent);					
-					break;
-				}
-			}
-
-			if(p_feeTree==null)
-			{
-				return false;
-			}
+			p_feeTree=new EntityFeeTree(new ElnoTro.TBBase.EntityFee(null));
 			return CreateSubTree(p_feeTree,p_arrFees);
 		}
 
