@@ -72,6 +72,10 @@ namespace ElnoTro.Tests
                 Assert.Contains(Cell("2,030.00"), html);
                 Assert.Contains(Cell("7,105.00"), html);
 
+                // Table 4B: titled as its own table, not as table 3.
+                Assert.True(XRepTable4B.NewEmNosMaterialForeignReport(op.Budget, out report));
+                Assert.Contains(Cell("引进器材" + GlobalConstant.GlobalBuildPhases[op.Budget.Phase] + "表(表四)乙"), Html(report, env.Dir));
+
                 // Table 5A: 设计费 on 工程费.
                 Assert.True(XRepTable5A.NewReport(op.Budget, out report));
                 html = Html(report, env.Dir);

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraReports (DevExpress.XtraPrinting): a report's printing system – its preview window, page setup and printing through System.Drawing.Printing.
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting.Preview;
@@ -67,25 +68,37 @@ namespace DevExpress.XtraPrinting
             }
         }
 
-        /// <summary>Prints every page, after the printer dialog when <paramref name="showDialog"/> (and only if it is confirmed).</summary>
+        /// <summary>
+        /// Prints every page, after the printer dialog when <paramref name="showDialog"/> (and only if it is confirmed).
+        /// The paper is the first page's width and height as they stand, not turned by Landscape, which Mono hands on to
+        /// CUPS and CUPS then turns the pages once more. Each page is drawn as the preview draws it, on a sheet three
+        /// times its size (300 dpi) that then fills the page: Mono's printer graphics misplace and clip text drawn on them.
+        /// </summary>
         internal void Print(bool showDialog)
         {
             PageList pages = Pages;
             int next = 0;
             PrintDocument document = new PrintDocument();
-            document.BeginPrint += (sender, e) => next = 0;
-            document.QueryPageSettings += (sender, e) =>
+            if (pages.Count > 0)
             {
-                if (next < pages.Count)
-                {
-                    e.PageSettings.Landscape = pages[next].Landscape;
-                }
-            };
+                document.DefaultPageSettings.PaperSize = new PaperSize("Report", pages[0].Width, pages[0].Height);
+            }
+            document.BeginPrint += (sender, e) => next = 0;
             document.PrintPage += (sender, e) =>
             {
                 if (next < pages.Count)
                 {
-                    pages[next++].Draw(e.Graphics);
+                    using (Bitmap sheet = new Bitmap(pages[next].Width * 3, pages[next].Height * 3))
+                    {
+                        using (Graphics graphics = Graphics.FromImage(sheet))
+                        {
+                            graphics.Clear(Color.White);
+                            graphics.ScaleTransform(3, 3);
+                            pages[next].Draw(graphics);
+                        }
+                        e.Graphics.DrawImage(sheet, 0, 0, pages[next].Width, pages[next].Height);
+                    }
+                    next++;
                 }
                 e.HasMorePages = next < pages.Count;
             };
