@@ -224,6 +224,7 @@ namespace ElnoTro.Tests
                 Click(main, "汇总概预算", FileName(strMerged), f => Press(f, "No"));
                 EntityBudget merged = Open(strMerged).Budget;
                 Assert.Equal(Total(a).BuildFee + Total(b).BuildFee, Total(merged).BuildFee, 6);
+                Assert.Equal(Total(a).TotalPrice + Total(b).TotalPrice, Total(merged).TotalPrice, 6); // every top-level fee merged
                 // Their rows on one page, their small-job adjustments (15% of 11 and of 4.5 技工) in one row after them.
                 EntityProjManDayNo page = (EntityProjManDayNo)merged.ProjManDayNos[0];
                 EntityManDay adjusted = (EntityManDay)page.ProjManDays[2];
