@@ -138,6 +138,9 @@ namespace ElnoTro.Tests
                 // Started again with OPEN <file>: the window reads its own process's command line, so a child process
                 // runs this assembly's Main, which does what Program.Main does after the licence check.
                 Assert.Equal(tables, StartedWith(env, "OPEN", strFile));
+                // The file as the only argument, as a file manager starts the program; opening wrote the backup.
+                Assert.Equal(tables, StartedWith(env, strFile));
+                Assert.True(File.Exists(Path.Combine(env.Dir, "TBBak", "管道光缆.TB.bak")));
 
                 // Started again: the file is on the application menu's recent list (DATA\mrf.ini); a click on it opens it.
                 main = Start();
@@ -173,7 +176,7 @@ namespace ElnoTro.Tests
         [STAThread]
         public static int Main()
         {
-            GlobalVariables.SystemPath = Environment.GetEnvironmentVariable("ELNOTRO_DIR") + "\\";
+            GlobalVariables.SystemPath = Environment.GetEnvironmentVariable("ELNOTRO_DIR") + Path.DirectorySeparatorChar;
             PublicFunOP.SetCurGloableCon(true);
             XFrmMain main = Start();
             string[] tables = { Shown(main, "xtbpgTable1"), Shown(main, "xtbpgTable2"), Shown(main, "xtbpgTable3A"), Shown(main, "xtbpgTable5A") };
@@ -270,7 +273,9 @@ namespace ElnoTro.Tests
             using (TestEnv env = new TestEnv())
             {
                 XFrmMain main = Start();
-                Close(main);
+                // 退出 (application menu) closes the window as its close box does, which saves the layouts.
+                Answer(() => Call(main, "tbiBtnExit_ItemClick", null, null));
+                Assert.True(main.IsDisposed);
                 Assert.NotEmpty(Directory.GetFiles(GlobalVariables.SystemLayoutPath));
                 main = Start();
                 Click(main, "视图");

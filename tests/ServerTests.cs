@@ -408,14 +408,26 @@ namespace ElnoTro.Tests
         }
 
         [Fact]
-        public void HelpWithoutTheManualDoesNothing()
+        public void HelpStartsTheManualShippedBesideTheProgram()
         {
             using (TestEnv env = new TestEnv())
             {
+                // The build puts the manual beside the exe: RTF, which word processors open under the .doc name.
+                string strManual = Path.Combine(Path.GetDirectoryName(typeof(TestEnv).Assembly.Location), "..", "..", "bin", Path.GetFileName(GlobalVariables.HelpFileName));
+                Assert.StartsWith("{\\rtf1", File.ReadAllText(strManual));
+                // 使用手册 starts the file as the shell does. There is no viewer here, so in the test's program folder the
+                // manual's name holds a script that notes it was started (Mono starts an executable file itself).
+                string strStarted = Path.Combine(env.Dir, "started");
+                File.WriteAllText(GlobalVariables.HelpFileName, "#!/bin/sh\ntouch '" + strStarted + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + GlobalVariables.HelpFileName + "\"").WaitForExit();
                 XFrmMain main = Start();
-                Assert.False(File.Exists(GlobalVariables.HelpFileName));
                 Click(main, "帮助");
                 Click(main, "使用手册");
+                for (int i = 0; i < 50 && !File.Exists(strStarted); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(File.Exists(strStarted));
                 Close(main);
             }
         }

@@ -20,7 +20,7 @@ namespace ElnoTro.Tests
 {
     /// <summary>
     /// A fresh copy of the program's DATA folder and an empty Layout folder in a temp folder, GlobalVariables.SystemPath
-    /// pointing at it (trailing backslash, as the program sets it) and the local dictionary connected as the current
+    /// pointing at it (trailing separator, as the program sets it) and the local dictionary connected as the current
     /// connection, as PublicFunOP.SetCurGloableCon(true) does. ConnectRemote connects the server as SetCurGloableCon(false) does.
     /// Dispose also logs out the operator a test logged in.
     /// </summary>
@@ -37,7 +37,7 @@ namespace ElnoTro.Tests
             {
                 File.Copy(file, Path.Combine(Dir, "DATA", Path.GetFileName(file)));
             }
-            GlobalVariables.SystemPath = Dir + "\\";
+            GlobalVariables.SystemPath = Dir + Path.DirectorySeparatorChar;
             GlobalVariables.GlobalLocalCon = new CAdoConnection();
             if (!GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>"))
             {

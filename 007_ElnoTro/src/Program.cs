@@ -7,6 +7,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
+using DrabeNix.Functions;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
 
@@ -17,7 +18,9 @@ namespace ElnoTro
         [STAThread]
         static void Main()
         {
-            GlobalVariables.SystemPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
+            GlobalVariables.SystemPath = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
+            // The skin XFrmMain wrote at its last close.
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(INIFun.IniReadValue(GlobalVariables.INIFileName, "Skin", "SkinName"));
             if (!CheckRegister.IsRegister())
             {
                 return;

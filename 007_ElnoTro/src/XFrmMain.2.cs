@@ -682,7 +682,7 @@ namespace ElnoTro
             {
                 return;
             }
-            string sAction = args[1].ToUpper();
+            string sAction = args[1];
             string sParameter0 = (args.Length < 3) ? "" : args[2];
             string sParameter1 = (args.Length < 4) ? "" : args[3];
             string sParameter2 = (args.Length < 5) ? "" : args[4];

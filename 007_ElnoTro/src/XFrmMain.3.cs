@@ -448,7 +448,7 @@ namespace ElnoTro
 
         private void tbiBtnExit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
 
         private void tbiBtnBudgetInfo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -872,10 +872,10 @@ namespace ElnoTro
                 Directory.CreateDirectory(GlobalVariables.SystemTBBakPath);
             }
 
-            // The name after the last backslash is used for a copy in the backup folder,
+            // The file name after the last separator is used for a copy in the backup folder,
             // overwriting any earlier copy. A path ending in \Plan.TB is copied to SystemTBBakPath
             // + Plan.TB + GlobalBackTBExtend.
-            string strTBFileName = p_strFilePathName.Substring(p_strFilePathName.LastIndexOf("\\") + 1);
+            string strTBFileName = Path.GetFileName(p_strFilePathName);
             string strDesFileName = GlobalVariables.SystemTBBakPath + strTBFileName;
            
             DrabeNix.Functions.FileFun.CopyFile(p_strFilePathName, strDesFileName + GlobalConstant.GlobalBackTBExtend, true);
