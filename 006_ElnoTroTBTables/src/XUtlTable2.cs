@@ -741,7 +741,7 @@ namespace ElnoTro.TBTables
                 hasPrev = strFlag.IndexOf(strPrev);
                 hasNext = strFlag.IndexOf(strNext);
        
-                if (hasPrev > 0 && hasNext >= 0)
+                if (hasPrev >= 0 && hasNext >= 0)
                 {
                     
                     p_strFormula = p_strFormula.Remove(intIndex, p_strOldName.Length);

@@ -543,6 +543,13 @@ namespace ElnoTro.TBTables
             for (i = 0; i < m_EBudget.ProjManDayNos.Count; i++)
             {
                 EntityProjManDayNo psEntiyNo = m_EBudget.ProjManDayNos[i] as EntityProjManDayNo;
+                //没有此编号的主材表时归并到第一个主材表
+                int iRep4No = ((EntityEmNo)m_EBudget.EmNosMaterial[0]).Rep4No;
+                for (int m = 0; m < m_EBudget.EmNosMaterial.Count; m++)
+                {
+                    if (((EntityEmNo)m_EBudget.EmNosMaterial[m]).Rep4No == psEntiyNo.Rep4No)
+                        iRep4No = psEntiyNo.Rep4No;
+                }
                 for (int j = 0; j < psEntiyNo.ProjManDays.Count; j++)
                 {
                     EntityManDay psManDay = psEntiyNo.ProjManDays[j] as EntityManDay;
@@ -553,7 +560,7 @@ namespace ElnoTro.TBTables
                         for (int m = 0; m < m_EBudget.EmNosMaterial.Count; m++)
                         {
                             EntityEmNo psEntiyEmNo = m_EBudget.EmNosMaterial[m] as EntityEmNo;
-                            if (psEntiyEmNo.Rep4No == psTemp.ManDay.ProjManDayNo.Rep4No)
+                            if (psEntiyEmNo.Rep4No == iRep4No)
                             {
 
                                 for (int n = 0; n < psEntiyEmNo.EmItems.Count; n++)
@@ -608,16 +615,17 @@ namespace ElnoTro.TBTables
                             {
                                 if (psItem.Num1 > 0)
                                 {
-                                    Calculate.UpRound((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.UpRound((double)psEmItem.Amout, (int)psItem.Num1);
                                 }
                                 else if (psItem.Num1 == 0)
                                 {
-                                    Calculate.Round((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.Round((double)psEmItem.Amout, (int)psItem.Num1);
                                 }
                                 else if (psItem.Num1 < 0)
                                 {
-                                    Calculate.DownRound((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.DownRound((double)psEmItem.Amout, (int)psItem.Num1);
                                 }
+                                psEmItem.TotalPrice = psEmItem.Amout * psEmItem.Price * psEmItem.AdjValue;
 
                             }
                         }

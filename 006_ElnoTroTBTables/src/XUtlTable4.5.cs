@@ -298,6 +298,10 @@ namespace ElnoTro.TBTables
 					DevExpress.XtraTab.XtraTabPage tabPage	= xtraTclPage.TabPages.Add(p_EmNo.Rep4Name);
 					tabPage.Tag							= p_EmNo;
 					tabPage.Text						= p_EmNo.Rep4Name;
+					if(p_EmNo == m_CurOpenEmNo)
+					{
+						xtraTclPage.SelectedTabPage		= tabPage;
+					}
 				}
 				bIniteTabPage		= false;
 				return true;

@@ -690,6 +690,21 @@ namespace ElnoTro.TBTables
 					eNo.Rep4Name = xpagefrm.InputText;
 					this.xtraTclPage.SelectedTabPage.Text = xpagefrm.InputText;
 					m_strCurOpenPageName = xpagefrm.InputText;
+					switch(eNo.EmTypeId)
+					{
+						case 1:
+							_strInstallEquiName = eNo.Rep4Name;
+							break;
+						case 2:
+							_strUnInstallEquiName = eNo.Rep4Name;
+							break;
+						case 4:
+							_strMaterialName = eNo.Rep4Name;
+							break;
+						case 5:
+							_strCableName = eNo.Rep4Name;
+							break;
+					}
 				}
 				else
 				{

@@ -475,10 +475,7 @@ namespace ElnoTro
         /// <returns></returns>
         private bool ChangeApplyState(bool p_bState)
         {
-            // m_bIsCaculate is always cleared, so handlers for cost-relevant values must set it
-            // after this call. Calling it afterwards would undo the flag.
             xbtnApply.Enabled = p_bState;
-            m_bIsCaculate = false;
             return true;
         }
         /// <summary>
@@ -598,8 +595,7 @@ namespace ElnoTro
         private void spinEditArtPrice_EditValueChanged(object sender, EventArgs e)
         {
             ChangeApplyState(true);
-            // Labour rates feed cost calculation, so each rate handler sets m_bIsCaculate after
-            // ChangeApplyState, which would otherwise clear it.
+            // Labour rates feed cost calculation, so each rate handler sets m_bIsCaculate.
             m_bIsCaculate = true;
         }
 

@@ -470,6 +470,7 @@ namespace ElnoTro
         private void XFrmBudgetInfo_Load(object sender, System.EventArgs e)
         {
             ChangeApplyState(_IsEnableApplyButtonOnLoad);
+            m_bIsCaculate = false;
             // Reopens on the tab index held in the shared static field.
             this.tctlMain.SelectedTabPageIndex = _iTabPageIndex;
 

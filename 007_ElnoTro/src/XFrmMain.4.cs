@@ -423,11 +423,15 @@ namespace ElnoTro
             //汇率变化了
             if (dblExChangeRate != cBudget.ExchangeRate)
             {
-                // A new exchange rate is passed to table 5B only when that table is bound to an
+                // A new exchange rate is passed to tables 4B and 5B only when they are bound to an
                 // estimate.
                 if (xutlTable5B.BudgetOP != null)
                 {
                     xutlTable5B.DoExchangeRateChange();
+                }
+                if (xutlTable4B.BudgetOP != null)
+                {
+                    xutlTable4B.UpdateChangeRate();
                 }
             }
 
@@ -746,9 +750,9 @@ namespace ElnoTro
                     m_budgetOP.Budget.OwnerId = GlobalVariables.GlobalOperator.O_ID;
                 }
 
-                // On tab 0 the total fees are built and shown directly; on any other tab only tab
-                // 0 is selected.
-                if (xtctlMain.SelectedTabPageIndex == 0)
+                // On table 1 the total fees are built and shown directly; on any other tab only
+                // table 1 is selected.
+                if (xtctlMain.SelectedTabPage == xtbpgTable1)
                 {
                     m_budgetOP.BuildTotalFee();
                     xutlTable1.BudgetOP = m_budgetOP;
@@ -756,7 +760,7 @@ namespace ElnoTro
                 }
                 else
                 {
-                    xtctlMain.SelectedTabPageIndex = 0;
+                    xtctlMain.SelectedTabPage = xtbpgTable1;
                 }
             
                 ChangeTableTitle(xtctlMain.SelectedTabPageIndex);

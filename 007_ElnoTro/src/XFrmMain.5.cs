@@ -883,7 +883,7 @@ namespace ElnoTro
         private void tbiChkShowFee_CheckedChanged(
             object sender, ItemClickEventArgs e)
         {
-            this.xutlTable4A.ShowPanelView(2, this.tbiChkShowFee.Checked);
+            (this.xtctlMain.SelectedTabPage == this.xtbpgTable4B ? this.xutlTable4B : this.xutlTable4A).ShowPanelView(2, this.tbiChkShowFee.Checked);
         }
 
         #endregion;
@@ -893,7 +893,7 @@ namespace ElnoTro
         private void tbiChkShowRation_CheckedChanged(
             object sender, ItemClickEventArgs e)
         {
-            this.xutlTable4A.ShowPanelView(3, this.tbiChkShowRation.Checked);
+            (this.xtctlMain.SelectedTabPage == this.xtbpgTable4B ? this.xutlTable4B : this.xutlTable4A).ShowPanelView(3, this.tbiChkShowRation.Checked);
         }
 
         #endregion;
@@ -910,6 +910,10 @@ namespace ElnoTro
             else if (this.xtctlMain.SelectedTabPage == this.xtbpgTable4A)
             {
                 this.xutlTable4A.ShowPanelView(1, this.tbiChkShowInput.Checked);
+            }
+            else if (this.xtctlMain.SelectedTabPage == this.xtbpgTable4B)
+            {
+                this.xutlTable4B.ShowPanelView(1, this.tbiChkShowInput.Checked);
             }
         }
 
