@@ -213,14 +213,29 @@ namespace ElnoTro.Tests
                 // 人工费 = 技工工日单价 x 技工总工日 + 普工工日单价 x 普工总工日; the page's 技工 total is shown on table 3A.
                 double dArtificerT = double.Parse(Find<Control>(main, "txtArtificerT").Text);
                 double dBefore = Table2(main, "人工费");
+                // Two imported rows on table 4B, priced in the foreign currency at the rate 1 of a new budget.
+                Table(main, "xtbpgTable4B");
+                GridView view = Field<GridView>(Find<TBTables.XUtlTable4Base>(main, "xutlTable4B"), "devgvTable4");
+                Click(main, "插入");
+                Type(view, "Amout", 3.0);
+                Type(view, "PriceU", 100.0);
+                Click(main, "插入");
+                Type(view, "Amout", 2.0);
+                Type(view, "PriceU", 50.0);
                 double dOldRate = 0;
+                // The new price and rate, then a plain text field, 应用 and 确定: the recalculation is still asked for.
                 Click(main, "基本信息", f =>
                 {
                     dOldRate = double.Parse(Find<Control>(f, "spinEditArtPrice").Text);
                     Find<Control>(f, "spinEditArtPrice").Text = "100";
+                    Find<DevExpress.XtraEditors.SpinEdit>(f, "spinExchangeRate").Value = 7;
+                    Find<Control>(f, "txtEditNum").Text = "TB-2024-02";
+                    Find<Button>(f, "xbtnApply").PerformClick();
                     Find<Button>(f, "xbtnOK").PerformClick();
                 });
                 Assert.Equal(dBefore + (100 - dOldRate) * dArtificerT, Table2(main, "人工费"), 2);
+                Assert.Equal(new[] { 2100.0, 700.0 }, Enumerable.Range(0, 2).Select(i => (double)view.GetRowCellValue(i, "TotalPrice")).OrderByDescending(d => d));
+                Assert.Equal(2800, Table1(main, "引进工程设备费"));
                 Close(main, f => Press(f, "No"));
             }
         }
@@ -387,6 +402,50 @@ namespace ElnoTro.Tests
             }
         }
 
+        /// <summary>
+        /// The focused fee's value-cell button opens the formula editor; the formula typed there, 确定.
+        /// </summary>
+        private static void FeeFormula(GridView p_view, string p_strFormula)
+        {
+            p_view.FocusedColumn = p_view.Columns["FeeValue"];
+            p_view.ShowEditor();
+            Answer(() => All(p_view.ActiveEditor).OfType<Button>().First().PerformClick(), f =>
+            {
+                Find<RichTextBox>(f, "rtEditExpress").Text = p_strFormula;
+                Find<Button>(f, "sBtnOK").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void RenamedFeeOnTable5AIsRenamedInTheFormulasThatStartWithIt()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                XFrmMain main = Start();
+                Click(main, "空白概预算", BudgetInfo);
+                Table(main, "xtbpgTable5A");
+                GridView view = (GridView)Find<GridControl>(Find<XtraTabPage>(main, "xtbpgTable5A"), "devgcTable2").MainView;
+                Click(main, "插入");
+                Type(view, "FeeName", "测试费甲");
+                FeeFormula(view, "1000");
+                Click(main, "插入");
+                Type(view, "FeeName", "测试费乙");
+                FeeFormula(view, "测试费甲*0.5");
+                for (int i = 0; i < view.RowCount; i++)
+                {
+                    if (((EntityFee)view.GetRow(i)).FeeName == "测试费甲")
+                    {
+                        view.FocusedRowHandle = i;
+                    }
+                }
+                Type(view, "FeeName", "测试费丙");
+                // A new value of the renamed fee goes on into the fee whose formula starts with it.
+                FeeFormula(view, "2000");
+                Assert.Contains("|测试费乙|测试费丙*0.5|1000|", Shown(main, "xtbpgTable5A"));
+                Close(main, f => Press(f, "No"));
+            }
+        }
+
         [Fact]
         public void ViewChecksFollowTheTable()
         {
@@ -394,6 +453,9 @@ namespace ElnoTro.Tests
             {
                 XFrmMain main = Start();
                 Click(main, "空白概预算", BudgetInfo);
+                // The new budget opens on table 1.
+                Assert.Same(Find<XtraTabPage>(main, "xtbpgTable1"), Find<XtraTabControl>(main, "xtctlMain").SelectedTabPage);
+                Assert.Equal("工程预算总表（表一）", Find<Control>(main, "lblTitle").Text);
                 Click(main, "视图");
                 Table(main, "xtbpgTable2");
                 Assert.Equal("建筑安装工程费用预算表（表二）", Find<Control>(main, "lblTitle").Text);
@@ -410,6 +472,15 @@ namespace ElnoTro.Tests
                 bool bShown = table3A.MaterrialViewVisable;
                 Click(main, "材料");
                 Assert.Equal(!bShown, table3A.MaterrialViewVisable);
+
+                // On table 4B the 费用 check acts on table 4B's fee panel, not on table 4A's.
+                Table(main, "xtbpgTable4B");
+                TBTables.XUtlTable4Base table4A = Find<TBTables.XUtlTable4Base>(main, "xutlTable4A");
+                TBTables.XUtlTable4Base table4B = Find<TBTables.XUtlTable4Base>(main, "xutlTable4B");
+                bShown = table4B.FeeViewVisable;
+                Click(main, "费用");
+                Assert.Equal(!bShown, table4B.FeeViewVisable);
+                Assert.True(table4A.FeeViewVisable);
                 Close(main, f => Press(f, "No"));
             }
         }

@@ -271,6 +271,10 @@ namespace ElnoTro.Tests
                 Assert.Equal(2, op.Budget.EmNosMain.Count);
 
                 pages.SelectedTabPageIndex = 1;
+                // A row inserted on the new page: the strip keeps the new page selected.
+                Assert.True(table4A.DoNew());
+                Assert.Equal(1, pages.SelectedTabPageIndex);
+                Assert.Single((op.Budget.EmNosMain[1] as EntityEmNo).EmItems);
                 Answer(() => ClickItem(table4A, "cmiReName"), PageName("机房设备"));
                 Assert.Equal("机房设备", pages.TabPages[1].Text);
                 Assert.Equal("机房设备", (op.Budget.EmNosMain[1] as EntityEmNo).Rep4Name);
@@ -280,6 +284,31 @@ namespace ElnoTro.Tests
                 Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
                 Assert.Equal("国内主要材料", strTitle);
                 Assert.Equal(ENUM_ENNO_TYPEID.EmNosMaterial, table4A.SelEmNoType);
+                // Back on the equipment, the renamed page is the one selected.
+                Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainEquip");
+                Assert.Equal("机房设备", pages.SelectedTabPage.Text);
+            }
+        }
+
+        [Fact]
+        public void Table4CollectPageGathersTable3AMaterialsRoundedByTheirUnit()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EnterRation(op, "TXL4-011", 1.5);
+                Recalculate(op);
+                XUtlTable4Base table4A = Table4A(op);
+                Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
+                GridView view = Field<GridView>(table4A, "devgvTable4");
+                Assert.Equal(1522.5, (Row(view, "EmName", "光缆") as EntityEmItem).Amout, 6);
+
+                // 整理页: 1.5 x 1015 m of 光缆 and 1.5 x 20 kg of 镀锌铁线, rounded to whole units (the units' Num1 is 0).
+                ClickItem(table4A, "cmiReCollect");
+                EntityEmItem cable = Row(view, "EmName", "光缆") as EntityEmItem;
+                Assert.Equal(1523, cable.Amout, 6);
+                Assert.Equal(1523 * cable.Price, cable.TotalPrice, 6);
+                Assert.Equal(30, (Row(view, "EmName", "镀锌铁线") as EntityEmItem).Amout, 6);
             }
         }
     }
