@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
+using DrabeNix.ADODB;
 using ElnoTro.TBDictManager;
 using Xunit;
 using static ElnoTro.Tests.MainWindow;
@@ -116,15 +118,35 @@ namespace ElnoTro.Tests
         {
             using (new TestEnv())
             {
-                Assert.Empty(Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
+                string strLibrary = null, strType = null;
+                List<string> messages = Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
                 {
                     Click(f, "tbiNewEquip_ItemClick");
                     GridView view = Field<GridView>(f, "devgvEquip");
                     view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "钢绞线");
+                    // A new row, a new library and a new type deleted before 保存 are not saved.
+                    Click(f, "tbiNewEquip_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "废料");
+                    Click(f, "tbiDeleteEquip_ItemClick");
+                    TreeView tree = Field<TreeView>(f, "trvequipment");
+                    Click(f, "tbiNewCatalog_ItemClick");
+                    strLibrary = (tree.SelectedNode.Tag as EntityCodeItem).CodeId;
+                    Click(f, "tbiDelType_ItemClick");
+                    tree.SelectedNode = tree.Nodes[0];
+                    Click(f, "bitNewType_ItemClick");
+                    strType = (tree.SelectedNode.Tag as EntityCodeItem).CodeId;
+                    Click(f, "tbiDelType_ItemClick");
                     Click(f, "tbiSave_ItemClick");
-                }));
+                });
+                Assert.Equal(3, messages.Count);
+                Assert.All(messages, m => Assert.StartsWith("您确定要删除", m));
                 Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
                     Assert.Contains("钢绞线", Field<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+                DataTable dt;
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select EmName from Code_EquiMaterial where EmName in ('钢绞线', '废料')", out dt));
+                Assert.Equal(new object[] { "钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CodeId from CodeItem where CodeId in (@p0, @p1)", out dt, strLibrary, strType));
+                Assert.Equal(0, dt.Rows.Count);
             }
         }
 

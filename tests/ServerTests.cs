@@ -295,28 +295,38 @@ namespace ElnoTro.Tests
         [Fact]
         public void UploadOfABudgetNamedAsAServerBudgetAsksAndRenames()
         {
-            string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8), strName2 = strName + "-2";
             using (TestEnv env = new TestEnv())
             {
                 try
                 {
-                    string strFile = Path.Combine(env.Dir, "上传.TB");
+                    string strFile = Path.Combine(env.Dir, "上传.TB"), strFile2 = Path.Combine(env.Dir, "上传2.TB");
                     XFrmMain main = StartAsAdministrator();
                     Click(main, "空白概预算", Named(Cable));
                     Click(main, "保存", FileName(strFile));
                     Click(main, "关闭");
-                    Handler(main, "tbiBtnUpload_ItemClick", FileName(strFile), f => Press(f, "重命名"), f =>
+                    // A second file with a ration on table 3A, picked together with the first.
+                    Click(main, "空白概预算", Named(strName2));
+                    Table(main, "xtbpgTable3A");
+                    Click(main, "插入");
+                    Type(View(main, "devgcTable3A"), "RationID", "TXL4-011");
+                    Type(View(main, "devgcTable3A"), "Amount", 2.0);
+                    Click(main, "保存", FileName(strFile2));
+                    Click(main, "关闭");
+                    Handler(main, "tbiBtnUpload_ItemClick", FileName("\"" + strFile + "\" \"" + strFile2 + "\""), f => Press(f, "重命名"), f =>
                     {
                         All(f).OfType<TextBox>().Single().Text = strName;
                         Press(f, "确定");
                     });
                     Assert.Contains(strName, ServerBudgets());
                     Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    DataTable rations = Server("select B.BudgetName, P.RationID, P.Amount from BudgetBasic B left join ProjManDay P on P.BudgetID = B.BudgetId where B.BudgetName in (@p0, @p1) order by B.BudgetName", strName, strName2);
+                    Assert.Equal(new[] { strName + "||", strName2 + "|TXL4-011|2" }, rations.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                     Close(main);
                 }
                 finally
                 {
-                    DeleteFromServer(strName, Cable);
+                    DeleteFromServer(strName, strName2, Cable);
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace ElnoTro.TBDBOP
 
 		public Stream FileBuffer
 		{
-			set{_FileBuffer = value;}
+			set{_FileBuffer = value; m_arrTables = null;}
 			get {return _FileBuffer;}
 		}
 

@@ -1255,6 +1255,11 @@ namespace ElnoTro.TBDictManager
                 _delCodeItem.State = ENUM_ENTITY_STATE.DELETE;
                 this.m_arrDelDictItemList.Add(_delCodeItem);
             }
+            else
+            {
+                m_arrDictItemList.Remove(_delCodeItem);
+                m_arrEMCatalog.Remove(_delCodeItem);
+            }
               
             //删除设备材料
             DeleteEquipMaterial(_strDictID, _strCatalogID);
@@ -1614,6 +1619,7 @@ namespace ElnoTro.TBDictManager
                 }
                 m_arrEqipMaterShowList.Remove(_eqpMt);
                 this.m_curSelectedCatalog.ArrCodeItem.Remove(_eqpMt);
+                m_arrEquipMaterialList.Remove(_eqpMt);
             }
             devgvEquip.RefreshData();
             int row = iSelectedRow[0];
