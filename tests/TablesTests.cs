@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
@@ -30,6 +31,15 @@ namespace ElnoTro.Tests
         private static void ClickItem(object p_control, string p_strItem)
         {
             Call(Field<DevExpress.XtraBars.BarItem>(p_control, p_strItem), "OnViewClick");
+        }
+
+        /// <summary>
+        /// A right-click on table 4's grid (its menu then acts on the focused row), the menu closed again.
+        /// </summary>
+        private static void RightClick(XUtlTable4Base p_table4, GridControl p_grid)
+        {
+            Call(p_grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 10, 30, 0));
+            Field<DevExpress.XtraBars.PopupMenu>(p_table4, "cmuMain").HidePopup();
         }
 
         /// <summary>
@@ -233,8 +243,7 @@ namespace ElnoTro.Tests
                 GridControl grid = Field<GridControl>(table4A, "devgcTable4");
                 view.FocusedRowHandle = 0;
                 view.SelectRow(0);
-                Call(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 10, 30, 0));
-                Field<DevExpress.XtraBars.PopupMenu>(table4A, "cmuMain").HidePopup();
+                RightClick(table4A, grid);
                 Assert.True(table4A.DoCopy());
                 Assert.True(table4A.DoPaste());
                 Assert.Equal(2, view.RowCount);
@@ -257,7 +266,7 @@ namespace ElnoTro.Tests
         }
 
         [Fact]
-        public void Table4PageAddedAndRenamedThroughThePageDialog()
+        public void Table4PageAndSubtotalAddedAndRenamedThroughThePageDialog()
         {
             using (new TestEnv())
             {
@@ -274,6 +283,40 @@ namespace ElnoTro.Tests
                 Answer(() => ClickItem(table4A, "cmiReName"), PageName("机房设备"));
                 Assert.Equal("机房设备", pages.TabPages[1].Text);
                 Assert.Equal("机房设备", (op.Budget.EmNosMain[1] as EntityEmNo).Rep4Name);
+
+                // 小计 on the second of two rows puts both under one group row; a right-click on it renames and deletes it.
+                GridView view = Field<GridView>(table4A, "devgvTable4");
+                GridControl grid = Field<GridControl>(table4A, "devgcTable4");
+                string strGroupText = null;
+                view.CustomDrawGroupRow += (s, e) => strGroupText = ((GridGroupRowInfo)e.Info).GroupText;
+                for (int i = 1; i <= 2; i++)
+                {
+                    Assert.True(table4A.DoNew());
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(table4A, "colNum"), 2.0);
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(table4A, "colPrice"), 100.0 * i);
+                }
+                view.FocusedRowHandle = 1;
+                RightClick(table4A, grid);
+                ClickItem(table4A, "cmiSubTotal");
+                grid.Refresh();
+                Application.DoEvents();
+                Assert.Matches(@"^组: 小计\s+组合计: 600$", strGroupText);
+
+                view.FocusedRowHandle = -1;
+                RightClick(table4A, grid);
+                Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, Field<DevExpress.XtraBars.BarItem>(table4A, "cmiReNameSubTotal").Visibility);
+                Answer(() => ClickItem(table4A, "cmiReNameSubTotal"), PageName("机柜小计"));
+                Application.DoEvents();
+                Assert.Matches(@"^组: 机柜小计\s+组合计: 600$", strGroupText);
+                EntityEmGroup group = (op.Budget.EmNosMain[1] as EntityEmNo).EmGroups[0] as EntityEmGroup;
+                Assert.Equal("机柜小计", group.GroupName);
+
+                RightClick(table4A, grid);
+                Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, Field<DevExpress.XtraBars.BarItem>(table4A, "cmiDelSubTotal").Visibility);
+                ClickItem(table4A, "cmiDelSubTotal");
+                Application.DoEvents();
+                Assert.Equal(ENUM_ENTITY_STATE.STATE_DELETED, group.State);
+                Assert.Matches(@"^组: 小计\s+组合计: 600$", strGroupText);
 
                 string strTitle = null;
                 table4A.CurrentEmNoChanged += delegate { strTitle = table4A.PageTitle; };

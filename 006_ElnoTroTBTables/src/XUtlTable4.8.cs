@@ -567,6 +567,7 @@ namespace ElnoTro.TBTables
                         {
                             tempGroup.State = ENUM_ENTITY_STATE.STATE_MODIFIED;
                         }
+                        devgvTable4.RefreshData();
                         break;
                     }
                 }

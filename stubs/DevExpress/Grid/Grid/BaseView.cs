@@ -312,11 +312,19 @@ namespace DevExpress.XtraGrid.Views.Base
                     });
                 }
                 m_rows = rows;
+                OnRowsBuilt();
             }
             finally
             {
                 m_building = false;
             }
+        }
+
+        /// <summary>
+        /// The rows were filtered and sorted again.
+        /// </summary>
+        internal virtual void OnRowsBuilt()
+        {
         }
 
         internal virtual void OnColumnsChanged()

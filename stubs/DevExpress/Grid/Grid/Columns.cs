@@ -22,7 +22,7 @@ namespace DevExpress.XtraGrid.Columns
     /// A column shows the field FieldName of the rows. VisibleIndex is its place among the visible
     /// columns (-1 hidden); within a view, setting it moves the column there and renumbers the
     /// others, and Visible = true appends a hidden column. SortOrder and Group() sort the view's rows
-    /// by this column (grouping sorts; group rows are not drawn).
+    /// by this column (a grid view shows group rows for its group columns).
     /// </summary>
     public class GridColumn : Component
     {

@@ -44,11 +44,12 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// Sets CurrentCell without letting a refused change throw.
+        /// Sets CurrentCell without letting a refused change throw; not in a table with no room for
+        /// a row, where Mono's scrolling to the cell fails.
         /// </summary>
         public void MoveTo(int column, int row)
         {
-            if (row < 0 || row >= RowCount || column < 0 || column >= ColumnCount)
+            if (row < 0 || row >= RowCount || column < 0 || column >= ColumnCount || row > 0 && DisplayedRowCount(false) == 0)
             {
                 return;
             }

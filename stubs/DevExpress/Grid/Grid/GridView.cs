@@ -188,6 +188,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// the editor's value to the row and raises CellValueChanged (still with ActiveEditor set);
     /// CloseEditor posts and hides, HideEditor drops the edit. A value typed into the new-item row
     /// is not written anywhere: CellValueChanged reports it for the code to add the row.
+    /// With group columns (Group(), GroupCount and SortInfo) a group row, handle -1, -2, ... from the
+    /// top, stands above each run of rows that share the group columns' values; group rows show
+    /// expanded and take focus and selection, and GetFocusedValue on one gives its value.
     /// </summary>
     public class GridView : ColumnView
     {
@@ -207,6 +210,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int m_columnPanelRowHeight = -1;
         private ErrorProvider m_errorProvider;
         private bool m_mouseDownOnFocusedCell;
+        private readonly List<int> m_display = new List<int>();
+        private readonly List<GroupRow> m_groupRows = new List<GroupRow>();
 
         public GridView()
         {
@@ -243,13 +248,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MouseEventHandler MouseUp;
 
         /// <summary>
-        /// Accepted and never raised: this grid draws no group rows.
+        /// Raised for each group row drawn, with a GridGroupRowInfo: the GroupText a handler sets is shown.
         /// </summary>
-        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow
-        {
-            add { }
-            remove { }
-        }
+        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
 
         public int IndicatorWidth
         {
@@ -350,7 +351,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedValue()
         {
-            return GetRowCellValue(m_focusedHandle, FocusedColumn);
+            return IsGroupRow(m_focusedHandle) ? m_groupRows[-1 - m_focusedHandle].Value : GetRowCellValue(m_focusedHandle, FocusedColumn);
+        }
+
+        private bool IsGroupRow(int rowHandle)
+        {
+            return rowHandle < 0 && rowHandle >= -m_groupRows.Count;
         }
 
         public void SetFocusedValue(object value)
@@ -391,14 +397,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!OptionsSelection.MultiSelect)
             {
-                return m_focusedHandle >= 0 && m_focusedHandle < RowCount ? new[] { m_focusedHandle } : new int[0];
+                return m_focusedHandle >= 0 && m_focusedHandle < RowCount || IsGroupRow(m_focusedHandle) ? new[] { m_focusedHandle } : new int[0];
             }
             List<int> handles = new List<int>();
-            for (int i = 0; i < RowCount; i++)
+            foreach (int handle in m_display)
             {
-                if (m_selected.Contains(Key(i)))
+                if (m_selected.Contains(Key(handle)))
                 {
-                    handles.Add(i);
+                    handles.Add(handle);
                 }
             }
             return handles.ToArray();
@@ -408,7 +414,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!OptionsSelection.MultiSelect)
             {
-                return rowHandle == m_focusedHandle && rowHandle >= 0 && rowHandle < RowCount;
+                return rowHandle == m_focusedHandle && (rowHandle >= 0 && rowHandle < RowCount || IsGroupRow(rowHandle));
             }
             object key = Key(rowHandle);
             return key != null && m_selected.Contains(key);
@@ -510,7 +516,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private object Key(int rowHandle)
         {
-            return KeyOf(GetRow(rowHandle));
+            return IsGroupRow(rowHandle) ? m_groupRows[-1 - rowHandle] : KeyOf(GetRow(rowHandle));
         }
 
         /// <summary>
@@ -561,10 +567,37 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Group rows are not drawn, so there is nothing to expand.
+        /// Group rows always show their rows, so there is nothing to expand.
         /// </summary>
         public void ExpandAllGroups()
         {
+        }
+
+        /// <summary>
+        /// A group row above each run of rows that share the values of the group columns down to its level.
+        /// </summary>
+        internal override void OnRowsBuilt()
+        {
+            m_groupRows.Clear();
+            m_display.Clear();
+            GridColumn[] groups = SortInfo.Take(SortInfo.GroupCount).Select(info => info.Column).ToArray();
+            object[] previous = null;
+            for (int i = 0; i < RowCount; i++)
+            {
+                object[] values = groups.Select(column => GetRowCellValue(i, column)).ToArray();
+                int level = 0;
+                while (previous != null && level < groups.Length && Equals(values[level], previous[level]))
+                {
+                    level++;
+                }
+                for (int k = level; k < groups.Length; k++)
+                {
+                    m_groupRows.Add(new GroupRow { Level = k, Column = groups[k], Value = values[k] });
+                    m_display.Add(-m_groupRows.Count);
+                }
+                m_display.Add(i);
+                previous = values;
+            }
         }
 
         internal override void Attach()
@@ -572,6 +605,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridTable table = GridControl.Table;
             table.CellValueNeeded += OnCellValueNeeded;
             table.CellFormatting += OnCellFormatting;
+            table.RowPrePaint += OnRowPrePaint;
             table.RowPostPaint += OnRowPostPaint;
             table.CurrentCellChanged += OnCurrentCellChanged;
             table.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -596,6 +630,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridTable table = GridControl.Table;
             table.CellValueNeeded -= OnCellValueNeeded;
             table.CellFormatting -= OnCellFormatting;
+            table.RowPrePaint -= OnRowPrePaint;
             table.RowPostPaint -= OnRowPostPaint;
             table.CurrentCellChanged -= OnCurrentCellChanged;
             table.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
@@ -638,7 +673,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>
         /// Reads and filters the rows again; the focused row stays on the same data row when that is
-        /// still shown, else on the same handle (the last row at most).
+        /// still shown, else on the same handle (the last row at most; a focused group row that is
+        /// still there stays selected).
         /// </summary>
         internal override void RefreshRows()
         {
@@ -646,6 +682,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
+            bool groupSelected = IsGroupRow(m_focusedHandle) && IsRowSelected(m_focusedHandle);
             if (List != DataAccess.GetList(DataSource))
             {
                 ReadList();
@@ -668,7 +705,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (handle < 0)
             {
                 handle = previous;
-                if (previous >= 0 || IsNewItemRow(previous) && !ShowsNewItemRow)
+                if (previous >= 0 || IsNewItemRow(previous) && !ShowsNewItemRow || previous < 0 && previous > GridControl.NewItemRowHandle && !IsGroupRow(previous))
                 {
                     handle = RowCount == 0 ? GridControl.InvalidRowHandle : previous >= 0 ? Math.Min(previous, RowCount - 1) : RowCount - 1;
                 }
@@ -679,6 +716,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_selected.RemoveWhere(key => !shown.Contains(key));
             bool rowChanged = !ReferenceEquals(previousKey, KeyOf(m_focusedRow));
             if (OptionsSelection.MultiSelect && m_selected.Count == 0 && m_focusedRow != null && rowChanged)
+            {
+                m_selected.Add(Key(m_focusedHandle));
+            }
+            if (OptionsSelection.MultiSelect && groupSelected && IsGroupRow(m_focusedHandle))
             {
                 m_selected.Add(Key(m_focusedHandle));
             }
@@ -777,7 +818,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     OnLayoutChanged();
                     return;
                 }
-                int count = table.ColumnCount == 0 ? 0 : RowCount + (ShowsNewItemRow ? 1 : 0);
+                int count = table.ColumnCount == 0 ? 0 : m_display.Count + (ShowsNewItemRow ? 1 : 0);
                 if (table.RowCount != count)
                 {
                     table.RowCount = count;
@@ -834,7 +875,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_focusedHandle = rowHandle;
             m_focusedRow = GetRow(rowHandle);
             bool selectionChanged = false;
-            if (OptionsSelection.MultiSelect && m_focusedRow != null && resetSelection)
+            if (OptionsSelection.MultiSelect && Key(rowHandle) != null && resetSelection)
             {
                 selectionChanged = m_selected.Count != 1 || !m_selected.Contains(Key(rowHandle));
                 m_selected.Clear();
@@ -873,12 +914,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private int TableRow(int rowHandle)
         {
-            return IsNewItemRow(rowHandle) ? RowCount : rowHandle;
+            return IsNewItemRow(rowHandle) ? m_display.Count : m_display.IndexOf(rowHandle);
         }
 
         private int HandleOfTableRow(int row)
         {
-            return row >= 0 && row < RowCount ? row : row == RowCount && ShowsNewItemRow ? GridControl.NewItemRowHandle : GridControl.InvalidRowHandle;
+            return row >= 0 && row < m_display.Count ? m_display[row] : row == m_display.Count && ShowsNewItemRow ? GridControl.NewItemRowHandle : GridControl.InvalidRowHandle;
         }
 
         #endregion
@@ -1099,6 +1140,30 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>
+        /// A group row is drawn across the row: its column's caption and value, or the GroupText
+        /// CustomDrawGroupRow handlers set.
+        /// </summary>
+        private void OnRowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            int handle = HandleOfTableRow(e.RowIndex);
+            if (!IsGroupRow(handle))
+            {
+                return;
+            }
+            GroupRow group = m_groupRows[-1 - handle];
+            GridGroupRowInfo info = new GridGroupRowInfo { Bounds = e.RowBounds, EditValue = group.Value };
+            info.GroupText = group.Column.Caption + ": " + DisplayText(group.Column, group.Value);
+            CustomDrawGroupRow?.Invoke(this, new RowObjectCustomDrawEventArgs(info));
+            bool selected = IsRowSelected(handle);
+            e.Graphics.FillRectangle(selected ? SystemBrushes.Highlight : SystemBrushes.Control, e.RowBounds);
+            int indent = (GridControl.Table.RowHeadersVisible ? GridControl.Table.RowHeadersWidth : 0) + 16 * group.Level + 4;
+            Rectangle bounds = new Rectangle(e.RowBounds.X + indent, e.RowBounds.Y, Math.Max(0, e.RowBounds.Width - indent), e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, info.GroupText, GridControl.Table.Font, bounds, selected ? SystemColors.HighlightText : SystemColors.ControlText,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
         private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             if (CustomDrawRowIndicator == null || !OptionsView.ShowIndicator)
@@ -1117,12 +1182,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// The keyboard moved the table's current cell: focus follows.
+        /// The keyboard moved the table's current cell: focus follows (not the table's own move to
+        /// its first cell when its handle is made).
         /// </summary>
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
             DataGridViewCell cell = GridControl.Table.CurrentCell;
-            if (m_syncing || cell == null || Control.MouseButtons != MouseButtons.None)
+            if (m_syncing || cell == null || Control.MouseButtons != MouseButtons.None || !GridControl.Table.ContainsFocus)
             {
                 return;
             }
@@ -1460,6 +1526,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         #endregion
+
+        private sealed class GroupRow
+        {
+            public int Level;
+            public GridColumn Column;
+            public object Value;
+        }
 
         private sealed class ReferenceComparer : IEqualityComparer<object>
         {

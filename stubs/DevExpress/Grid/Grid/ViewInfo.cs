@@ -38,7 +38,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 
     /// <summary>
-    /// A group row's info (this grid draws no group rows, so none is ever handed out).
+    /// A group row's info, handed to CustomDrawGroupRow: the group's value and the text the row shows.
     /// </summary>
     public class GridGroupRowInfo : ObjectInfoArgs
     {
