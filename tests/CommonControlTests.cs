@@ -108,6 +108,10 @@ namespace ElnoTro.Tests
                         strResult = Find<Control>(f, "txtResult").Text;
                         Find<Button>(f, "sBtnOK").PerformClick();
                     });
+                    // A name the calculation does not know opens nothing (not the fee edited before).
+                    bool bUnknown = true;
+                    Answer(() => bUnknown = frm.ShowWindow(op.FeeManager, "无此费用", true));
+                    Assert.False(bUnknown);
                 }
                 Assert.True(bSaved);
                 Assert.Equal("公式正确", strInfo);

@@ -413,7 +413,90 @@ namespace ElnoTro.Tests
                     Find<Button>(f, "btnOk").PerformClick();
                 });
                 Assert.Equal(dDirect - dLabour, Table2(main, "直接工程费"), 2);
-                Close(main, f => Press(f, "No"));
+
+                // A new rate named and given a formula; 工地器材搬运费费率 made 分段插值 on 人工费 with two segments added.
+                double dCivil = Table2(main, "文明施工费");
+                Click(main, "费率设置", f =>
+                {
+                    GridView rates = (GridView)Find<GridControl>(f, "devGCFeeRate").MainView;
+                    Find<Button>(f, "xbtnAddFee").PerformClick();
+                    rates.ActiveEditor.EditValue = "测试费率";
+                    Answer(rates.CloseEditor);
+                    Type(rates, "RateType", 1);
+                    All(Find<Control>(f, "btnEditFormula")).OfType<Button>().First().PerformClick();
+                }, e =>
+                {
+                    Assert.Equal("公式－测试费率", e.Text);
+                    Find<RichTextBox>(e, "rtEditExpress").Text = "文明施工费费率*5";
+                    Find<Button>(e, "sBtnOK").PerformClick();
+                }, f =>
+                {
+                    GridView rates = (GridView)Find<GridControl>(f, "devGCFeeRate").MainView;
+                    for (int i = 0; i < rates.RowCount; i++)
+                    {
+                        if (((EntityFeeRate)rates.GetRow(i)).FeeRateName == "工地器材搬运费费率")
+                        {
+                            rates.FocusedRowHandle = i;
+                        }
+                    }
+                    Type(rates, "RateType", 2);
+                    Find<Control>(f, "cboCalcBase").Text = "人工费";
+                    GridView items = (GridView)Find<GridControl>(f, "devgcFeeRateItem").MainView;
+                    // A segment added and deleted again is not used.
+                    Answer(Find<Button>(f, "btnAddItem").PerformClick);
+                    Type(items, "EndBase", 2000.0);
+                    Find<Button>(f, "btnDelItem").PerformClick();
+                    double[,] segments = { { 0, 1000, 0.01, 0.02 }, { 1000, 2000, 0.02, 0.04 } };
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Answer(Find<Button>(f, "btnAddItem").PerformClick);
+                        Type(items, "StartBase", segments[i, 0]);
+                        Type(items, "EndBase", segments[i, 1]);
+                        Type(items, "StartValue", segments[i, 2]);
+                        Type(items, "EndValue", segments[i, 3]);
+                    }
+                    Find<Button>(f, "btnOk").PerformClick();
+                });
+                dLabour = Table2(main, "人工费");
+                Assert.Equal(Math.Round(dLabour * (0.02 + 0.02 * (dLabour - 1000) / 1000), 2), Table2(main, "工地器材搬运费"), 2);
+                Assert.Equal(dCivil, Table2(main, "文明施工费"));
+
+                // A new child fee of 措施费, counted in it, given a formula with the new rate through the tree's formula button.
+                double dMeasures = Table2(main, "措施费");
+                Click(main, "费用设置", f =>
+                {
+                    TreeList tree = Field<TreeList>(f, "treeListCharge");
+                    tree.SetFocusedNode(FindNode(tree, tree.Nodes, "措施费"));
+                    Find<Button>(f, "btnAdd").PerformClick();
+                    tree.ActiveEditor.EditValue = "测试费";
+                    tree.CloseEditor();
+                    tree.FocusedColumn = Field<TreeListColumn>(f, "tlColCountLine");
+                    tree.ShowEditor();
+                    tree.ActiveEditor.EditValue = true;
+                    tree.CloseEditor();
+                    tree.FocusedColumn = Field<TreeListColumn>(f, "tlColExpression");
+                    tree.ShowEditor();
+                    All(tree.ActiveEditor).OfType<Button>().First().PerformClick();
+                }, e =>
+                {
+                    Find<RichTextBox>(e, "rtEditExpress").Text = "人工费*测试费率";
+                    Find<Button>(e, "sBtnOK").PerformClick();
+                }, f =>
+                {
+                    Field<TreeList>(f, "treeListCharge").CloseEditor();
+                    Find<Button>(f, "btnOk").PerformClick();
+                });
+                Assert.Equal(Math.Round(dLabour * 0.05, 2), Table2(main, "测试费"), 2);
+                Assert.Equal(dMeasures + Table2(main, "测试费"), Table2(main, "措施费"), 2);
+                string[] rows = Rows(main, "devgcTable2").Split('\n');
+                Assert.Contains("|测试费|", rows[Array.FindIndex(rows, r => r.Contains("|大型施工机械调遣费|")) + 1]);
+                // Saved and read again, the new fee, rate and segments give the same figures.
+                string strFile = Path.Combine(env.Dir, "费率.TB");
+                Click(main, "保存", FileName(strFile));
+                BudgetOP read = Open(strFile);
+                Assert.Equal(Table2(main, "测试费"), Fee(read, "测试费").FeeValue);
+                Assert.Equal(Table2(main, "工地器材搬运费"), Fee(read, "工地器材搬运费").FeeValue);
+                Close(main);
             }
         }
 

@@ -815,6 +815,7 @@ namespace ElnoTro.TBCommonControl
 
             this.m_varTable.Rows.Clear();
             this.m_dictTable.Rows.Clear();
+            this.m_curVar = null;
             if (this.m_newFeeManager.VarList != null)
             {
                 for (int i = 0; i < this.m_newFeeManager.VarList.Count; i++)

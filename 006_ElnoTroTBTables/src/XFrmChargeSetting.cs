@@ -237,6 +237,7 @@ namespace ElnoTro.TBTables
 			ent.CanDelete = true;
 			ent.RoundType = 1;
 			ent.DotPos = 2;
+			ent.FeeForall.IsDisplay = true;
 			ent.State = ENUM_ENTITY_STATE.New;
 
 			if(nodeFocus == null)
@@ -452,6 +453,7 @@ namespace ElnoTro.TBTables
 			}
 			m_frmFormula.Location = pt;
 
+			m_budgetOP.FeeManager.InsertCalcQueue(ent);
 			if(m_frmFormula.ShowWindow( m_budgetOP.FeeManager, ent.FeeName, true ))
 			{
 				if(ent.State == ENUM_ENTITY_STATE.Original)

@@ -205,7 +205,7 @@ namespace ElnoTro.TBTables
 
             item.FeeRateItem.BudgetID = m_budgetOP.Budget.BudgetId;
             item.FeeRateItem.FeeRateId = feeRate.FeeRate.FeeRateId;
-            item.CatalogId = m_budgetOP.Budget.ManagerType;
+            item.CatalogId = m_curCatalog.FeeRateCatalog.CatalogId;
 
             int irecid = 0;
             PublicFunOP.GetID(ENUM_TABLE_ID.FEERATE_FEERATEITEM, ref irecid);
@@ -223,6 +223,7 @@ namespace ElnoTro.TBTables
             }
 
             feeRate.FeeRateItemList.Add(item);
+            feeRate.SectionItems.Add(item);
 
             if (feeRate.FeeRateItemList.Count == 1)
             {
@@ -248,6 +249,7 @@ namespace ElnoTro.TBTables
             }
 
             EntityFeeRateItem item = devgvFeeRateItem.GetRow(devgvFeeRateItem.FocusedRowHandle) as EntityFeeRateItem;
+            (devGVFeeRate.GetRow(devGVFeeRate.FocusedRowHandle) as EntityFeeRate).SectionItems.Remove(item);
             if (item.State == ENUM_ENTITY_STATE.ADD)
             {
                 devgvFeeRateItem.DeleteRow(devgvFeeRateItem.FocusedRowHandle);
@@ -431,6 +433,7 @@ namespace ElnoTro.TBTables
                 return;
             }
 
+            colFeeRateName.OptionsColumn.AllowEdit = (feeRate.State == ENUM_ENTITY_STATE.ADD);
             ShowFeeRateInfo(feeRate);
         }
 
@@ -451,6 +454,7 @@ namespace ElnoTro.TBTables
                     if (itm.State == ENUM_ENTITY_STATE.ADD)
                     {
                         feeRate.FeeRateItemList.Remove(itm);
+                        feeRate.SectionItems.Remove(itm);
                     }
                     else if (itm.State == ENUM_ENTITY_STATE.DELETE)
                     {
@@ -498,6 +502,7 @@ namespace ElnoTro.TBTables
 
             m_frmFormula.Location = pt;
 
+            m_budgetOP.FeeManager.InsertCalcQueue(feeRate);
             if (m_frmFormula.ShowWindow(m_budgetOP.FeeManager, feeRate.FeeRateName, true))
             {
                 btnEditFormula.Text = m_frmFormula.Expression;

@@ -186,8 +186,10 @@ namespace ElnoTro
         //费用修改
         private bool DoFeeChange()
         {
-            // The calculation queue must be built before CalculateAllFee, and each failure shows
+            // The variables are taken again from the budget (with new rates and fees) and the
+            // calculation queue built before CalculateAllFee; each failure shows
             // FeeManager.ErrorMessage and returns false.
+            m_budgetOP.FeeManager.InitVariable(m_budgetOP.Budget);
             if (!m_budgetOP.FeeManager.GentCalcQueue())
             {
                 MessageBox.Show(this, m_budgetOP.FeeManager.ErrorMessage, GlobalConstant.GlobalMsgError, MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -199,6 +201,12 @@ namespace ElnoTro
                 MessageBox.Show(this, m_budgetOP.FeeManager.ErrorMessage, GlobalConstant.GlobalMsgError, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
+            // The fee lists of tables 2, 5A and 5B are built again in layer order, as on opening.
+            m_budgetOP.Budget.FeesForAll.Sort(new AryFeeSort());
+            m_budgetOP.Budget.ProjFees.Clear();
+            m_budgetOP.Budget.OtherFees.Clear();
+            m_budgetOP.Budget.ForeignOtherFees.Clear();
+            m_budgetOP.BuildTreeTables();
             return true;
         }
 	
