@@ -607,24 +607,30 @@ namespace ElnoTro.TBTables
 			m_bIsReAddPage = false;
 			m_strCurOpenPageName = e.Page.Text;
 			m_CurOpenEmNo = e.Page.Tag as EntityEmNo;
-			switch(m_CurOpenEmNo.EmTypeId)
-			{
-				case 1:
-					_strInstallEquiName = m_CurOpenEmNo.Rep4Name;
-					break;
-				case 2:
-					_strUnInstallEquiName = m_CurOpenEmNo.Rep4Name;
-					break;
-				case 4:
-					_strMaterialName = m_CurOpenEmNo.Rep4Name;;
-					break;
-				case 5:
-					_strCableName = m_CurOpenEmNo.Rep4Name;
-					break;
-			}
+			SetPageName(m_CurOpenEmNo);
 			BandingEmAndFee();
 			GroupGridView();
 			m_bIsReAddPage = true;
+		}
+
+		//记下此类页的当前页名
+		private void SetPageName(EntityEmNo p_EmNo)
+		{
+			switch(p_EmNo.EmTypeId)
+			{
+				case 1:
+					_strInstallEquiName = p_EmNo.Rep4Name;
+					break;
+				case 2:
+					_strUnInstallEquiName = p_EmNo.Rep4Name;
+					break;
+				case 4:
+					_strMaterialName = p_EmNo.Rep4Name;;
+					break;
+				case 5:
+					_strCableName = p_EmNo.Rep4Name;
+					break;
+			}
 		}
 
 		//点击单击不让编辑
@@ -690,21 +696,7 @@ namespace ElnoTro.TBTables
 					eNo.Rep4Name = xpagefrm.InputText;
 					this.xtraTclPage.SelectedTabPage.Text = xpagefrm.InputText;
 					m_strCurOpenPageName = xpagefrm.InputText;
-					switch(eNo.EmTypeId)
-					{
-						case 1:
-							_strInstallEquiName = eNo.Rep4Name;
-							break;
-						case 2:
-							_strUnInstallEquiName = eNo.Rep4Name;
-							break;
-						case 4:
-							_strMaterialName = eNo.Rep4Name;
-							break;
-						case 5:
-							_strCableName = eNo.Rep4Name;
-							break;
-					}
+					SetPageName(eNo);
 				}
 				else
 				{
