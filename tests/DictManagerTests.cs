@@ -124,27 +124,50 @@ namespace ElnoTro.Tests
                     Click(f, "tbiNewEquip_ItemClick");
                     GridView view = Field<GridView>(f, "devgvEquip");
                     view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "钢绞线");
-                    // A new row, a new library and a new type deleted before 保存 are not saved.
+                    // A new row, a new library with a row under its type and a new type deleted before 保存 are not saved; the type's node is gone.
                     Click(f, "tbiNewEquip_ItemClick");
                     view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "废料");
                     Click(f, "tbiDeleteEquip_ItemClick");
                     TreeView tree = Field<TreeView>(f, "trvequipment");
                     Click(f, "tbiNewCatalog_ItemClick");
                     strLibrary = (tree.SelectedNode.Tag as EntityCodeItem).CodeId;
+                    Call(f, "trvequipment_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "废材料库"));
+                    tree.SelectedNode = tree.SelectedNode.Nodes[0];
+                    Click(f, "tbiNewEquip_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "废库料");
+                    tree.SelectedNode = tree.SelectedNode.Parent;
                     Click(f, "tbiDelType_ItemClick");
                     tree.SelectedNode = tree.Nodes[0];
                     Click(f, "bitNewType_ItemClick");
-                    strType = (tree.SelectedNode.Tag as EntityCodeItem).CodeId;
+                    TreeNode type = tree.SelectedNode;
+                    strType = (type.Tag as EntityCodeItem).CodeId;
+                    Click(f, "tbiDelType_ItemClick");
+                    Assert.Null(type.TreeView);
+                    Click(f, "tbiSave_ItemClick");
+                    // A new library saved, then 保存 again after a row is added and again after a library is pasted and deleted (its rows not saved).
+                    Click(f, "tbiNewCatalog_ItemClick");
+                    Call(f, "trvequipment_AfterLabelEdit", tree, new NodeLabelEditEventArgs(tree.SelectedNode, "新材料库"));
+                    Click(f, "tbiSave_ItemClick");
+                    Click(f, "tbiNewEquip_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "镀锌钢绞线");
+                    Click(f, "tbiSave_ItemClick");
+                    tree.SelectedNode = tree.Nodes[1];
+                    tree.Focus();
+                    Click(f, "tbiCopy_ItemClick");
+                    Click(f, "tbiPaste_ItemClick");
                     Click(f, "tbiDelType_ItemClick");
                     Click(f, "tbiSave_ItemClick");
                 });
-                Assert.Equal(3, messages.Count);
+                Assert.Equal(4, messages.Count);
                 Assert.All(messages, m => Assert.StartsWith("您确定要删除", m));
                 Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
-                    Assert.Contains("钢绞线", Field<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName)));
+                {
+                    Assert.Contains("钢绞线", Field<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName));
+                    Assert.Equal(new[] { "自定义材料库", "新材料库" }, Field<ArrayList>(f, "m_arrEMCatalog").Cast<EntityCodeItem>().Select(c => c.CodeItemName));
+                });
                 DataTable dt;
-                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select EmName from Code_EquiMaterial where EmName in ('钢绞线', '废料')", out dt));
-                Assert.Equal(new object[] { "钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select EmName from Code_EquiMaterial where EmName in ('钢绞线', '废料', '废库料', '镀锌钢绞线', '聚乙烯塑料管') order by EmId", out dt));
+                Assert.Equal(new object[] { "聚乙烯塑料管", "钢绞线", "镀锌钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CodeId from CodeItem where CodeId in (@p0, @p1)", out dt, strLibrary, strType));
                 Assert.Equal(0, dt.Rows.Count);
             }

@@ -408,6 +408,8 @@ namespace ElnoTro.Tests
                 string strFile = Path.Combine(env.Dir, "字典备份.mdb");
                 XFrmMain main = Start();
                 Click(main, "本地基础库");
+                // A failed export (no such folder) leaves the local dictionary connected.
+                Click(main, "导出", FileName(Path.Combine(env.Dir, "无此目录", "字典备份.mdb")), f => f.Close());
                 string[] before = Rows("CommunicateIncName");
                 Click(main, "导出", FileName(strFile), f => f.Close());
                 Assert.True(File.Exists(strFile));

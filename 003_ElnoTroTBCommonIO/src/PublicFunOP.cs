@@ -372,6 +372,7 @@ namespace ElnoTro.TBCommonIO
                 string strSourceFile = dlg.FileName;
                 if (!FileFun.CopyFile(strSourceFile, GlobalVariables.LocalDBFileName, true))
                 {
+                    GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>");
                     return false;
                 }
                 if (!GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>"))
@@ -401,6 +402,7 @@ namespace ElnoTro.TBCommonIO
                 string strDestFile = dlg.FileName;
                 if (!FileFun.CopyFile(GlobalVariables.LocalDBFileName, strDestFile))
                 {
+                    GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>");
                     return false;
                 }
                 if (!GlobalVariables.GlobalLocalCon.Connect(DataBaseType.OLE_DB, GlobalVariables.LocalDBFileName, "", "<LOCAL_DB_PASSWORD>"))

@@ -1263,7 +1263,7 @@ namespace ElnoTro.TBDictManager
               
             //删除设备材料
             DeleteEquipMaterial(_strDictID, _strCatalogID);
-            trvequipment.Nodes.Remove(trvequipment.SelectedNode);
+            trvequipment.SelectedNode.Remove();
             this.m_bSaved = false;
         }
 
@@ -1276,7 +1276,7 @@ namespace ElnoTro.TBDictManager
         {
             foreach (EntityCodeEquiMaterial _em in new ArrayList(m_arrEqipMaterShowList))
             {
-                if (_em.CateNo1 == p_strTypeID && _em.CateNo3 == strCatalogID)
+                if ((p_strTypeID == "" || _em.CateNo1 == p_strTypeID) && _em.CateNo3 == strCatalogID)
                 {
                     if (_em.State == ENUM_ENTITY_STATE.NEW)
                     {
@@ -1396,6 +1396,14 @@ namespace ElnoTro.TBDictManager
                     continue;
                 }
                 if (_em.State != ENUM_ENTITY_STATE.ORIGIN)
+                {
+                    _em.State = ENUM_ENTITY_STATE.ORIGIN;
+                }
+            }
+            for (int i = 0; i < m_arrEMCatalog.Count; i++)
+            {
+                EntityCodeItem _em = m_arrEMCatalog[i] as EntityCodeItem;
+                if (_em.State != ENUM_ENTITY_STATE.DELETE)
                 {
                     _em.State = ENUM_ENTITY_STATE.ORIGIN;
                 }
@@ -2167,6 +2175,7 @@ namespace ElnoTro.TBDictManager
                     _em.EmID = newid;
                     _em.State = ENUM_ENTITY_STATE.NEW;
                     m_arrEquipMaterialList.Add(_em);
+                    m_arrEqipMaterShowList.Add(_em);
                 }
             }
         }
