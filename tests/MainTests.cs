@@ -246,6 +246,29 @@ namespace ElnoTro.Tests
                 Assert.Equal(dBefore + (100 - dOldRate) * dArtificerT, Table2(main, "人工费"), 2);
                 Assert.Equal(new[] { 2100.0, 700.0 }, Enumerable.Range(0, 2).Select(i => (double)view.GetRowCellValue(i, "TotalPrice")).OrderByDescending(d => d));
                 Assert.Equal(2800, Table1(main, "引进工程设备费"));
+
+                // A new rate reprices the rows of every type and 表一 follows: with 表四乙 left on its 工器具 tab (8), and
+                // in the budget saved and opened again, with 表四乙 not shown (9).
+                void Rate(int p_iRate)
+                {
+                    Click(main, "基本信息", f =>
+                    {
+                        Find<DevExpress.XtraEditors.SpinEdit>(f, "spinExchangeRate").Value = p_iRate;
+                        Find<Button>(f, "xbtnOK").PerformClick();
+                    });
+                    Assert.Equal(new[] { 300.0 * p_iRate, 100.0 * p_iRate }, ((EntityEmNo)main.Budget.EmNosMainForeign[0]).EmItems.Cast<EntityEmItem>().Select(i => i.TotalPrice).OrderByDescending(d => d));
+                    Assert.Equal(400 * p_iRate, Table1(main, "引进工程设备费"));
+                }
+                TBTables.XUtlTable4Base table4B = Find<TBTables.XUtlTable4Base>(main, "xutlTable4B");
+                Table(main, "xtbpgTable4B");
+                Field<XtraTabControl>(table4B, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4B, "tbpgTool");
+                Rate(8);
+                string strFile = Path.Combine(env.Dir, "汇率.TB");
+                Click(main, "保存", FileName(strFile));
+                Close(main);
+                main = Start();
+                Answer(() => Call(main, "tbiBtnOpen_ItemClick", null, null), FileName(strFile));
+                Rate(9);
                 Close(main, f => Press(f, "No"));
             }
         }
@@ -579,6 +602,11 @@ namespace ElnoTro.Tests
                 Click(main, "费用");
                 Assert.Equal(!bShown, table4B.FeeViewVisable);
                 Assert.True(table4A.FeeViewVisable);
+                // On table 4A the check shows table 4A's panel, and a click hides it.
+                Table(main, "xtbpgTable4A");
+                Assert.True(((ToolStripButton)Ribbon(main).First(i => i.Text == "费用")).Checked);
+                Click(main, "费用");
+                Assert.False(table4A.FeeViewVisable);
                 Close(main, f => Press(f, "No"));
             }
         }

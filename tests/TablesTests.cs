@@ -226,6 +226,22 @@ namespace ElnoTro.Tests
                 Assert.Equal("200", txtStotal.Text);
                 Assert.True(table4A.ChangeFlag);
 
+                // A second page with a row, deleted through the page strip's menu: 全部合计 and the fee drop back at once.
+                TextEdit txtSum = Field<TextEdit>(table4A, "txtSumPrice");
+                string strSum = txtSum.Text;
+                XtraTabControl pages = Field<XtraTabControl>(table4A, "xtraTclPage");
+                Answer(() => ClickItem(table4A, "cmiNewEmNo"), dlg => Field<SimpleButton>(dlg, "sBtnOK").PerformClick());
+                pages.SelectedTabPageIndex = 1;
+                Assert.True(table4A.DoNew());
+                view.SetRowCellValue(0, Field<GridColumn>(table4A, "colNum"), 1.0);
+                view.SetRowCellValue(0, Field<GridColumn>(table4A, "colPrice"), 20.0);
+                Assert.NotEqual(strSum, txtSum.Text);
+                Call(pages, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 3, pages.Height - 3, 0));
+                Field<DevExpress.XtraBars.PopupMenu>(table4A, "cmuMain").HidePopup();
+                Answer(() => ClickItem(table4A, "cmiDelete"), box => box.DialogResult = DialogResult.OK);
+                Assert.Equal(strSum, txtSum.Text);
+                Assert.Equal(double.Parse(strSum), Fee(table4A.BudgetOP, "国内主要设备购置费").FeeValue, 6);
+
                 // The 费用 check of the main window hides the fee panel and reads it back.
                 Assert.True(table4A.FeeViewVisable);
                 table4A.ShowPanelView(2, false);
@@ -291,6 +307,12 @@ namespace ElnoTro.Tests
                 Application.DoEvents();
                 Assert.Equal(ENUM_ENTITY_STATE.STATE_DELETED, group.State);
                 Assert.Matches(@"^组: 小计\s+组合计: 600$", strGroupText);
+                // Deleting the other subtotal too leaves no group: the rows do not go back under the deleted one.
+                view.FocusedRowHandle = -1;
+                RightClick(table4A, grid);
+                ClickItem(table4A, "cmiDelSubTotal");
+                Assert.Equal(0, view.GroupCount);
+                Assert.Equal(0, ((op.Budget.EmNosMain[1] as EntityEmNo).EmItems[0] as EntityEmItem).GroupId);
                 Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
                 Assert.Equal(ENUM_ENNO_TYPEID.EmNosMaterial, table4A.SelEmNoType);
                 // Back on the equipment, the renamed page is the one selected.
@@ -317,6 +339,8 @@ namespace ElnoTro.Tests
                 EntityEmItem cable = Row(view, "EmName", "光缆") as EntityEmItem;
                 Assert.Equal(1523, cable.Amout, 6);
                 Assert.Equal(1523 * cable.Price, cable.TotalPrice, 6);
+                // The freight follows the rounded amount: 1.3% of 1523 x 3.5.
+                Assert.Equal(69.2965, (Row(Field<GridView>(table4A, "devgvFee"), "FeeName", "运杂费(光缆)") as EntityEmFee).FeeValue, 6);
                 Assert.Equal(30, (Row(view, "EmName", "镀锌铁线") as EntityEmItem).Amout, 6);
             }
         }

@@ -633,6 +633,13 @@ namespace ElnoTro.TBTables
                     }
                 }
             }
+            //运杂费按整理后的数量重算，表格显示整理后的数据
+            tb4op.BudgetOP = m_BudgeOP;
+            for (i = 0; i < m_EBudget.EmNosMaterial.Count; i++)
+            {
+                tb4op.UpdateTotals(m_EBudget.EmNosMaterial[i] as EntityEmNo, EmNoTypes.主材国内);
+            }
+            devgvTable4.RefreshData();
             this.CaculatePrice();
             this.CaculateTotalPrice();
 

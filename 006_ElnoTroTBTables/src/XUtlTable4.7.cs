@@ -188,9 +188,13 @@ namespace ElnoTro.TBTables
 			}
 			return true;
 		}
-		//更改市场汇率
+		//更改市场汇率：每一类的外币行都按新汇率重算，不只当前类
 		public bool UpdateChangeRate()
 		{
+			ENUM_ENNO_TYPEID enumCurType = m_enumCurType;
+			foreach(ENUM_ENNO_TYPEID enumType in new ENUM_ENNO_TYPEID[]{ENUM_ENNO_TYPEID.enno_main_equip, ENUM_ENNO_TYPEID.enno_tool, ENUM_ENNO_TYPEID.enno_main_material, ENUM_ENNO_TYPEID.enno_cable})
+			{
+			m_enumCurType = enumType;
 			switch(m_enumCurType)
 			{
 				case ENUM_ENNO_TYPEID.enno_main_equip:
@@ -262,6 +266,9 @@ namespace ElnoTro.TBTables
 					}
 					break;
 			}
+			CaculateTotalPrice();
+			}
+			m_enumCurType = enumCurType;
 			devgvTable4.RefreshData();
 			CaculatePrice();
 			CaculateTotalPrice();
@@ -755,6 +762,9 @@ namespace ElnoTro.TBTables
 						bIniteTabPage = false;
 					
 						SetTabPagesFocus();
+						//同删除行，重算合计
+						CaculatePrice();
+						CaculateTotalPrice();
 					}
 					break;
 			}

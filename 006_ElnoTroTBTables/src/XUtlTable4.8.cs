@@ -498,24 +498,19 @@ namespace ElnoTro.TBTables
 
             int iIndex = m_CurOpenEmNo.EmGroups.IndexOf(newEntityGroup);
 
+            // 移入相邻的未删除的组（已删除的组仍在EmGroups中，优先取前一个），没有时取消分组
             EntityEmGroup lastEntityGroup = null;
-            if (iIndex == 0)
+            for (int i = 0; i < m_CurOpenEmNo.EmGroups.Count; i++)
             {
-                if (m_CurOpenEmNo.EmGroups.Count == 1)
-                {
-                    lastEntityGroup = new EntityEmGroup();
-                    lastEntityGroup.GroupId = 0;
-                }
-                else
-                    lastEntityGroup = m_CurOpenEmNo.EmGroups[iIndex + 1] as EntityEmGroup;
+                EntityEmGroup tempGroup = m_CurOpenEmNo.EmGroups[i] as EntityEmGroup;
+                if (tempGroup.State != ENUM_ENTITY_STATE.STATE_DELETED && (lastEntityGroup == null || i < iIndex))
+                    lastEntityGroup = tempGroup;
             }
-            else
-            {
-                lastEntityGroup = m_CurOpenEmNo.EmGroups[iIndex - 1] as EntityEmGroup;
-            }
-
             if (lastEntityGroup == null)
-                return;
+            {
+                lastEntityGroup = new EntityEmGroup();
+                lastEntityGroup.GroupId = 0;
+            }
 
             // 记录该组内的
             for (int i = 0; i < devgvTable4.RowCount; i++)
@@ -531,7 +526,7 @@ namespace ElnoTro.TBTables
                 }
             }
 
-            if (m_CurOpenEmNo.EmGroups.Count == 0)
+            if (lastEntityGroup.GroupId == 0)
             {
                 colGroupFlag.UnGroup();
             }

@@ -162,8 +162,9 @@ namespace ElnoTro
         }
 
         /// <summary>
-        /// Copies the current visibility of the caption panel and of the sub-views in tables 3A and
-        /// 4A onto the View page check items, so the checks match what is really shown.
+        /// Copies the current visibility of the caption panel and of the sub-views in table 3A and
+        /// in the table 4 of the current tab (4B on its tab, else 4A) onto the View page check
+        /// items, so the checks match what is really shown.
         /// </summary>
         private void ControlView()
         {
@@ -173,8 +174,8 @@ namespace ElnoTro
             this.tbiChkShowMaterial.Checked = xutlTable3A.MaterrialViewVisable;
             this.tbiChkShowMachien.Checked = xutlTable3A.EngineViewVisable;
             this.tbiChkShowInstrument.Checked = xutlTable3A.MeterViewVisable;
-            this.tbiChkShowFee.Checked = xutlTable4A.FeeViewVisable;
-            this.tbiChkShowRation.Checked = xutlTable4A.WorkViewVisable;
+            this.tbiChkShowFee.Checked = (this.xtctlMain.SelectedTabPage == this.xtbpgTable4B ? this.xutlTable4B : this.xutlTable4A).FeeViewVisable;
+            this.tbiChkShowRation.Checked = (this.xtctlMain.SelectedTabPage == this.xtbpgTable4B ? this.xutlTable4B : this.xutlTable4A).WorkViewVisable;
         }
 
         /// <summary>

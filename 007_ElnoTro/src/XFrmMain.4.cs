@@ -431,16 +431,16 @@ namespace ElnoTro
             //汇率变化了
             if (dblExChangeRate != cBudget.ExchangeRate)
             {
-                // A new exchange rate is passed to tables 4B and 5B only when they are bound to an
-                // estimate.
+                // A new exchange rate is passed to table 5B only when it is bound to an estimate;
+                // table 4B is bound here as its tab binds it, so it takes the rate even when not
+                // yet shown.
                 if (xutlTable5B.BudgetOP != null)
                 {
                     xutlTable5B.DoExchangeRateChange();
                 }
-                if (xutlTable4B.BudgetOP != null)
-                {
-                    xutlTable4B.UpdateChangeRate();
-                }
+                xutlTable4B.BudgetOP = this.m_budgetOP;
+                xutlTable4B.UpdateView();
+                xutlTable4B.UpdateChangeRate();
             }
 
             // The title and the current tab are refreshed, and _ChangeFlag marks the estimate as

@@ -575,8 +575,8 @@ namespace ElnoTro
         {
             // Pages are matched by exact name string. Table 3A enables the five resource items and
             // disables fee and ration. Tables 4A and 4B do the reverse. Any other name, including
-            // a misspelt one, disables all seven. Only Enabled is changed; each item's checked
-            // state is left as it was.
+            // a misspelt one, disables all seven. Only Enabled is changed, except that on tables
+            // 4A and 4B the fee and ration checks take the state of that table's panels.
             if (strPageName == "xtbpgTable3A")
             {
                 /// 表三A：可用="显示人工"，"显示材料"，"显示机械"，"显示仪表"，不可用="显示费用"和"显示定额"
@@ -602,6 +602,8 @@ namespace ElnoTro
 
                 tbiChkShowFee.Enabled = true;
                 tbiChkShowRation.Enabled = true;
+                tbiChkShowFee.Checked = (strPageName == "xtbpgTable4B" ? xutlTable4B : xutlTable4A).FeeViewVisable;
+                tbiChkShowRation.Checked = (strPageName == "xtbpgTable4B" ? xutlTable4B : xutlTable4A).WorkViewVisable;
 
                 tbiChkShowInput.Enabled = false;
                 tbiChkShowManDay.Enabled = false;
