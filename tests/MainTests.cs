@@ -385,6 +385,7 @@ namespace ElnoTro.Tests
                 NewBudgetWithRation(main);
                 // 预备费 = (工程费 + 工程建设其他费) x 预备费费率 (0.03 in the template).
                 Assert.Equal(Math.Round(Table1(main, "合计") * 0.03), Table1(main, "预备费"));
+                Control nameEditor = null;
                 Click(main, "费率设置", f =>
                 {
                     GridView rates = (GridView)Find<GridControl>(f, "devGCFeeRate").MainView;
@@ -395,10 +396,15 @@ namespace ElnoTro.Tests
                             rates.FocusedRowHandle = i;
                         }
                     }
+                    rates.FocusedColumn = rates.Columns["FeeRateName"];
+                    rates.ShowEditor();
+                    nameEditor = rates.ActiveEditor;
                     Find<Control>(f, "txtRateValue").Text = "0.1";
                     Find<Button>(f, "btnOk").PerformClick();
                 });
                 Assert.Equal(Math.Round(Table1(main, "合计") * 0.1), Table1(main, "预备费"));
+                // A rate of the template keeps its name, though the budget was never saved.
+                Assert.Null(nameEditor);
 
                 // 人工费 no longer counted in its parent 直接工程费, through the fee dialog's 计入 check.
                 double dDirect = Table2(main, "直接工程费"), dLabour = Table2(main, "人工费");
@@ -455,6 +461,11 @@ namespace ElnoTro.Tests
                         Type(items, "StartValue", segments[i, 2]);
                         Type(items, "EndValue", segments[i, 3]);
                     }
+                    // The formula button of a rate not yet named opens nothing (the calculation gets no nameless variable).
+                    Find<Button>(f, "xbtnAddFee").PerformClick();
+                    Type(rates, "RateType", 1);
+                    All(Find<Control>(f, "btnEditFormula")).OfType<Button>().First().PerformClick();
+                    Type(rates, "FeeRateName", "测试费率2");
                     Find<Button>(f, "btnOk").PerformClick();
                 });
                 dLabour = Table2(main, "人工费");
@@ -494,6 +505,7 @@ namespace ElnoTro.Tests
                 string strFile = Path.Combine(env.Dir, "费率.TB");
                 Click(main, "保存", FileName(strFile));
                 BudgetOP read = Open(strFile);
+                Assert.Equal("文明施工费费率*5", read.FeeManager.GetVarEntity("测试费率").Formula);
                 Assert.Equal(Table2(main, "测试费"), Fee(read, "测试费").FeeValue);
                 Assert.Equal(Table2(main, "工地器材搬运费"), Fee(read, "工地器材搬运费").FeeValue);
                 Close(main);

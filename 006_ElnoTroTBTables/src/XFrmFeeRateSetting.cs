@@ -26,6 +26,7 @@ namespace ElnoTro.TBTables
     public partial class XFrmFeeRateSetting : DevExpress.XtraEditors.XtraForm
     {
         private ArrayList m_arrFeeRateList = null;
+        private ArrayList m_arrAddedFeeRates = new ArrayList();
         private BudgetOP m_budgetOP = null;
 
         private bool m_bChanged = false;
@@ -101,6 +102,7 @@ namespace ElnoTro.TBTables
             feeRate.State = ENUM_ENTITY_STATE.ADD;
 
             m_arrFeeRateList.Add(feeRate);
+            m_arrAddedFeeRates.Add(feeRate);
 
             if (m_arrFeeRateList.Count == 1)
             {
@@ -433,7 +435,7 @@ namespace ElnoTro.TBTables
                 return;
             }
 
-            colFeeRateName.OptionsColumn.AllowEdit = (feeRate.State == ENUM_ENTITY_STATE.ADD);
+            colFeeRateName.OptionsColumn.AllowEdit = m_arrAddedFeeRates.Contains(feeRate);
             ShowFeeRateInfo(feeRate);
         }
 
@@ -502,11 +504,15 @@ namespace ElnoTro.TBTables
 
             m_frmFormula.Location = pt;
 
-            m_budgetOP.FeeManager.InsertCalcQueue(feeRate);
+            if (!string.IsNullOrEmpty(feeRate.FeeRateName))
+            {
+                m_budgetOP.FeeManager.InsertCalcQueue(feeRate);
+            }
             if (m_frmFormula.ShowWindow(m_budgetOP.FeeManager, feeRate.FeeRateName, true))
             {
                 btnEditFormula.Text = m_frmFormula.Expression;
                 feeRate.Formula = btnEditFormula.Text;
+                m_curCatalog.Formula = btnEditFormula.Text;
 
                 if (feeRate.State == ENUM_ENTITY_STATE.NOCHANGE)
                 {
