@@ -529,7 +529,7 @@ namespace ElnoTro.Tests
                 Click(main, "插入");
                 Type(view, "FeeName", "测试费乙");
                 FeeFormula(view, "测试费甲*0.5");
-                for (int i = 0; i < view.RowCount; i++)
+                for (int i = 0; i < view.DataRowCount; i++)
                 {
                     if (((EntityFee)view.GetRow(i)).FeeName == "测试费甲")
                     {

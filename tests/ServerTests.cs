@@ -244,6 +244,29 @@ namespace ElnoTro.Tests
                 Assert.Equal(1, summary.RowCount);
                 Assert.Equal(Cable, summary.GetRowCellValue(0, summary.Columns[1]));
                 Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+
+                // 搜索 opened at the right edge, 「+ 更多...」 clicked: its fields show at the size of 建立人 where a click lands on
+                // them, and 2024 dates find only the 2024 budget.
+                Control strip = Find<Control>(main, "hideContainerRight");
+                Call(strip, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 30, 0));
+                Find<DevExpress.XtraBars.Docking.DockPanel>(strip, "panelContainer1").ActiveChild = Find<DevExpress.XtraBars.Docking.DockPanel>(strip, "pnlSearch");
+                Control layout = Find<Control>(main, "layoutCtlSearch");
+                Call(layout, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 20, 50, 0));
+                foreach (string strField in new[] { "cboSpecialty", "cboCompany", "dtpStartDate", "dptEndDate" })
+                {
+                    Control field = Find<Control>(main, strField);
+                    Assert.Equal(Find<Control>(main, "txtCreator").Size, field.Size);
+                    Assert.Same(field, layout.GetChildAtPoint(new System.Drawing.Point(field.Left + 10, field.Top + 10)));
+                }
+                // The dates go to the server as the pickers show them, in the program's Chinese culture (see the README).
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+                Find<Control>(main, "txtBudgetName").Text = "";
+                Find<DevExpress.XtraEditors.DateEdit>(main, "dtpStartDate").EditValue = new DateTime(2024, 1, 1);
+                Find<DevExpress.XtraEditors.DateEdit>(main, "dptEndDate").EditValue = new DateTime(2024, 12, 31);
+                Handler(main, "btnSearch_Click");
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.Equal(new[] { Duct }, Names(result));
                 Close(main, f => Press(f, "No"));
             }
         }

@@ -161,13 +161,13 @@ namespace ElnoTro.Tests
                 Assert.Equal(2, pages.TabPages.Count);
                 Assert.Equal(1, pages.SelectedTabPageIndex);
                 Assert.Equal("管道", (op.Budget.ProjManDayNos[1] as EntityProjManDayNo).Rep3Name);
-                Assert.Equal(0, Field<GridView>(table3A, "devgvTable3A").RowCount);
+                Assert.Equal(0, Field<GridView>(table3A, "devgvTable3A").DataRowCount);
 
                 Answer(() => ClickItem(table3A, "cmiReNamePage"), PageName("管道二"));
                 Assert.Equal("管道二", pages.TabPages[1].Text);
 
                 pages.SelectedTabPageIndex = 0;
-                Assert.Equal(2, Field<GridView>(table3A, "devgvTable3A").RowCount);
+                Assert.Equal(2, Field<GridView>(table3A, "devgvTable3A").DataRowCount);
                 Answer(() => ClickItem(table3A, "cmiDeletePage"), box => box.DialogResult = DialogResult.Yes);
                 Assert.Single(pages.TabPages);
                 Assert.Equal("管道二", pages.TabPages[0].Text);
@@ -214,7 +214,7 @@ namespace ElnoTro.Tests
                 RightClick(table4A, grid);
                 Assert.True(table4A.DoCopy());
                 Assert.True(table4A.DoPaste());
-                Assert.Equal(2, view.RowCount);
+                Assert.Equal(2, view.DataRowCount);
                 Assert.Equal("400", txtStotal.Text);
 
                 grid.Focus();
@@ -222,7 +222,7 @@ namespace ElnoTro.Tests
                 view.FocusedRowHandle = 1;
                 view.SelectRow(1);
                 Assert.True(table4A.DoDelete());
-                Assert.Equal(1, view.RowCount);
+                Assert.Equal(1, view.DataRowCount);
                 Assert.Equal("200", txtStotal.Text);
                 Assert.True(table4A.ChangeFlag);
 
@@ -296,6 +296,24 @@ namespace ElnoTro.Tests
                 // Back on the equipment, the renamed page is the one selected.
                 Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainEquip");
                 Assert.Equal("机房设备", pages.SelectedTabPage.Text);
+
+                // 小计 on the middle of three rows (1×100, 2×125, 1×100000, the material page): the rows above and below it get a
+                // group each, none is left in a nameless group. A new row goes above the focused one.
+                Field<XtraTabControl>(table4A, "xtraTabCtlTable4").SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
+                foreach (double[] row in new[] { new[] { 1.0, 100000 }, new[] { 2.0, 125 }, new[] { 1.0, 100 } })
+                {
+                    Assert.True(table4A.DoNew());
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(table4A, "colNum"), row[0]);
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(table4A, "colPrice"), row[1]);
+                }
+                view.FocusedRowHandle = 1;
+                RightClick(table4A, grid);
+                ClickItem(table4A, "cmiSubTotal");
+                string strGroupTexts = "";
+                view.CustomDrawGroupRow += (s, e) => strGroupTexts += ((GridGroupRowInfo)e.Info).GroupText + "|";
+                grid.Refresh();
+                Application.DoEvents();
+                Assert.Matches(@"^组: 小计\s+组合计: 350\|组: 小计\s+组合计: 100000\|$", strGroupTexts);
             }
         }
 

@@ -257,7 +257,8 @@ namespace DevExpress.XtraLayout
                 Rectangle r = pair.Value;
                 placed[pair.Key] = new Rectangle((int)(r.X * scale), r.Y, (int)(r.Width * scale), r.Height);
             }
-            // Groups whose expanded state differs from the designer's grow or shrink and move the items below them.
+            // Groups whose expanded state differs from the designer's grow or shrink and move the items below them
+            // (not their own items, which lie below a group designed collapsed).
             foreach (KeyValuePair<LayoutControlGroup, bool> pair in m_designExpanded)
             {
                 LayoutControlGroup group = pair.Key;
@@ -276,7 +277,7 @@ namespace DevExpress.XtraLayout
                 foreach (KeyValuePair<BaseLayoutItem, Rectangle> other in design)
                 {
                     Rectangle r = placed[other.Key];
-                    if (other.Value.Top >= g.Bottom)
+                    if (other.Value.Top >= g.Bottom && other.Key.ParentGroup != group)
                     {
                         r.Y += delta;
                     }
@@ -287,11 +288,11 @@ namespace DevExpress.XtraLayout
                     placed[other.Key] = r;
                 }
             }
-            // Items at the bottom edge keep their distance to it.
+            // Items at the bottom edge keep their distance to it (items of a group designed collapsed lie past it).
             int designBottom = m_root.Size.Height;
             foreach (KeyValuePair<BaseLayoutItem, Rectangle> pair in design)
             {
-                if (pair.Value.Bottom >= designBottom - RootOffset - 1 && pair.Key != m_root)
+                if (pair.Value.Bottom >= designBottom - RootOffset - 1 && pair.Value.Bottom <= designBottom && pair.Key != m_root)
                 {
                     Rectangle r = placed[pair.Key];
                     r.Height = Math.Max(0, ClientSize.Height - (designBottom - pair.Value.Bottom) - r.Y);

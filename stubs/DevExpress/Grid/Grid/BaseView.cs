@@ -102,7 +102,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public abstract GridColumn FocusedColumn { get; set; }
 
-        public int RowCount
+        public virtual int RowCount
         {
             get { return m_rows.Count; }
         }

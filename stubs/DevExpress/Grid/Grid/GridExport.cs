@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Export
             {
                 header.CreateCell(c).SetCellValue(columns[c].Caption);
             }
-            for (int r = 0; r < view.RowCount; r++)
+            for (int r = 0; r < view.DataRowCount; r++)
             {
                 IRow row = sheet.CreateRow(r + 1);
                 for (int c = 0; c < columns.Count; c++)
@@ -68,7 +68,7 @@ namespace DevExpress.XtraGrid.Export
             using (Font font = new Font(Control.DefaultFont.FontFamily, 9f))
             using (Font bold = new Font(font, FontStyle.Bold))
             {
-                for (int first = 0; first < view.RowCount || first == 0; first += rowsPerPage)
+                for (int first = 0; first < view.DataRowCount || first == 0; first += rowsPerPage)
                 {
                     using (Bitmap bitmap = new Bitmap(pageWidth, pageHeight))
                     using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid.Export
                     {
                         graphics.Clear(Color.White);
                         int y = margin;
-                        for (int r = first - 1; r < Math.Min(view.RowCount, first + rowsPerPage); r++, y += lineHeight)
+                        for (int r = first - 1; r < Math.Min(view.DataRowCount, first + rowsPerPage); r++, y += lineHeight)
                         {
                             float x = margin;
                             foreach (GridColumn column in columns)

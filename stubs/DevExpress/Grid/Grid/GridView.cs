@@ -179,8 +179,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
     /// <summary>
-    /// The rows of the data source in a table: row handles 0..RowCount-1 are the data rows in view
-    /// order, GridControl.NewItemRowHandle the empty row below them (NewItemRowPosition Bottom).
+    /// The rows of the data source in a table: row handles 0..DataRowCount-1 are the data rows in view
+    /// order, GridControl.NewItemRowHandle the empty row below them (NewItemRowPosition Bottom), which
+    /// RowCount counts as well, as DevExpress does.
     /// Focus and selection follow the mouse and keys or code; in MultiSelect mode a focus change
     /// selects the newly focused row alone, SelectRow adds rows. Editing: ShowEditor (raises
     /// ShowingEditor, which may cancel) opens the focused column's ColumnEdit (a text editor when
@@ -272,7 +273,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int DataRowCount
         {
-            get { return RowCount; }
+            get { return base.RowCount; }
+        }
+
+        public override int RowCount
+        {
+            get { return DataRowCount + (OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom ? 1 : 0); }
         }
 
         public override BaseEdit ActiveEditor
@@ -321,7 +327,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool IsLastRow
         {
-            get { return RowCount > 0 && m_focusedHandle == RowCount - 1; }
+            get { return DataRowCount > 0 && m_focusedHandle == DataRowCount - 1; }
         }
 
         public int SelectedRowsCount
@@ -341,7 +347,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool IsValidRowHandle(int rowHandle)
         {
-            return rowHandle >= 0 && rowHandle < RowCount || IsNewItemRow(rowHandle) && ShowsNewItemRow;
+            return rowHandle >= 0 && rowHandle < DataRowCount || IsNewItemRow(rowHandle) && ShowsNewItemRow;
         }
 
         public object GetFocusedRow()
@@ -397,7 +403,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!OptionsSelection.MultiSelect)
             {
-                return m_focusedHandle >= 0 && m_focusedHandle < RowCount || IsGroupRow(m_focusedHandle) ? new[] { m_focusedHandle } : new int[0];
+                return m_focusedHandle >= 0 && m_focusedHandle < DataRowCount || IsGroupRow(m_focusedHandle) ? new[] { m_focusedHandle } : new int[0];
             }
             List<int> handles = new List<int>();
             foreach (int handle in m_display)
@@ -414,7 +420,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!OptionsSelection.MultiSelect)
             {
-                return rowHandle == m_focusedHandle && (rowHandle >= 0 && rowHandle < RowCount || IsGroupRow(rowHandle));
+                return rowHandle == m_focusedHandle && (rowHandle >= 0 && rowHandle < DataRowCount || IsGroupRow(rowHandle));
             }
             object key = Key(rowHandle);
             return key != null && m_selected.Contains(key);
@@ -447,7 +453,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
-            for (int i = 0; i < RowCount; i++)
+            for (int i = 0; i < DataRowCount; i++)
             {
                 m_selected.Add(Key(i));
             }
@@ -582,7 +588,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_display.Clear();
             GridColumn[] groups = SortInfo.Take(SortInfo.GroupCount).Select(info => info.Column).ToArray();
             object[] previous = null;
-            for (int i = 0; i < RowCount; i++)
+            for (int i = 0; i < DataRowCount; i++)
             {
                 object[] values = groups.Select(column => GetRowCellValue(i, column)).ToArray();
                 int level = 0;
@@ -658,7 +664,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ReadList();
             m_selected.Clear();
             int previous = m_focusedHandle;
-            m_focusedHandle = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            m_focusedHandle = DataRowCount > 0 ? 0 : GridControl.InvalidRowHandle;
             m_focusedRow = GetRow(m_focusedHandle);
             if (OptionsSelection.MultiSelect && m_focusedRow != null)
             {
@@ -695,7 +701,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             object previousRow = m_focusedRow;
             object previousKey = KeyOf(previousRow);
             int handle = -1;
-            for (int i = 0; previousKey != null && i < RowCount && handle < 0; i++)
+            for (int i = 0; previousKey != null && i < DataRowCount && handle < 0; i++)
             {
                 if (ReferenceEquals(Key(i), previousKey))
                 {
@@ -707,12 +713,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 handle = previous;
                 if (previous >= 0 || IsNewItemRow(previous) && !ShowsNewItemRow || previous < 0 && previous > GridControl.NewItemRowHandle && !IsGroupRow(previous))
                 {
-                    handle = RowCount == 0 ? GridControl.InvalidRowHandle : previous >= 0 ? Math.Min(previous, RowCount - 1) : RowCount - 1;
+                    handle = DataRowCount == 0 ? GridControl.InvalidRowHandle : previous >= 0 ? Math.Min(previous, DataRowCount - 1) : DataRowCount - 1;
                 }
             }
             m_focusedHandle = handle;
             m_focusedRow = GetRow(handle);
-            HashSet<object> shown = new HashSet<object>(Enumerable.Range(0, RowCount).Select(Key), ReferenceComparer.Instance);
+            HashSet<object> shown = new HashSet<object>(Enumerable.Range(0, DataRowCount).Select(Key), ReferenceComparer.Instance);
             m_selected.RemoveWhere(key => !shown.Contains(key));
             bool rowChanged = !ReferenceEquals(previousKey, KeyOf(m_focusedRow));
             if (OptionsSelection.MultiSelect && m_selected.Count == 0 && m_focusedRow != null && rowChanged)
@@ -859,9 +865,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// </summary>
         private void SetFocusedRow(int rowHandle, bool resetSelection)
         {
-            if (rowHandle >= RowCount && !IsNewItemRow(rowHandle))
+            if (rowHandle >= DataRowCount && !IsNewItemRow(rowHandle))
             {
-                rowHandle = RowCount > 0 ? RowCount - 1 : GridControl.InvalidRowHandle;
+                rowHandle = DataRowCount > 0 ? DataRowCount - 1 : GridControl.InvalidRowHandle;
             }
             if (IsNewItemRow(rowHandle) && !ShowsNewItemRow)
             {
@@ -1447,7 +1453,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn column in VisibleColumns)
             {
                 int width = TextRenderer.MeasureText(column.Caption, font).Width;
-                for (int i = 0; i < Math.Min(RowCount, 500); i++)
+                for (int i = 0; i < Math.Min(DataRowCount, 500); i++)
                 {
                     width = Math.Max(width, TextRenderer.MeasureText(GetRowCellDisplayText(i, column), font).Width);
                 }
