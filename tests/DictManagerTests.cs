@@ -160,14 +160,23 @@ namespace ElnoTro.Tests
                 });
                 Assert.Equal(4, messages.Count);
                 Assert.All(messages, m => Assert.StartsWith("您确定要删除", m));
-                Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
+                // Reopened: the library saved earlier is deleted with its row; the seed library, whose row a ration uses, is refused.
+                Assert.Equal(1, GlobalVariables.GlobalLocalCon.ExecuteSQL("insert into RatiMaterial (TypeId, R_ID, EMID, RatiValue) values ('1', 1, @p0, 1)", 5));
+                messages = Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
                 {
                     Assert.Contains("钢绞线", Field<ArrayList>(f, "m_arrEqipMaterShowList").Cast<EntityCodeEquiMaterial>().Select(m => m.EmName));
                     Assert.Equal(new[] { "自定义材料库", "新材料库" }, Field<ArrayList>(f, "m_arrEMCatalog").Cast<EntityCodeItem>().Select(c => c.CodeItemName));
+                    TreeView tree = Field<TreeView>(f, "trvequipment");
+                    tree.SelectedNode = tree.Nodes[2];
+                    Click(f, "tbiDelType_ItemClick");
+                    tree.SelectedNode = tree.Nodes[1];
+                    Click(f, "tbiDelType_ItemClick");
+                    Click(f, "tbiSave_ItemClick");
                 });
+                Assert.Equal(new[] { "您确定要删除新材料库 吗？", "设备名称：聚乙烯塑料管正在使用，不能删除！" }, messages);
                 DataTable dt;
                 Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select EmName from Code_EquiMaterial where EmName in ('钢绞线', '废料', '废库料', '镀锌钢绞线', '聚乙烯塑料管') order by EmId", out dt));
-                Assert.Equal(new object[] { "聚乙烯塑料管", "钢绞线", "镀锌钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new object[] { "聚乙烯塑料管", "钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CodeId from CodeItem where CodeId in (@p0, @p1)", out dt, strLibrary, strType));
                 Assert.Equal(0, dt.Rows.Count);
             }

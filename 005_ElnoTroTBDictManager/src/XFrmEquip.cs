@@ -1221,7 +1221,7 @@ namespace ElnoTro.TBDictManager
             }
 
             //检查是否可以删除
-            foreach (EntityCodeEquiMaterial _em in m_arrEqipMaterShowList)
+            foreach (EntityCodeEquiMaterial _em in m_curSelectedCatalog.ArrCodeItem)
             {
                 if (_em.CateNo3 == _strCatalogID)
                 {
@@ -1274,7 +1274,7 @@ namespace ElnoTro.TBDictManager
         /// <param name="strCatalogID"></param>
         private void DeleteEquipMaterial(string p_strTypeID,string strCatalogID)
         {
-            foreach (EntityCodeEquiMaterial _em in new ArrayList(m_arrEqipMaterShowList))
+            foreach (EntityCodeEquiMaterial _em in new ArrayList(m_curSelectedCatalog.ArrCodeItem))
             {
                 if ((p_strTypeID == "" || _em.CateNo1 == p_strTypeID) && _em.CateNo3 == strCatalogID)
                 {
