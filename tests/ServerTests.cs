@@ -245,7 +245,7 @@ namespace ElnoTro.Tests
                 Assert.Equal(Cable, summary.GetRowCellValue(0, summary.Columns[1]));
                 Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
 
-                // 搜索 opened at the right edge, 「+ 更多...」 clicked: its fields show at the size of 建立人 where a click lands on
+                // 搜索 opened at the right edge, 「+ 更多...」 clicked: its fields show at the size of 建立人 inside the panel, where a click lands on
                 // them, and 2024 dates find only the 2024 budget.
                 Control strip = Find<Control>(main, "hideContainerRight");
                 Call(strip, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 30, 0));
@@ -257,6 +257,7 @@ namespace ElnoTro.Tests
                     Control field = Find<Control>(main, strField);
                     Assert.Equal(Find<Control>(main, "txtCreator").Size, field.Size);
                     Assert.Same(field, layout.GetChildAtPoint(new System.Drawing.Point(field.Left + 10, field.Top + 10)));
+                    Assert.InRange(field.Right, 0, layout.Width);
                 }
                 // The dates go to the server as the pickers show them, in the program's Chinese culture (see the README).
                 System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -267,6 +268,23 @@ namespace ElnoTro.Tests
                 Handler(main, "btnSearch_Click");
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 Assert.Equal(new[] { Duct }, Names(result));
+                // Delete and Ctrl+Delete clear the dates; typed 专业 and 委托单位 filter alone and with a name.
+                Call(Find<Control>(main, "dtpStartDate").Controls[0], "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Call(Find<Control>(main, "dptEndDate").Controls[0], "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Delete));
+                Find<Control>(main, "txtBudgetName").Text = "示例";
+                Handler(main, "btnSearch_Click");
+                Assert.Equal(new[] { Cable, Duct }, Names(result).OrderBy(n => n));
+                Find<Control>(main, "cboSpecialty").Text = "光电缆线路工程";
+                Handler(main, "btnSearch_Click");
+                Assert.Equal(new[] { Cable }, Names(result));
+                Find<Control>(main, "txtBudgetName").Text = "";
+                Find<Control>(main, "cboSpecialty").Text = "通信管道工程";
+                Handler(main, "btnSearch_Click");
+                Assert.Equal(new[] { Duct }, Names(result));
+                Find<Control>(main, "cboSpecialty").Text = "";
+                Find<Control>(main, "cboCompany").Text = "示例通信分公司";
+                Handler(main, "btnSearch_Click");
+                Assert.Equal(new[] { Cable, Duct }, Names(result).OrderBy(n => n));
                 Close(main, f => Press(f, "No"));
             }
         }

@@ -226,8 +226,8 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// A combo box over Properties.Items. EditValue is the chosen item or the typed text;
-    /// SelectedIndex is the position of EditValue in Items. With a TextEditStyle other than
-    /// Standard the text cannot be typed, only chosen.
+    /// SelectedItem is EditValue, SelectedIndex its position in Items. With a TextEditStyle other
+    /// than Standard the text cannot be typed, only chosen.
     /// </summary>
     public class ComboBoxEdit : PopupBaseEdit
     {
@@ -284,7 +284,7 @@ namespace DevExpress.XtraEditors
 
         public object SelectedItem
         {
-            get { return SelectedIndex >= 0 ? EditValue : null; }
+            get { return EditValue; }
             set { EditValue = value; }
         }
 
@@ -411,7 +411,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A date picker. EditValue is the chosen DateTime, or null, which shows blank.
+    /// A date picker. EditValue is the chosen DateTime, or null, which shows blank (Delete or
+    /// Ctrl+Delete clears it).
     /// </summary>
     public class DateEdit : PopupBaseEdit
     {
@@ -433,6 +434,8 @@ namespace DevExpress.XtraEditors
             m_picker = picker;
             picker.ValueChanged += delegate { TakePicked(); };
             picker.CloseUp += delegate { TakePicked(); };
+            // Mono remakes the picker when its Format changes, which drops the focus: it is given back.
+            picker.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) { EditValue = null; picker.Focus(); } };
             RefreshProperties();
             ShowEditValue(null);
         }

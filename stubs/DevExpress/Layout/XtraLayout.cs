@@ -139,10 +139,10 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>
-    /// Lays out the controls of its items: each item keeps its designer rectangle, widths scale
-    /// with the control's width, items at the bottom edge stretch to the control's height, and
-    /// a group expanded or collapsed at run time moves the items below it. Item labels and group
-    /// captions are painted by the control.
+    /// Lays out the controls of its items: each item keeps its designer rectangle, fitted to the
+    /// width of its group, widths scale with the control's width, items at the bottom edge
+    /// stretch to the control's height, and a group expanded or collapsed at run time moves the
+    /// items below it. Item labels and group captions are painted by the control.
     /// </summary>
     public class LayoutControl : Control, ISupportInitialize, IStyleController
     {
@@ -255,7 +255,9 @@ namespace DevExpress.XtraLayout
             foreach (KeyValuePair<BaseLayoutItem, Rectangle> pair in design)
             {
                 Rectangle r = pair.Value;
-                placed[pair.Key] = new Rectangle((int)(r.X * scale), r.Y, (int)(r.Width * scale), r.Height);
+                LayoutGroup group = pair.Key.ParentGroup;
+                int right = group == null || group == m_root ? r.Right : Math.Min(r.Right, design[group].Right - GroupOffset);
+                placed[pair.Key] = new Rectangle((int)(r.X * scale), r.Y, (int)(right * scale) - (int)(r.X * scale), r.Height);
             }
             // Groups whose expanded state differs from the designer's grow or shrink and move the items below them
             // (not their own items, which lie below a group designed collapsed).
