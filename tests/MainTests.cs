@@ -38,7 +38,7 @@ namespace ElnoTro.Tests
         /// <summary>
         /// What grids show: one line per row, the cells' text between bars.
         /// </summary>
-        private static string Text(IEnumerable<DataGridView> p_grids)
+        internal static string Text(IEnumerable<DataGridView> p_grids)
         {
             return string.Join("\n", p_grids.SelectMany(g => g.Rows.Cast<DataGridViewRow>())
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
@@ -52,7 +52,7 @@ namespace ElnoTro.Tests
         /// <summary>
         /// What a table page shows: all its grids.
         /// </summary>
-        private static string Shown(XFrmMain p_main, string p_strPage)
+        internal static string Shown(XFrmMain p_main, string p_strPage)
         {
             Table(p_main, p_strPage);
             return Text(All(Find<XtraTabPage>(p_main, p_strPage)).OfType<DataGridView>());

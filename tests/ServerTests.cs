@@ -170,6 +170,27 @@ namespace ElnoTro.Tests
                     Assert.Equal(GlobalConstant.GlobalAppName + "-" + strName, main.Text);
                     Assert.Equal(strName, main.Budget.BudgetName);
 
+                    // Changed as opened (a ration, the info), saved, opened again: the same on every table.
+                    Table(main, "xtbpgTable3A");
+                    Click(main, "插入");
+                    Type(View(main, "devgcTable3A"), "RationID", "TXL4-011");
+                    Type(View(main, "devgcTable3A"), "Amount", 1.5);
+                    Click(main, "基本信息", f =>
+                    {
+                        Find<Control>(f, "txtEditNum").Text = "GL-服务器改";
+                        Find<Control>(f, "spinEditArtPrice").Text = "200";
+                        Find<Button>(f, "xbtnOK").PerformClick();
+                    });
+                    string[] pages = { "xtbpgTable1", "xtbpgTable2", "xtbpgTable3A", "xtbpgTable3B", "xtbpgTable3C", "xtbpgTable4A", "xtbpgTable4B", "xtbpgTable5A", "xtbpgTable5B" };
+                    string[] shown = pages.Select(p => MainTests.Shown(main, p)).ToArray();
+                    Click(main, "保存");
+                    Click(main, "关闭");
+                    Focus(list, strName);
+                    Handler(main, "cmiOpen_ItemClick");
+                    Assert.Equal(shown, pages.Select(p => MainTests.Shown(main, p)));
+                    Assert.Equal("GL-服务器改", main.Budget.BudgetNo);
+                    Click(main, "关闭");
+
                     // Another operator's budget stays; the administrator's own goes.
                     Focus(list, Duct);
                     Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"));
@@ -343,6 +364,10 @@ namespace ElnoTro.Tests
                     });
                     Assert.Contains(strName, ServerBudgets());
                     Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    // The list focuses the uploaded budget and renames no row.
+                    GridView list = View(main, "devgcResourceBudget");
+                    Assert.Equal(strName2, list.GetRowCellValue(list.FocusedRowHandle, "BudgetName"));
+                    Assert.Equal(ServerBudgets().Where(Names(list).Contains).OrderBy(n => n), Names(list).OrderBy(n => n));
                     DataTable rations = Server("select B.BudgetName, P.RationID, P.Amount from BudgetBasic B left join ProjManDay P on P.BudgetID = B.BudgetId where B.BudgetName in (@p0, @p1) order by B.BudgetName", strName, strName2);
                     Assert.Equal(new[] { strName + "||", strName2 + "|TXL4-011|2" }, rations.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                     Close(main);

@@ -627,7 +627,7 @@ namespace ElnoTro
             //加载服务器资源
             DoLoadServerResource();
             //选择上传的概预算
-            this.devgvResourceBudget.SetFocusedRowCellValue(colBudgetName, l_budgetOP.Budget.BudgetName);
+            this.devgvResourceBudget.FocusedRowHandle = this.devgvResourceBudget.LocateByValue(0, colBudgetName, l_budgetOP.Budget.BudgetName);
             l_budgetOP = null;
             GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
 

@@ -142,6 +142,10 @@ namespace ElnoTro
                         if( !BudgetOP.UpdataBudgetState(m_budgetOP.Budget))
                         { return SaveResult.Failed; }
                     }
+                    // Edits mark neither the budget (its info, parameters and summaries) nor the fees the
+                    // calculation changes: a budget already on the server has them updated.
+                    m_budgetOP.SetTBObjectState(null, m_budgetOP.Budget, ENUM_ENTITY_STATE.esUpdate);
+                    m_budgetOP.SetTBObjectsState(m_budgetOP.Budget.FeesForAll, ENUM_ENTITY_STATE.esUpdate);
                 }
 
                 // UpdateBudget must succeed before WriteBudget is tried, and a failure in either

@@ -193,6 +193,21 @@ namespace DevExpress.XtraGrid.Views.Base
             return handle >= 0 ? handle : GridControl.InvalidRowHandle;
         }
 
+        /// <summary>
+        /// The handle of the first row from startRowHandle on whose cell in column equals val; InvalidRowHandle when none.
+        /// </summary>
+        public int LocateByValue(int startRowHandle, GridColumn column, object val)
+        {
+            for (int i = Math.Max(startRowHandle, 0); i < m_rows.Count; i++)
+            {
+                if (Equals(GetRowCellValue(i, column), val))
+                {
+                    return i;
+                }
+            }
+            return GridControl.InvalidRowHandle;
+        }
+
         public System.Data.DataRow GetDataRow(int rowHandle)
         {
             return (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
