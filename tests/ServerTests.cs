@@ -152,11 +152,14 @@ namespace ElnoTro.Tests
         public void NewServerBudgetIsSavedReadBackAndDeletedOnlyByItsOwner()
         {
             string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            const string strWhere = " where FeeRateId in (select FeeRateId from FeeRate where FeeRateName = '环境保护费费率')";
+            object rate = null;
             using (TestEnv env = new TestEnv())
             {
                 try
                 {
                     XFrmMain main = StartAsAdministrator();
+                    rate = Server("select Ratevalue from FeeRateCatalog" + strWhere).Rows[0][0];
                     Handler(main, "cmiNewBlank_ItemClick", Named(strName));
                     Click(main, "保存");
                     Assert.Contains(strName, ServerBudgets());
@@ -170,7 +173,7 @@ namespace ElnoTro.Tests
                     Assert.Equal(GlobalConstant.GlobalAppName + "-" + strName, main.Text);
                     Assert.Equal(strName, main.Budget.BudgetName);
 
-                    // Changed as opened (a ration, the info), saved, opened again: the same on every table.
+                    // Changed as opened (a ration, the info, a rate), saved, opened again: the same on every table.
                     Table(main, "xtbpgTable3A");
                     Click(main, "插入");
                     Type(View(main, "devgcTable3A"), "RationID", "TXL4-011");
@@ -180,6 +183,15 @@ namespace ElnoTro.Tests
                         Find<Control>(f, "txtEditNum").Text = "GL-服务器改";
                         Find<Control>(f, "spinEditArtPrice").Text = "200";
                         Find<Button>(f, "xbtnOK").PerformClick();
+                    });
+                    Click(main, "费率设置", f =>
+                    {
+                        GridView rates = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devGCFeeRate").MainView;
+                        rates.FocusedRowHandle = Enumerable.Range(0, rates.RowCount).First(i => ((EntityFeeRate)rates.GetRow(i)).FeeRateName == "环境保护费费率");
+                        Find<Control>(f, "txtRateValue").Focus();
+                        Find<Control>(f, "txtRateValue").Text = "0.05";
+                        Find<Button>(f, "btnOk").Focus();
+                        Find<Button>(f, "btnOk").PerformClick();
                     });
                     string[] pages = { "xtbpgTable1", "xtbpgTable2", "xtbpgTable3A", "xtbpgTable3B", "xtbpgTable3C", "xtbpgTable4A", "xtbpgTable4B", "xtbpgTable5A", "xtbpgTable5B" };
                     string[] shown = pages.Select(p => MainTests.Shown(main, p)).ToArray();
@@ -204,6 +216,11 @@ namespace ElnoTro.Tests
                 finally
                 {
                     DeleteFromServer(strName);
+                    // The rate's catalog row is the server's, shared by its budgets: put back.
+                    if (rate != null)
+                    {
+                        GlobalVariables.GlobalRemoteCon.ExecuteSQL("update FeeRateCatalog set Ratevalue = @p0" + strWhere, rate);
+                    }
                 }
             }
         }

@@ -518,6 +518,7 @@ namespace ElnoTro.TBTables
                 {
                     feeRate.State = ENUM_ENTITY_STATE.UPDATE;
                 }
+                m_budgetOP.SetTBObjectState(null, m_curCatalog, ENUM_ENTITY_STATE.esUpdate);
 
                 m_bChanged = true;
 
@@ -553,6 +554,7 @@ namespace ElnoTro.TBTables
                 {
                     feeRate.State = ENUM_ENTITY_STATE.UPDATE;
                 }
+                m_budgetOP.SetTBObjectState(null, m_curCatalog, ENUM_ENTITY_STATE.esUpdate);
                 m_bChanged = true;
 
                 devGVFeeRate.RefreshData();
