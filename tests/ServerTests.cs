@@ -152,11 +152,14 @@ namespace ElnoTro.Tests
         public void NewServerBudgetIsSavedReadBackAndDeletedOnlyByItsOwner()
         {
             string strName = "服务器测试-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            const string strWhere = " where FeeRateId in (select FeeRateId from FeeRate where FeeRateName = '环境保护费费率')";
+            object rate = null;
             using (TestEnv env = new TestEnv())
             {
                 try
                 {
                     XFrmMain main = StartAsAdministrator();
+                    rate = Server("select Ratevalue from FeeRateCatalog" + strWhere).Rows[0][0];
                     Handler(main, "cmiNewBlank_ItemClick", Named(strName));
                     Click(main, "保存");
                     Assert.Contains(strName, ServerBudgets());
@@ -169,6 +172,36 @@ namespace ElnoTro.Tests
                     Handler(main, "cmiOpen_ItemClick");
                     Assert.Equal(GlobalConstant.GlobalAppName + "-" + strName, main.Text);
                     Assert.Equal(strName, main.Budget.BudgetName);
+
+                    // Changed as opened (a ration, the info, a rate), saved, opened again: the same on every table.
+                    Table(main, "xtbpgTable3A");
+                    Click(main, "插入");
+                    Type(View(main, "devgcTable3A"), "RationID", "TXL4-011");
+                    Type(View(main, "devgcTable3A"), "Amount", 1.5);
+                    Click(main, "基本信息", f =>
+                    {
+                        Find<Control>(f, "txtEditNum").Text = "GL-服务器改";
+                        Find<Control>(f, "spinEditArtPrice").Text = "200";
+                        Find<Button>(f, "xbtnOK").PerformClick();
+                    });
+                    Click(main, "费率设置", f =>
+                    {
+                        GridView rates = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devGCFeeRate").MainView;
+                        rates.FocusedRowHandle = Enumerable.Range(0, rates.RowCount).First(i => ((EntityFeeRate)rates.GetRow(i)).FeeRateName == "环境保护费费率");
+                        Find<Control>(f, "txtRateValue").Focus();
+                        Find<Control>(f, "txtRateValue").Text = "0.05";
+                        Find<Button>(f, "btnOk").Focus();
+                        Find<Button>(f, "btnOk").PerformClick();
+                    });
+                    string[] pages = { "xtbpgTable1", "xtbpgTable2", "xtbpgTable3A", "xtbpgTable3B", "xtbpgTable3C", "xtbpgTable4A", "xtbpgTable4B", "xtbpgTable5A", "xtbpgTable5B" };
+                    string[] shown = pages.Select(p => MainTests.Shown(main, p)).ToArray();
+                    Click(main, "保存");
+                    Click(main, "关闭");
+                    Focus(list, strName);
+                    Handler(main, "cmiOpen_ItemClick");
+                    Assert.Equal(shown, pages.Select(p => MainTests.Shown(main, p)));
+                    Assert.Equal("GL-服务器改", main.Budget.BudgetNo);
+                    Click(main, "关闭");
 
                     // Another operator's budget stays; the administrator's own goes.
                     Focus(list, Duct);
@@ -183,6 +216,11 @@ namespace ElnoTro.Tests
                 finally
                 {
                     DeleteFromServer(strName);
+                    // The rate's catalog row is the server's, shared by its budgets: put back.
+                    if (rate != null)
+                    {
+                        GlobalVariables.GlobalRemoteCon.ExecuteSQL("update FeeRateCatalog set Ratevalue = @p0" + strWhere, rate);
+                    }
                 }
             }
         }
@@ -361,6 +399,10 @@ namespace ElnoTro.Tests
                     });
                     Assert.Contains(strName, ServerBudgets());
                     Assert.Equal(1, ServerBudgets().Count(n => n == Cable));
+                    // The list focuses the uploaded budget and renames no row.
+                    GridView list = View(main, "devgcResourceBudget");
+                    Assert.Equal(strName2, list.GetRowCellValue(list.FocusedRowHandle, "BudgetName"));
+                    Assert.Equal(ServerBudgets().Where(Names(list).Contains).OrderBy(n => n), Names(list).OrderBy(n => n));
                     DataTable rations = Server("select B.BudgetName, P.RationID, P.Amount from BudgetBasic B left join ProjManDay P on P.BudgetID = B.BudgetId where B.BudgetName in (@p0, @p1) order by B.BudgetName", strName, strName2);
                     Assert.Equal(new[] { strName + "||", strName2 + "|TXL4-011|2" }, rations.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                     Close(main);
