@@ -484,6 +484,11 @@ namespace ElnoTro.Tests
                         Type(items, "StartValue", segments[i, 2]);
                         Type(items, "EndValue", segments[i, 3]);
                     }
+                    // 添加, then 删除 on the rate not yet named: it goes again, no error.
+                    int iRates = rates.DataRowCount;
+                    Find<Button>(f, "xbtnAddFee").PerformClick();
+                    Find<Button>(f, "xbtnDelFee").PerformClick();
+                    Assert.Equal(iRates, rates.DataRowCount);
                     // The formula button of a rate not yet named opens nothing (the calculation gets no nameless variable).
                     Find<Button>(f, "xbtnAddFee").PerformClick();
                     Type(rates, "RateType", 1);
@@ -575,6 +580,9 @@ namespace ElnoTro.Tests
                 // A new value of the renamed fee goes on into the fee whose formula starts with it.
                 FeeFormula(view, "2000");
                 Assert.Contains("|测试费乙|测试费丙*0.5|1000|", Shown(main, "xtbpgTable5A"));
+                // 删除 on the empty 表五乙 does nothing.
+                Table(main, "xtbpgTable5B");
+                Click(main, "删除");
                 Close(main, f => Press(f, "No"));
             }
         }

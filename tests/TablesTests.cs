@@ -336,6 +336,18 @@ namespace ElnoTro.Tests
                 grid.Refresh();
                 Application.DoEvents();
                 Assert.Matches(@"^组: 小计\s+组合计: 350\|组: 小计\s+组合计: 100000\|$", strGroupTexts);
+                // The lower subtotal deleted, the tab switched, then the only one left deleted: no group comes back on the
+                // next switch.
+                XtraTabControl types = Field<XtraTabControl>(table4A, "xtraTabCtlTable4");
+                foreach (int iGroupRow in new[] { -2, -1 })
+                {
+                    view.FocusedRowHandle = iGroupRow;
+                    RightClick(table4A, grid);
+                    ClickItem(table4A, "cmiDelSubTotal");
+                    types.SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainEquip");
+                    types.SelectedTabPage = Field<XtraTabPage>(table4A, "tbpgMainMaterial");
+                }
+                Assert.Equal(0, view.GroupCount);
             }
         }
 

@@ -211,7 +211,7 @@ namespace ElnoTro.TBCommonIO
 			//处理费率
 			foreach(EntityFeeRate var in p_budget.FeeRates)
 			{
-				if(var.State!=ENUM_ENTITY_STATE.OBJECT_STATE_DELETE)
+				if(var.State!=ENUM_ENTITY_STATE.OBJECT_STATE_DELETE && !string.IsNullOrEmpty(var.FeeRateName))
 				{
 					m_arrVarList.Add(var);
 				}

@@ -236,7 +236,7 @@ namespace ElnoTro.TBTables
             if (m_ForeignFee == null)
                 GetParentLayer();
 
-            if (devgvTable2.RowCount == 0)
+            if (devgvTable2.DataRowCount == 0)
                 return true;
 
             if (m_eumTableType == ENUM_TABLE_TYPE.Table5A &&

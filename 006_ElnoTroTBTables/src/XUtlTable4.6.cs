@@ -640,9 +640,12 @@ namespace ElnoTro.TBTables
         //检查当前表页是否有分组小计
         private bool CheckIsGroup()
         {
-            if (this.m_CurOpenEmNo.EmGroups.Count > 0)
+            for (int i = 0; i < this.m_CurOpenEmNo.EmGroups.Count; i++)
             {
-                return true;
+                if ((this.m_CurOpenEmNo.EmGroups[i] as EntityEmGroup).State != ENUM_ENTITY_STATE.STATE_DELETED)
+                {
+                    return true;
+                }
             }
 
             return false;

@@ -584,7 +584,7 @@ namespace ElnoTro.TBTables
 
             CreateMaterialGroup();
 
-            if (m_CurOpenEmNo != null && m_CurOpenEmNo.EmGroups.Count > 0)
+            if (m_CurOpenEmNo != null && CheckIsGroup())
             {
                 colGroupFlag.Group();
                 devgvTable4.ExpandAllGroups();
