@@ -161,6 +161,25 @@ namespace ElnoTro.Tests
                     XFrmMain main = StartAsAdministrator();
                     rate = Server("select Ratevalue from FeeRateCatalog" + strWhere).Rows[0][0];
                     Handler(main, "cmiNewBlank_ItemClick", Named(strName));
+                    Action<string, Action<Form>> rateSetting = (p_strRate, p_act) => Click(main, "费率设置", f =>
+                    {
+                        GridView rates = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devGCFeeRate").MainView;
+                        rates.FocusedRowHandle = Enumerable.Range(0, rates.RowCount).First(i => ((EntityFeeRate)rates.GetRow(i)).FeeRateName == p_strRate);
+                        p_act(f);
+                        Find<Button>(f, "btnOk").Focus();
+                        Find<Button>(f, "btnOk").PerformClick();
+                    });
+                    // A segmented rate, whose segments are changed below.
+                    rateSetting("文明施工费费率", f =>
+                    {
+                        GridView rates = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devGCFeeRate").MainView;
+                        rates.SetRowCellValue(rates.FocusedRowHandle, rates.Columns["RateType"], (int)ENUM_RATE_TYPE.STEP_VALUE);
+                        Find<Control>(f, "cboCalcBase").Text = "人工费";
+                        Find<Button>(f, "btnAddItem").PerformClick();
+                        GridView items = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devgcFeeRateItem").MainView;
+                        items.SetRowCellValue(0, items.Columns["EndBase"], 1000.0);
+                        items.SetRowCellValue(0, items.Columns["StartValue"], 3.0);
+                    });
                     Click(main, "保存");
                     Assert.Contains(strName, ServerBudgets());
                     GridView list = View(main, "devgcResourceBudget");
@@ -184,14 +203,16 @@ namespace ElnoTro.Tests
                         Find<Control>(f, "spinEditArtPrice").Text = "200";
                         Find<Button>(f, "xbtnOK").PerformClick();
                     });
-                    Click(main, "费率设置", f =>
+                    rateSetting("环境保护费费率", f =>
                     {
-                        GridView rates = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devGCFeeRate").MainView;
-                        rates.FocusedRowHandle = Enumerable.Range(0, rates.RowCount).First(i => ((EntityFeeRate)rates.GetRow(i)).FeeRateName == "环境保护费费率");
                         Find<Control>(f, "txtRateValue").Focus();
                         Find<Control>(f, "txtRateValue").Text = "0.05";
-                        Find<Button>(f, "btnOk").Focus();
-                        Find<Button>(f, "btnOk").PerformClick();
+                    });
+                    rateSetting("文明施工费费率", f =>
+                    {
+                        GridView items = (GridView)Find<DevExpress.XtraGrid.GridControl>(f, "devgcFeeRateItem").MainView;
+                        items.SetRowCellValue(0, items.Columns["StartValue"], 7.0);
+                        Find<Control>(f, "txtIncreaseSeg").Text = "250";
                     });
                     string[] pages = { "xtbpgTable1", "xtbpgTable2", "xtbpgTable3A", "xtbpgTable3B", "xtbpgTable3C", "xtbpgTable4A", "xtbpgTable4B", "xtbpgTable5A", "xtbpgTable5B" };
                     string[] shown = pages.Select(p => MainTests.Shown(main, p)).ToArray();
@@ -201,6 +222,8 @@ namespace ElnoTro.Tests
                     Handler(main, "cmiOpen_ItemClick");
                     Assert.Equal(shown, pages.Select(p => MainTests.Shown(main, p)));
                     Assert.Equal("GL-服务器改", main.Budget.BudgetNo);
+                    EntityFeeRate stepped = main.Budget.FeeRates.Cast<EntityFeeRate>().First(r => r.FeeRateName == "文明施工费费率");
+                    Assert.Equal(new[] { 7.0, 250 }, new[] { ((EntityFeeRateItem)stepped.SectionItems[0]).StartValue, stepped.LastIncX });
                     Click(main, "关闭");
 
                     // Another operator's budget stays; the administrator's own goes.
@@ -220,6 +243,7 @@ namespace ElnoTro.Tests
                     if (rate != null)
                     {
                         GlobalVariables.GlobalRemoteCon.ExecuteSQL("update FeeRateCatalog set Ratevalue = @p0" + strWhere, rate);
+                        GlobalVariables.GlobalRemoteCon.ExecuteSQL("update FeeRateCatalog set LastIncX = 0" + strWhere.Replace("环境保护费费率", "文明施工费费率"));
                     }
                 }
             }

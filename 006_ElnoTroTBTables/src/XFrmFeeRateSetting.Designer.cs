@@ -248,6 +248,7 @@ namespace ElnoTro.TBTables
          this.devgvFeeRateItem.ShowCustomInFilterPopupList = false;
          this.devgvFeeRateItem.ShowRowNo = true;
          this.devgvFeeRateItem.UseCustomDraw = true;
+         this.devgvFeeRateItem.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.devgvFeeRateItem_CellValueChanged);
          // 
          // colStartBase
          // 
@@ -344,6 +345,7 @@ namespace ElnoTro.TBTables
          this.txtIncreaseRate.Properties.Mask.ShowPlaceHolders = false;
          this.txtIncreaseRate.Size = new System.Drawing.Size(55, 21);
          this.txtIncreaseRate.TabIndex = 5;
+         this.txtIncreaseRate.EditValueChanged += new System.EventHandler(this.txtIncrease_EditValueChanged);
          // 
          // labelControl4
          // 
@@ -362,6 +364,7 @@ namespace ElnoTro.TBTables
          this.txtIncreaseSeg.Properties.Mask.ShowPlaceHolders = false;
          this.txtIncreaseSeg.Size = new System.Drawing.Size(55, 21);
          this.txtIncreaseSeg.TabIndex = 3;
+         this.txtIncreaseSeg.EditValueChanged += new System.EventHandler(this.txtIncrease_EditValueChanged);
          // 
          // labelControl8
          // 

@@ -386,11 +386,15 @@ namespace ElnoTro.TBTables
                         cboCalcBase.DataBindings.Clear();
                         cboCalcBase.DataBindings.Add("Text", p_feeRate, "FeeRateBase", true, DataSourceUpdateMode.OnPropertyChanged);
 
+                        m_bRiseValueChange = false;
+
                         txtIncreaseSeg.DataBindings.Clear();
                         txtIncreaseSeg.DataBindings.Add("Text", m_curCatalog, "LastIncX", true, DataSourceUpdateMode.OnPropertyChanged);
 
                         txtIncreaseRate.DataBindings.Clear();
                         txtIncreaseRate.DataBindings.Add("Text", m_curCatalog, "LastIncY", true, DataSourceUpdateMode.OnPropertyChanged);
+
+                        m_bRiseValueChange = true;
 
                         tctlInput.SelectedTabPage = tbpgTable;
                     }
@@ -479,6 +483,25 @@ namespace ElnoTro.TBTables
         private void btnDelItem_Click(object sender, EventArgs e)
         {
             DeleteFeeRateItem();
+        }
+
+        private void devgvFeeRateItem_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            EntityFeeRateItem item = devgvFeeRateItem.GetRow(e.RowHandle) as EntityFeeRateItem;
+            if (item.State == ENUM_ENTITY_STATE.NOCHANGE)
+            {
+                item.State = ENUM_ENTITY_STATE.UPDATE;
+            }
+            m_bChanged = true;
+        }
+
+        private void txtIncrease_EditValueChanged(object sender, EventArgs e)
+        {
+            if (m_bRiseValueChange)
+            {
+                m_budgetOP.SetTBObjectState(null, m_curCatalog, ENUM_ENTITY_STATE.esUpdate);
+                m_bChanged = true;
+            }
         }
 
         private void btnEditFormula_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
