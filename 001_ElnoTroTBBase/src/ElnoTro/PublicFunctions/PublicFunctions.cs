@@ -30,7 +30,7 @@ namespace ElnoTro.PublicFunctions
             object objValue = objEntyTempType.InvokeMember(p_strPropertyName, System.Reflection.BindingFlags.GetProperty, null, objEntyTemp, null);
             if (objValue == null)
             {
-                return true;
+                return PublicFunctions.CheckValidEntitys(p_strPropertyName, p_arrEntitys.GetRange(1, p_arrEntitys.Count - 1), ref p_objInValidValue, ref p_ioffInvalidIndex);
             }
             Type Valuetype = objValue.GetType();
             if (Valuetype.Name == "String")
@@ -259,7 +259,7 @@ namespace ElnoTro.PublicFunctions
 		{
 			if(p_arrEntitys == null || p_arrEntitys.Count <= 0)
 			{
-				return true;
+				return false;
 			}
 			object objEntyTemp = p_arrEntitys[0];
 			Type objEntyTempType = objEntyTemp.GetType();
@@ -379,7 +379,7 @@ namespace ElnoTro.PublicFunctions
 				object pV1 = t.InvokeMember( p_strPropertyName , System.Reflection.BindingFlags.GetProperty, null , p_objEntity, null);
 				if(pV1 == null)
 				{
-					return false;
+					return true;
 				}
 				return true;
 			}
@@ -559,6 +559,10 @@ namespace ElnoTro.PublicFunctions
 				p_strString = "";
 			}
 			int ipage = p_strString.Length/p_iLenght;
+			if(ipage > 0 && p_strString.Length % p_iLenght == 0)
+			{
+				ipage = ipage - 1;
+			}
 			p_strData = new string[ipage+1];
 			string strPage = "";
 			if(ipage == 0)
@@ -635,7 +639,7 @@ namespace ElnoTro.PublicFunctions
                         {
                             p_strData[k] = strTemp.ToString();
                             k = k + 1;
-                            strTemp.Remove(0, p_iLenght);
+                            strTemp.Remove(0, strTemp.Length);
                             p_iLenght = pageLength;
                             if (i == cArray.Length - 1)
                             {
