@@ -214,7 +214,7 @@ namespace ElnoTro.TBBase
                     return _StrTotalPrice;
                 else
                 {
-                    string _StrReturnValue = string.Format("{0:N}", Convert.ToSingle(m_emItem.TotalPrice.ToString()));
+                    string _StrReturnValue = string.Format("{0:N}", Convert.ToDouble(m_emItem.TotalPrice.ToString()));
                     return _StrReturnValue;
                 }
             }
@@ -228,7 +228,7 @@ namespace ElnoTro.TBBase
                     return _StrTotalPriceU;
                 else
                 {
-                    string _StrReturnValue = string.Format("{0:N}", Convert.ToSingle(m_emItem.TotalPriceU.ToString()));
+                    string _StrReturnValue = string.Format("{0:N}", Convert.ToDouble(m_emItem.TotalPriceU.ToString()));
                     return _StrReturnValue;
                 }
             }
