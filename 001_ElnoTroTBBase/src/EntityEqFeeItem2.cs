@@ -209,7 +209,7 @@ namespace ElnoTro.TBBase
             get
             {
                 // 在记录中修改了人日表的值，对象中的数值会随着根据人日而改变
-                EqNoT = ManDay == null ? 0 : ManDay.Amount * EqNo;
+                if (ManDay != null) EqNoT = ManDay.Amount * EqNo;
                 return m_pEqFeeItem2.EqNoT;
 
             }
