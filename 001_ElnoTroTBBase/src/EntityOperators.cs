@@ -106,7 +106,7 @@ namespace ElnoTro.TBBase
             }
             set
             {
-                if (m_Operator.O_PassWord != value)
+                if (O_PassWord != (value ?? ""))
                 {
                     m_Operator.O_PassWord = desEncry.EncryptString(value);
                     if (ENUM_ENTITY_STATE.NoChange == State) State = ENUM_ENTITY_STATE.Edit;
