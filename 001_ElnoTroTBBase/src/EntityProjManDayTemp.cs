@@ -189,7 +189,8 @@ namespace ElnoTro.TBBase {
                     return double.MinValue;
                 }
 
-                Amount = (this.ManDay == null ? 0.0 : this.ManDay.Amount) * this.DeAmount + this.AdjAmount;
+                double dAmount = (this.ManDay == null ? 0.0 : this.ManDay.Amount) * this.DeAmount + this.AdjAmount;
+                if (m_ProjManDayTemp.Amount != dAmount) Amount = dAmount;
 
                 return m_ProjManDayTemp.Amount;
             }
