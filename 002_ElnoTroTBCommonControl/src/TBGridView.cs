@@ -611,14 +611,14 @@ namespace ElnoTro.TBCommonControl
 
                 object objTarget = GetRow(hitInfoIndicator.RowHandle);
 
-                ReorderDataSourceByVisableIndex();
-
                 // 先保存資料
                 ArrayList arrDatas = new ArrayList();
                 foreach (int i in rows)
                 {
-                    arrDatas.Add(l[i]);
+                    arrDatas.Add(GetRow(i));
                 }
+
+                ReorderDataSourceByVisableIndex();
                 // 移除資料
                 foreach (object o in arrDatas)
                     l.Remove(o);
@@ -671,12 +671,18 @@ namespace ElnoTro.TBCommonControl
                 Rectangle dragRect = new Rectangle(new Point(HitInfo.HitPoint.X - SystemInformation.DragSize.Width / 2,
                     HitInfo.HitPoint.Y - SystemInformation.DragSize.Height / 2), SystemInformation.DragSize);
                 if (!dragRect.Contains(new Point(e.X, e.Y)) && HitInfo.InRow && _IsHitRowSelected)
+                {
                     GridControl.DoDragDrop(new object[] { _RowSelectedWhenMouseDown, GridControl }, DragDropEffects.All);
+                    _IsHitRowSelected = false;
+                }
             }
         }
 
         private void TBGridView_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left)
+                _IsHitRowSelected = false;
+
             if (Control.ModifierKeys == Keys.Control || Control.ModifierKeys == Keys.Shift)
                 return;
 
