@@ -654,6 +654,7 @@ namespace ElnoTro.TBCommonControl
             this.rtEditExpress.Text = FeeDBOP.GetFormula(this.m_strFeeName, m_feeManager.CurrentBudget.ManagerType);
             this.txtInputFormula.Text = rtEditExpress.Text;
             this.m_bDoTextChange = true;
+            this.CheckFormula();
             ArrayList al;
             
             if (this.m_curVar.DirectVars != null)
@@ -739,8 +740,8 @@ namespace ElnoTro.TBCommonControl
                         entVar.State = ENUM_ENTITY_STATE.STATE_MODIFY;
                         entVar.IsCalculated =false;
                         //使费率及其相关费项都能更新
-                        if (m_feeManager.InsertCalcQueue(entVar))
-                            m_feeManager.CalculateFee(entVar);                      
+                        if (m_newFeeManager.InsertCalcQueue(entVar))
+                            m_newFeeManager.CalculateFee(entVar);                      
                                     }
                                     
                                         
@@ -1144,7 +1145,12 @@ namespace ElnoTro.TBCommonControl
             int iIndex = this.gvVarValue.GetDataSourceRowIndex(e.RowHandle);
             DataRow dr = this.gvVarValue.GetDataRow(e.RowHandle);
             EntityVariable entVar = this.m_curVar.DirectVars[iIndex] as EntityVariable;
-            entVar.VarValue = Convert.ToDouble(PF.ToDBC(dr["VarValue"].ToString()));
+            double dValue;
+            if (!double.TryParse(PF.ToDBC(dr["VarValue"].ToString()), out dValue))
+            {
+                return;
+            }
+            entVar.VarValue = dValue;
             entVar.VarType = 0;
             this.CalcuteResult();
         }
