@@ -93,7 +93,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 
                 
-                string strString = p_strPinYin.Substring(iIndex, 1);
+                string strString = p_strPinYin.Trim().Substring(iIndex, 1);
                 char ch = arrCharList[iIndex];
 
                 int iCode = (int)ch;
@@ -135,7 +135,7 @@ namespace ElnoTro.TBCommonControl
 
             OrganizePY(m_strPinYin, 0, out m_dtData);
             //如果已经处理到最后。
-            if (m_strPinYin.Trim().ToCharArray().Length - 1 == m_iCurPosetion)
+            if (m_strPinYin.Trim().ToCharArray().Length - 1 == m_iCurPosetion && (m_dtData == null || m_dtData.Rows.Count <= 1))
             {
                 this.Close();
             }
@@ -190,7 +190,7 @@ namespace ElnoTro.TBCommonControl
                     GetPolyphonyByName(strString, out dt);
 
 
-                    string strPYFirst = dt.Rows[0]["TheFirst"].ToString();
+                    string strPYFirst = (dt != null && dt.Rows.Count > 0) ? dt.Rows[0]["TheFirst"].ToString() : strString;
                     p_strPYTotal = p_strPYTotal + strPYFirst;
                 }
                 else
@@ -227,7 +227,7 @@ namespace ElnoTro.TBCommonControl
                 OrganizePY(m_strPinYin, m_iCurPosetion + 1, out m_dtData);
 
                 //如果已经处理到最后。
-                if (m_iCurPosetion == m_strPinYin.Trim().ToCharArray().Length - 1)
+                if (m_iCurPosetion == m_strPinYin.Trim().ToCharArray().Length - 1 && (m_dtData == null || m_dtData.Rows.Count <= 1))
                 {
                     this.Close();
                 }
