@@ -108,11 +108,13 @@ namespace ElnoTro.TBCommonControl
                 DataTable dt = null;
                 PublicFunctions.PublicFunctions.CreateDataTable(10, out dt);
                 
+                int iSerial = 0;
                 for (int i = 0; i < sumB3.Count; i++)
                 {
                     EntityEqFeeSum entP3 = sumB3[i] as EntityEqFeeSum;
                     if (entP3.State == ENUM_ENTITY_STATE.ENUM_DELETE_STATE)
                         continue;
+                    iSerial++;
 
                     string[] strProj = null;
                     string[] strEm = null;
@@ -139,7 +141,7 @@ namespace ElnoTro.TBCommonControl
                         drEp = dt.NewRow();
                         if (j == 0)//第一行
                         {
-                            drEp["1"] = i + 1;
+                            drEp["1"] = iSerial;
                             drEp["2"] = entP3.RationNo;
                             if (bIsProj)
                             {
@@ -186,7 +188,7 @@ namespace ElnoTro.TBCommonControl
                 }
 
                 //添加判断：如果实际行数是21的倍数则添加一行空白
-                if (dt.Rows.Count % 21 == 0)
+                while (dt.Rows.Count % 21 == 0 || (dt.Rows.Count % 21 == 20 && iIndex == p_entBudget.ProjManDayNos.Count - 1))
                 {
                     DataRow drEp = dt.NewRow();
                     dt.Rows.Add(drEp);
@@ -250,11 +252,18 @@ namespace ElnoTro.TBCommonControl
             if (p_ProjDayNo.Rep3Name != "默认页")
             {
                 xrTable.xrtcNoName.Text = p_ProjDayNo.Rep3Name;
+                strPageName = p_ProjDayNo.Rep3Name;
             }
             else
             {
                 xrTable.xrtcNoName.Text = "";
+                strPageName = "";
             }
+            m_bIsMultPage = false;
+            m_bisDraw = false;
+            _dEq = p_ProjDayNo.EqPriceT;
+            _dEqT = _dEq;
+            bIsFirst = true;
             xrTable.xrtcTitle.Text = "建筑安装工程机械使用费" + GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表三)乙";
             xrTable.xrtcBPojName.Text = "建设项目名称:" + p_entBudget.ProjectName;
             xrTable.xrtcProjectName.Text = "工程名称:" + p_entBudget.BudgetName;
@@ -266,20 +275,27 @@ namespace ElnoTro.TBCommonControl
             xrTable.xrtcEndDate.Text = "编制日期:" + p_entBudget.EndDate.Year + "年" + p_entBudget.EndDate.Month + "月";
 
 
-            xrTable.DataSource = p_ProjDayNo.ProjEqFeeSums;
+            ArrayList sumB3 = new ArrayList();
+            foreach (EntityEqFeeSum entP3 in p_ProjDayNo.ProjEqFeeSums)
+            {
+                if (entP3.State != ENUM_ENTITY_STATE.ENUM_DELETE_STATE)
+                    sumB3.Add(entP3);
+            }
 
-            xrTable.xrtcRationID.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "RationNo");
-            xrTable.xrtcProjName.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "ProjName");
-            xrTable.xrtcMetricUnit.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "MetricUnit");
-            xrTable.xrtcAmount.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "Amount");
+            xrTable.DataSource = sumB3;
 
-            xrTable.xrtcEmName.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "EmName");
+            xrTable.xrtcRationID.DataBindings.Add("Text", sumB3, "RationNo");
+            xrTable.xrtcProjName.DataBindings.Add("Text", sumB3, "ProjName");
+            xrTable.xrtcMetricUnit.DataBindings.Add("Text", sumB3, "MetricUnit");
+            xrTable.xrtcAmount.DataBindings.Add("Text", sumB3, "Amout");
 
-            xrTable.xrtcEqNo.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "EqNo");
-            xrTable.xrtcEqPrice.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "EqPrice");
+            xrTable.xrtcEmName.DataBindings.Add("Text", sumB3, "EmName");
 
-            xrTable.xrtcEqNoT.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "EqNoT");
-            xrTable.xrtcEqPriceT.DataBindings.Add("Text", p_ProjDayNo.ProjEqFeeSums, "EqPriceT");
+            xrTable.xrtcEqNo.DataBindings.Add("Text", sumB3, "EqNo");
+            xrTable.xrtcEqPrice.DataBindings.Add("Text", sumB3, "EqPrice");
+
+            xrTable.xrtcEqNoT.DataBindings.Add("Text", sumB3, "EqNoT");
+            xrTable.xrtcEqPriceT.DataBindings.Add("Text", sumB3, "EqPriceT");
 
             #endregion
 
@@ -360,12 +376,12 @@ namespace ElnoTro.TBCommonControl
                     {
                         if (i == iCount - 1)
                         {
-                            if (_dEq == 0.0)
+                            if (_dEqT == 0.0)
                             {
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToSingle(_dEqT.ToString()));
+                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEqT.ToString()));
 
                         }
                         if (i == iCount - 2)
@@ -375,7 +391,7 @@ namespace ElnoTro.TBCommonControl
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToSingle(_dEq.ToString()));
+                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEq.ToString()));
 
                         }
                     }
@@ -388,7 +404,7 @@ namespace ElnoTro.TBCommonControl
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToSingle(_dEq.ToString()));
+                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEq.ToString()));
                         }
                     }
                     XRTableRow row = new XRTableRow();
@@ -509,7 +525,7 @@ namespace ElnoTro.TBCommonControl
             }
             else if (xrtcEqPrice.Text != "")
             {
-                xrtcEqPrice.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqPrice.Text));
+                xrtcEqPrice.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqPrice.Text));
             }
             if (xrtcEqNoT.Text == "0")
             {
@@ -525,7 +541,7 @@ namespace ElnoTro.TBCommonControl
             }
             else if (xrtcEqPriceT.Text != "")
             {
-                xrtcEqPriceT.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqPriceT.Text));
+                xrtcEqPriceT.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqPriceT.Text));
             }
         }
 
