@@ -171,6 +171,7 @@ namespace ElnoTro.TBCommonControl
                 DataRow ndRow;
                 PublicFunctions.PublicFunctions.CreateDataTable(10, out dt);
 
+                int iNo = 0;
                 for (int i = 0; i < lsEqFeeSums.Count; i++)
                 {
                     EntityEqFeeSum2 entSum = lsEqFeeSums[i] as EntityEqFeeSum2;
@@ -204,7 +205,7 @@ namespace ElnoTro.TBCommonControl
 
                             if (j == 0)
                             {
-                                ndRow["1"] = (i + 1);
+                                ndRow["1"] = (++iNo);
                                 ndRow["2"] = entSum.RationNo;
                                 if (bIsMoreLine)
                                 {
@@ -259,7 +260,7 @@ namespace ElnoTro.TBCommonControl
                 }
 
 
-                if (dt.Rows.Count % 21 == 0)
+                while (dt.Rows.Count % 21 == 0 || (dt.Rows.Count % 21 == 20 && iIndex == p_entBudget.ProjManDayNos.Count - 1))
                 {
                     ndRow = dt.NewRow();
                     dt.Rows.Add(ndRow);
@@ -311,6 +312,8 @@ namespace ElnoTro.TBCommonControl
             p_xrNew = null;
 
             iPageCount = 0;
+            bIsFirst = true;
+            m_bIsMultPage = false;
 
             if (p_entBudget == null)
             {
@@ -326,11 +329,15 @@ namespace ElnoTro.TBCommonControl
             if (p_ProjDayNo.Rep3Name == "默认页")
             {
                 xrNew.xrtcNoName.Text = "";
+                strPageName = "";
             }
             else
             {
                 xrNew.xrtcNoName.Text = p_ProjDayNo.Rep3Name;
+                strPageName = p_ProjDayNo.Rep3Name;
             }
+            m_bIsDraw = false;
+            _dEq2 = p_ProjDayNo.EqPriceT2;
 
 
 
@@ -347,22 +354,31 @@ namespace ElnoTro.TBCommonControl
             xrNew.xrtcPWriterName.Text = "编制:" + p_entBudget.PWriterName;
             xrNew.xrtcEndDate.Text = "编制日期:" + p_entBudget.EndDate.Year + "年" + p_entBudget.EndDate.Month + "月";
 
+            ArrayList lsEqFeeSums = new ArrayList();
+            foreach (EntityEqFeeSum2 entSum in p_ProjDayNo.ProjEq2FeeSums)
+            {
+                if (entSum.State != ENUM_ENTITY_STATE.DELETED)
+                {
+                    lsEqFeeSums.Add(entSum);
+                }
+            }
+
             iRealCount = 0;
-            iRealCount = p_ProjDayNo.ProjEq2FeeSums.Count;
+            iRealCount = lsEqFeeSums.Count;
             iCount = 0;
 
             
-            xrNew.DataSource = p_ProjDayNo.ProjEq2FeeSums;
+            xrNew.DataSource = lsEqFeeSums;
 
-            xrNew.xrtcRationID.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "RationNo");
-            xrNew.xrtcProjName.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "ProjName");
-            xrNew.xrtcMetricUnit.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "MetricUnit");
-            xrNew.xrtcAmount.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "Amount");
-            xrNew.xrtcEmName.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "EmName");
-            xrNew.xrtcEqNo.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "EqNo");
-            xrNew.xrtcEqPrice.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "EqPrice");
-            xrNew.xrtcEqNoT.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "EqNoT");
-            xrNew.xrtcEqPriceT.DataBindings.Add("Text", p_ProjDayNo.ProjEq2FeeSums, "EqPriceT");
+            xrNew.xrtcRationID.DataBindings.Add("Text", lsEqFeeSums, "RationNo");
+            xrNew.xrtcProjName.DataBindings.Add("Text", lsEqFeeSums, "ProjName");
+            xrNew.xrtcMetricUnit.DataBindings.Add("Text", lsEqFeeSums, "MetricUnit");
+            xrNew.xrtcAmount.DataBindings.Add("Text", lsEqFeeSums, "Amout");
+            xrNew.xrtcEmName.DataBindings.Add("Text", lsEqFeeSums, "EmName");
+            xrNew.xrtcEqNo.DataBindings.Add("Text", lsEqFeeSums, "EqNo");
+            xrNew.xrtcEqPrice.DataBindings.Add("Text", lsEqFeeSums, "EqPrice");
+            xrNew.xrtcEqNoT.DataBindings.Add("Text", lsEqFeeSums, "EqNoT");
+            xrNew.xrtcEqPriceT.DataBindings.Add("Text", lsEqFeeSums, "EqPriceT");
 
             xrNew.CreateDocument();
             p_xrNew = xrNew;
@@ -471,7 +487,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToSingle(_dEq2T.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2T.ToString()));
                             }
 
                         }
@@ -483,7 +499,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToSingle(_dEq2.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2.ToString()));
                             }
 
                         }
@@ -498,7 +514,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToSingle(_dEq2.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2.ToString()));
                             }
                         }
                     }
@@ -629,7 +645,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 else
                 {
-                    xrtcAmount.Text = string.Format("{0:N}", Convert.ToSingle(xrtcAmount.Text));
+                    xrtcAmount.Text = string.Format("{0:N}", Convert.ToDouble(xrtcAmount.Text));
                 }
             }
 
@@ -645,7 +661,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 else
                 {
-                    xrtcEqNo.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqNo.Text));
+                    xrtcEqNo.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqNo.Text));
                 }
             }
 
@@ -661,7 +677,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 else
                 {
-                    xrtcEqPrice.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqPrice.Text));
+                    xrtcEqPrice.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqPrice.Text));
                 }
             }
 
@@ -677,7 +693,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 else
                 {
-                    xrtcEqNoT.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqNoT.Text));
+                    xrtcEqNoT.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqNoT.Text));
                 }
             }
 
@@ -693,7 +709,7 @@ namespace ElnoTro.TBCommonControl
                 }
                 else
                 {
-                    xrtcEqPriceT.Text = string.Format("{0:N}", Convert.ToSingle(xrtcEqPriceT.Text));
+                    xrtcEqPriceT.Text = string.Format("{0:N}", Convert.ToDouble(xrtcEqPriceT.Text));
                 }
             }
             
