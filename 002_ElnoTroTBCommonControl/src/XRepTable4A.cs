@@ -524,7 +524,7 @@ namespace ElnoTro.TBCommonControl
 				}
 
 				// 补空行
-				if (dtRep.Rows.Count % 22 == 0)
+				while (dtRep.Rows.Count % 22 == 0 || (dtRep.Rows.Count % 22 == 21 && alEmNo.IndexOf(emNoTemp) == alEmNo.Count - 1))
 				{
 					DataRow drRep = dtRep.NewRow();
 					dtRep.Rows.Add(drRep);
@@ -541,7 +541,7 @@ namespace ElnoTro.TBCommonControl
 				rep4A.xrtcTotalPrice.DataBindings.Add("Text", dtRep, dtRep.Columns[6].ColumnName);
 				rep4A.xrtcNotes.DataBindings.Add("Text", dtRep, dtRep.Columns[7].ColumnName);
 				
-				strEmNoName = emNoTemp.Rep4Name;
+				strEmNoName = (emNoTemp.Rep4Name != "默认页") ? emNoTemp.Rep4Name : "";
 				fTotalValue = emNoTemp.AtotalPrice;
 				fAllTotalValue += fTotalValue;
 
@@ -698,14 +698,27 @@ namespace ElnoTro.TBCommonControl
 				listItems.AddRange(emNoTemp.EmItems);
 				listFees.AddRange(emNoTemp.EmFees);
 
+				for (int i = listItems.Count - 1; i >= 0; i--)
+				{
+					TBBase.EntityEmItem entTemp = listItems[i] as TBBase.EntityEmItem;
+					if (entTemp.State == TBBase.ENUM_ENTITY_STATE.DELETE)
+					{
+						listItems.Remove(entTemp);
+					}
+				}
+
 				for (int i = 0; i < listFees.Count; i++)
 				{
 					TBBase.EntityEmFee entemFee = listFees[i] as TBBase.EntityEmFee;
-					TBBase.EntityEmItem emItem = new TBBase.EntityEmItem();
-					emItem.EmItem = new TBBase.EmItem();
-					emItem.EmName = entemFee.FeeName;
-					emItem.TotalPrice = entemFee.FeeValue;
-					listItems.Add(emItem);
+					if ((entemFee.Reserve2 == true) && ( entemFee.State != TBBase.ENUM_ENTITY_STATE.DELETE))
+					{
+						TBBase.EntityEmItem emItem = new TBBase.EntityEmItem();
+						emItem.EmItem = new TBBase.EmItem();
+						emItem.EmName = entemFee.FeeName;
+						emItem.TotalPrice = entemFee.FeeValue;
+						emItem.IsUseing = entemFee.Reserve2;
+						listItems.Add(emItem);
+					}
 				}
 
 				for (int i = 0; i < listItems.Count; i++)
@@ -829,9 +842,11 @@ namespace ElnoTro.TBCommonControl
 				rep4A.xrtcTotalPrice.DataBindings.Add("Text", dtRep, dtRep.Columns[6].ColumnName);
 				rep4A.xrtcNotes.DataBindings.Add("Text", dtRep, dtRep.Columns[7].ColumnName);
 				
-				strEmNoName = emNoTemp.Rep4Name;
+				strEmNoName = (emNoTemp.Rep4Name != "默认页") ? emNoTemp.Rep4Name : "";
 				fTotalValue = emNoTemp.AtotalPrice;
 				fAllTotalValue += fTotalValue;
+				m_bIsDraw = false;
+				m_bIsMultPage = false;
 
 				// 组织该报表
 				rep4A.CreateDocument();
@@ -962,7 +977,7 @@ namespace ElnoTro.TBCommonControl
 						{
 							if (fTotalValue != 0.0)
 							{
-								xrt7.Text = string.Format("{0:N}", (Convert.ToSingle(fTotalValue.ToString())));
+								xrt7.Text = string.Format("{0:N}", fTotalValue);
 							}
 							else
 							{
@@ -973,7 +988,7 @@ namespace ElnoTro.TBCommonControl
 						{
 							if (fAllTotalValue != 0.0)
 							{
-								xrt7.Text = string.Format("{0:N}", (Convert.ToSingle(fAllTotalValue.ToString())));
+								xrt7.Text = string.Format("{0:N}", fAllTotalValue);
 							}
 							else
 							{
@@ -985,7 +1000,7 @@ namespace ElnoTro.TBCommonControl
 					{
 						if (i == iCount - 1)
 						{
-							xrt7.Text = string.Format("{0:N}", (Convert.ToSingle(fTotalValue.ToString())));
+							xrt7.Text = string.Format("{0:N}", fTotalValue);
 						}
 					}
 
@@ -1109,7 +1124,7 @@ namespace ElnoTro.TBCommonControl
 			{
 				if (xrtcSPrice.Text != "")
 				{
-					xrtcSPrice.Text = string.Format("{0:N}", (Convert.ToSingle(xrtcSPrice.Text)));
+					xrtcSPrice.Text = string.Format("{0:N}", (Convert.ToDouble(xrtcSPrice.Text)));
 				}
 			}
 
@@ -1123,12 +1138,12 @@ namespace ElnoTro.TBCommonControl
 				{
 					if (!xrtcTotalPrice.Text.Contains("("))
 					{
-						xrtcTotalPrice.Text = string.Format("{0:N}", (Convert.ToSingle(xrtcTotalPrice.Text)));
+						xrtcTotalPrice.Text = string.Format("{0:N}", (Convert.ToDouble(xrtcTotalPrice.Text)));
 					}
 					else
 					{
 						string strTemp = xrtcTotalPrice.Text.Substring(1, xrtcTotalPrice.Text.Trim().Length - 2);
-						xrtcTotalPrice.Text = "(" + string.Format("{0:N}", (Convert.ToSingle(strTemp))) + ")";
+						xrtcTotalPrice.Text = "(" + string.Format("{0:N}", (Convert.ToDouble(strTemp))) + ")";
 					}
 				}
 			}
