@@ -1213,7 +1213,7 @@ namespace ElnoTro.TBCommonControl {
                     }
                 }
                 //获取的是真的数据，如果不让其显示空白，加一行--给他加上空数据行，让底下单独的一行显示出来
-                if(m_dt.Rows.Count % 21 == 0) {
+                while(m_dt.Rows.Count % 21 == 0 || m_dt.Rows.Count % 21 == 20) {
                     System.Data.DataRow m_drBlank = m_dt.NewRow();
                     m_dt.Rows.Add(m_drBlank);
                 }
@@ -1291,9 +1291,13 @@ namespace ElnoTro.TBCommonControl {
             xrTable3.xrtcTitle.Text = "引进器材" + ElnoTro.TBBase.GlobalConstant.GlobalBuildPhases[p_entBudget.Phase] + "表(表四)乙";
             if(p_emNo.Rep4Name =="默认页") {
                 xrTable3.xrtcTypeName.Text = "(" + strForeignName + ")表";
+                strEmNoName = "";
             } else {
                 xrTable3.xrtcTypeName.Text = p_emNo.Rep4Name + "-(" + strForeignName + ")表";
+                strEmNoName = p_emNo.Rep4Name;
             }
+            m_bIsDraw = false;
+            m_bIsMultPage = false;
             //工程信息
             xrTable3.xrtcPojName.Text = "建设项目名称:" + p_entBudget.ProjectName;
             xrTable3.xrtcProjectName.Text = "工程名称:" + p_entBudget.BudgetName;
@@ -1311,16 +1315,26 @@ namespace ElnoTro.TBCommonControl {
             ArrayList m_arrFeeTemp = new ArrayList();
             m_arrEmItemTemp.AddRange(p_emNo.EmItems);
             m_arrFeeTemp.AddRange(p_emNo.EmFees);
+            for(int i = m_arrEmItemTemp.Count - 1; i >= 0; i--) {
+                ElnoTro.TBBase.EntityEmItem item = m_arrEmItemTemp[i] as ElnoTro.TBBase.EntityEmItem;
+                if(item.State == ElnoTro.TBBase.ENUM_ENTITY_STATE.ENT_DELET) {
+                    m_arrEmItemTemp.RemoveAt(i);
+                }
+            }
             if(p_enType == ElnoTro.TBBase.ENUM_ENNO_TYPEID.EMNO_MATERIAL) {
                 m_arrEmItemTemp.Sort(new MyIComparer());
                 p_emNo.EmGroups.Sort(new MyGroupIComparer());
             }
             for(int i = 0; i < m_arrFeeTemp.Count; i++) {
                 ElnoTro.TBBase.EntityEmFee item = m_arrFeeTemp[i] as ElnoTro.TBBase.EntityEmFee;
+                if(!item.Reserve2 || item.State == ElnoTro.TBBase.ENUM_ENTITY_STATE.ENT_DELET) {
+                    continue;
+                }
                 ElnoTro.TBBase.EntityEmItem itemC = new ElnoTro.TBBase.EntityEmItem();
                 itemC.EmItem = new ElnoTro.TBBase.EmItem();
                 itemC.EmName = item.FeeName;
                 itemC.TotalPrice = item.FeeValue;
+                itemC.IsUseing = item.Reserve2;
                 m_arrEmItemTemp.Add(itemC);
             }
 
@@ -1346,6 +1360,7 @@ namespace ElnoTro.TBCommonControl {
             xrTable3.xrtcFTotalPrice.DataBindings.Add("Text", m_arrEmItemTemp, "StrTotalPrice");
             xrTable3.xrtcFTotalPriceU.DataBindings.Add("Text", m_arrEmItemTemp, "StrTotalPriceU");
 
+            iRealCount = m_arrEmItemTemp.Count;
             fTotalValue = p_emNo.AtotalPrice;
             fTotalValueU = p_emNo.AtotalPriceU;
             fAllTotalValue += fTotalValue;
@@ -1434,22 +1449,22 @@ namespace ElnoTro.TBCommonControl {
                     xrTableCell2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                     if(m_bIsDraw) {
                         if(i == iCount - 2) {
-                            if(fTotalValue != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToSingle(fTotalValue.ToString()));
+                            if(fTotalValueU != 0) {
+                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValueU.ToString()));
                             } else {
                                 xrTableCell2.Text = "";
                             }
                         } else if(i == iCount - 1) {
-                            if(fAllTotalValue != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToSingle(fAllTotalValue.ToString()));
+                            if(fAllTotalValueU != 0) {
+                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fAllTotalValueU.ToString()));
                             } else {
                                 xrTableCell2.Text = "";
                             }
                         }
                     } else {
                         if(i == iCount - 1) {
-                            if(fTotalValue != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToSingle(fTotalValue.ToString()));
+                            if(fTotalValueU != 0) {
+                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValueU.ToString()));
                             } else {
                                 xrTableCell2.Text = "";
                             }
@@ -1462,22 +1477,22 @@ namespace ElnoTro.TBCommonControl {
                     }
                     if(m_bIsDraw) {
                         if(i == iCount - 2) {
-                            if(fTotalValueU != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToSingle(fTotalValueU.ToString()));
+                            if(fTotalValue != 0) {
+                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValue.ToString()));
                             } else {
                                 xrTableCell43.Text = "";
                             }
                         } else if(i == iCount - 1) {
-                            if(fAllTotalValueU != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToSingle(fAllTotalValueU.ToString()));
+                            if(fAllTotalValue != 0) {
+                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fAllTotalValue.ToString()));
                             } else {
                                 xrTableCell43.Text = "";
                             }
                         }
                     } else {
                         if(i == iCount - 1) {
-                            if(fTotalValueU != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToSingle(fTotalValueU.ToString()));
+                            if(fTotalValue != 0) {
+                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValue.ToString()));
                             } else {
                                 xrTableCell43.Text = "";
                             }
@@ -1582,7 +1597,7 @@ namespace ElnoTro.TBCommonControl {
             }
             else if (xrtcFAmount.Text != "")
             {
-                xrtcFAmount.Text = String.Format("{0:N}", Convert.ToSingle(xrtcFAmount.Text));
+                xrtcFAmount.Text = String.Format("{0:N}", Convert.ToDouble(xrtcFAmount.Text));
             }
 
             if (xrtcFPrice.Text == "0")
@@ -1591,7 +1606,7 @@ namespace ElnoTro.TBCommonControl {
             }
             else if (xrtcFPrice.Text != "")
             {
-                xrtcFPrice.Text = String.Format("{0:N}", Convert.ToSingle(xrtcFPrice.Text));
+                xrtcFPrice.Text = String.Format("{0:N}", Convert.ToDouble(xrtcFPrice.Text));
             }
 
             if (xrtcSPriceU.Text == "0")
@@ -1600,7 +1615,7 @@ namespace ElnoTro.TBCommonControl {
             }
             else if (xrtcSPriceU.Text != "")
             {
-                xrtcSPriceU.Text = String.Format("{0:N}", Convert.ToSingle(xrtcSPriceU.Text));
+                xrtcSPriceU.Text = String.Format("{0:N}", Convert.ToDouble(xrtcSPriceU.Text));
             }
 
             if (xrtcFTotalPrice.Text == "0")
@@ -1611,12 +1626,12 @@ namespace ElnoTro.TBCommonControl {
             {
                 if (!xrtcFTotalPrice.Text.Contains("("))
                 {
-                    xrtcFTotalPrice.Text = String.Format("{0:N}", Convert.ToSingle(xrtcFTotalPrice.Text));
+                    xrtcFTotalPrice.Text = String.Format("{0:N}", Convert.ToDouble(xrtcFTotalPrice.Text));
                 }
                 else
                 {
                     string strTemp = xrtcFTotalPrice.Text.Substring(1, xrtcFTotalPrice.Text.Trim().Length - 2);
-                    xrtcFTotalPrice.Text = "(" + String.Format("{0:N}", Convert.ToSingle(strTemp))+")";
+                    xrtcFTotalPrice.Text = "(" + String.Format("{0:N}", Convert.ToDouble(strTemp))+")";
                 }
             }
 
@@ -1629,12 +1644,12 @@ namespace ElnoTro.TBCommonControl {
                 if (!xrtcFTotalPriceU.Text.Contains("("))
                 {
 
-                    xrtcFTotalPriceU.Text = String.Format("{0:N}", Convert.ToSingle(xrtcFTotalPriceU.Text));
+                    xrtcFTotalPriceU.Text = String.Format("{0:N}", Convert.ToDouble(xrtcFTotalPriceU.Text));
                 }
                 else
                 {
                     string strTemp = xrtcFTotalPriceU.Text.Substring(1, xrtcFTotalPriceU.Text.Trim().Length - 2);
-                    xrtcFTotalPriceU.Text = "(" + String.Format("{0:N}", Convert.ToSingle(strTemp)) + ")";
+                    xrtcFTotalPriceU.Text = "(" + String.Format("{0:N}", Convert.ToDouble(strTemp)) + ")";
                 }
             }
 
