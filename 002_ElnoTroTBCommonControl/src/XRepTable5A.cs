@@ -326,7 +326,7 @@ namespace ElnoTro.TBCommonControl
 				return;
 			}
 			if (xrtcFeeMoney.Text != "")
-				xrtcFeeMoney.Text = string.Format("{0:N}",Convert.ToSingle(xrtcFeeMoney.Text));
+				xrtcFeeMoney.Text = string.Format("{0:N}",Convert.ToDouble(xrtcFeeMoney.Text));
 		}
 		#endregion
 
