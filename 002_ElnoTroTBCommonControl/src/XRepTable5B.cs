@@ -124,6 +124,11 @@ namespace ElnoTro.TBCommonControl
 				return false;
 			}
 			p_xrNew=new XtraReport();
+			ArrayList alOldNotes=new ArrayList();
+			foreach(EntityFee entOld in p_entBudget.ForeignOtherFees)
+			{
+				alOldNotes.Add(entOld.Notes);
+			}
 			
 			ArrayList entArray = new ArrayList();
 			entArray.AddRange(p_entBudget.ForeignOtherFees);
@@ -243,6 +248,10 @@ namespace ElnoTro.TBCommonControl
 
 			xrNew.CreateDocument();
 			p_xrNew.Pages.AddRange(xrNew.Pages);
+			for(int i=0;i<entArray.Count;i++)
+			{
+				((EntityFee)entArray[i]).Notes=(string)alOldNotes[i];
+			}
 			return true;
 
 		}
@@ -256,6 +265,11 @@ namespace ElnoTro.TBCommonControl
 			if(p_entBudget.ProjManDayNos==null)
 			{
 				return false;
+			}
+			ArrayList alOldNotes=new ArrayList();
+			foreach(EntityFee entOld in p_entBudget.ForeignOtherFees)
+			{
+				alOldNotes.Add(entOld.Notes);
 			}
 
 			ArrayList entArray = new ArrayList();
@@ -297,6 +311,10 @@ namespace ElnoTro.TBCommonControl
 			xrNew.xrtcFeeMoney.DataBindings.Add("Text",entArray,"FeeValue");
 			xrNew.xrtcFeeNotes.DataBindings.Add("Text",entArray,"Notes");
 			xrNew.CreateDocument();
+			for(int i=0;i<entArray.Count;i++)
+			{
+				((EntityFee)entArray[i]).Notes=(string)alOldNotes[i];
+			}
 			p_xrNew=xrNew;
 			return true;
 		}
@@ -354,7 +372,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if (xrtcForeignPrice.Text!="")
 			{
-				xrtcForeignPrice.Text=String.Format("{0:N}",System.Convert.ToSingle(xrtcForeignPrice.Text));
+				xrtcForeignPrice.Text=String.Format("{0:N}",System.Convert.ToDouble(xrtcForeignPrice.Text));
 			}
 			if(xrtcFeeMoney.Text=="0")
 			{
@@ -362,7 +380,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if (xrtcFeeMoney.Text!="")
 			{
-				xrtcFeeMoney.Text=String.Format("{0:N}",System.Convert.ToSingle(xrtcFeeMoney.Text));
+				xrtcFeeMoney.Text=String.Format("{0:N}",System.Convert.ToDouble(xrtcFeeMoney.Text));
 			}
 		}
 
