@@ -547,7 +547,10 @@ namespace ElnoTro.TBCommonControl
                     {
                         m_dtRationBuffer = new DataTable();
                         if (!ProjRationDBOP.GetProjRationDataTablebyCatalogName(cboCatalog.SelectedItem as string, ref m_dtRationBuffer))
+                        {
+                            m_dtRationBuffer = null;
                             return;
+                        }
                     }
                     this.labCatalog.Text = "定额库";
                     dtData = m_dtRationBuffer;
@@ -566,7 +569,10 @@ namespace ElnoTro.TBCommonControl
                     {
                         m_dtEquipmentBuffer = new DataTable();
                         if (!CodeEquiMaterialDBOP.GetEquipmentDataTableByCatalogName(cboCatalog.SelectedItem as string, ref m_dtEquipmentBuffer))
+                        {
+                            m_dtEquipmentBuffer = null;
                             return;
+                        }
                     }
                     this.labCatalog.Text = "设备库";
                     dtData = m_dtEquipmentBuffer;
@@ -585,7 +591,10 @@ namespace ElnoTro.TBCommonControl
                     {
                         m_dtMaterialBuffer = new DataTable();
                         if (!CodeEquiMaterialDBOP.GetMaterialDataTableByCatalogName(cboCatalog.SelectedItem as string, ref m_dtMaterialBuffer))
+                        {
+                            m_dtMaterialBuffer = null;
                             return;
+                        }
                     }
                     this.labCatalog.Text = "材料库";
                     dtData = m_dtMaterialBuffer;
@@ -604,7 +613,10 @@ namespace ElnoTro.TBCommonControl
                     {
                         m_dtMachineBuffer = new DataTable();
                         if (!CodeEquiMaterialDBOP.GetAllMachineDataTable(ref m_dtMachineBuffer))
+                        {
+                            m_dtMachineBuffer = null;
                             return;
+                        }
                     }
                     splitInput.PanelVisibility = SplitPanelVisibility.Panel2;
                     this.labCatalog.Text = "机械库";
@@ -617,7 +629,10 @@ namespace ElnoTro.TBCommonControl
                     {
                         m_dtInstrumentBuffer = new DataTable();
                         if (!CodeEquiMaterialDBOP.GetAllInstrumentDataTable(ref m_dtInstrumentBuffer))
+                        {
+                            m_dtInstrumentBuffer = null;
                             return;
+                        }
                     }
                     splitInput.PanelVisibility = SplitPanelVisibility.Panel2;
                     this.labCatalog.Text = "仪表库";
@@ -740,7 +755,7 @@ namespace ElnoTro.TBCommonControl
         #region 属性事件
         private void txtInput_EditValueChanged(object sender, EventArgs e)
         {
-            devgvInput.ActiveFilterString = GetInputFilter();
+            devgvInput.ActiveFilterString = GetFilterString();
         }
         #endregion
 
@@ -751,6 +766,7 @@ namespace ElnoTro.TBCommonControl
         private void FillTree()
         {
             tvwContent.Nodes.Clear();
+            m_strRationBaseFilter = "";
             switch (_AssistantType)
             {
                 case AssistantTypes.Ration:
@@ -884,6 +900,7 @@ namespace ElnoTro.TBCommonControl
             }
 
             AssistantTypes assType = _AssistantType;
+            devgvInput.SaveLayoutToXml(GlobalVariables.SystemLayoutPath + this.Name + "_" + assType.ToString() + ".xml");
             _AssistantType = AssistantTypes.None;
             ShowAssistantData(assType);
             m_bFillCatalog = true;
@@ -913,7 +930,7 @@ namespace ElnoTro.TBCommonControl
                 return;
             this.m_bFindNode = false;
             m_strRationBaseFilter = GetTreeFilter();
-            devgvInput.ActiveFilterString = m_strRationBaseFilter;
+            devgvInput.ActiveFilterString = GetFilterString();
             this.m_bFindNode = true;
         }
 
