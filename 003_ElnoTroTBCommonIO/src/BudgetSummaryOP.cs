@@ -113,6 +113,7 @@ namespace ElnoTro.TBCommonIO
 				{
 					break ;
 				}
+				entTotalFee = null;
 			}
 			if ( entTotalFee == null )
 			{
@@ -201,7 +202,7 @@ namespace ElnoTro.TBCommonIO
 			{
 				dc = new DataColumn();
 				dc.Caption = GetFeeName(iSummaryType);
-				dc.DataType = System.Type.GetType("System.Single"); // 费用类型单精度浮点类型
+				dc.DataType = System.Type.GetType("System.Double"); // 费用类型双精度浮点类型
 				m_dataTable.Columns.Add(dc);
 			}
 		}
