@@ -116,6 +116,7 @@ namespace ElnoTro.TBCommonIO
 							if ( !CommGroupDBOP.InsertComGroup(pCom) )
 							{
 								bError = true ;
+								m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 							}
 						}
 						else
@@ -123,7 +124,6 @@ namespace ElnoTro.TBCommonIO
 							bError  = true ;
 							m_strErrorMessage = "集团公司存在重名(" + pCom.CommGroupFName + ")";
 						}
-						m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 						break ;
 
 					case ENUM_ENTITY_STATE.ENTITY_STATE_DELETE :
@@ -132,13 +132,14 @@ namespace ElnoTro.TBCommonIO
 							if (!CommGroupDBOP.DeleteComGroup( pCom.CommGroupID ) )
 							{
 								bError = true ;
+								m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 							}
 						}
 						else
 						{
+							bError  = true ;
 							m_strErrorMessage = "集团公司(" + pCom.CommGroupFName + ")不能删除";
 						}
-						m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 						break ;
 
 					case ENUM_ENTITY_STATE.ENTITY_STATE_UPDATE :
@@ -147,6 +148,7 @@ namespace ElnoTro.TBCommonIO
 							if ( !CommGroupDBOP.UpdateComGroup(pCom) )
 							{
 								bError = true ;
+								m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 							}
 						}
 						else
@@ -154,7 +156,6 @@ namespace ElnoTro.TBCommonIO
 							bError  = true ;
 							m_strErrorMessage = "集团公司存在重名(" + pCom.CommGroupFName + ")";
 						}
-						m_strErrorMessage = CommGroupDBOP.ErrorMessage ;
 						break ;
 
 						
@@ -175,6 +176,7 @@ namespace ElnoTro.TBCommonIO
 				{
 					if ( !GlobalVariables.GlobalCon.CommitTrans() )
 					{
+						m_strErrorMessage = GlobalVariables.GlobalCon.ErrorInfo ;
 						return false ;
 					}
 				}
@@ -194,13 +196,14 @@ namespace ElnoTro.TBCommonIO
 				return false ;
 			}
 
-			// 保存集团公司
-			if ( !Save(false,p_arrComGroup) )
-			{
-				bError = true ;
-			}
 			// 保存通讯企业定额分类
 			if ( !new CommunicateIncNameOP().Save(false, p_arrCommCates) )
+			{
+				bError = true ;
+				m_strErrorMessage = CommunicateIncNameOP.ErrorMessage ;
+			}
+			// 保存集团公司
+			if ( !Save(false,p_arrComGroup) )
 			{
 				bError = true ;
 			}
