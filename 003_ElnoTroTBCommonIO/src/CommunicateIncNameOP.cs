@@ -50,7 +50,7 @@ namespace ElnoTro.TBCommonIO
         {
             p_eComCate = null;
             CommunicateIncName fromIncName = null;
-            if (CommunicateIncNameDBOP.GetCommunicateByID(p_iID, out fromIncName))
+            if (!CommunicateIncNameDBOP.GetCommunicateByID(p_iID, out fromIncName))
             {
                 m_strErrorMessage=CommunicateIncNameDBOP.ErrorMessage;
                 return false;
