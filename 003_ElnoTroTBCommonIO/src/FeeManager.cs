@@ -247,6 +247,9 @@ namespace ElnoTro.TBCommonIO
 
 			for(int i=0;i<m_curBudget.FeesForAll.Count;i++)
 			{
+				EntityFee fee=m_curBudget.FeesForAll[i] as EntityFee;
+				if(fee!=null && fee.State==ENUM_ENTITY_STATE.OBJECT_STATE_DELETE)
+					continue;
 				EntityVariable var=m_curBudget.FeesForAll[i] as EntityVariable;
 
 				bRes=AddCalcQueue(var);
@@ -267,6 +270,8 @@ namespace ElnoTro.TBCommonIO
 			foreach(EntityVariable var in m_arrVarList)
 				var.IsCalculated=false;
 
+			if(this.m_arrFeeList.Count==0)
+				return true;
 			return CalculateFee(this.m_arrFeeList[0] as EntityVariable);
 		}
 		/// <summary>
@@ -563,13 +568,18 @@ namespace ElnoTro.TBCommonIO
 				return false;
 			}
 			//计算变量
-			EntityVariable var=p_var.DirectVars[0] as EntityVariable;
-			if(!var.IsCalculated)
+			double dblBase=0;
+			if(p_var.DirectVars.Count==1)
 			{
-				if(!CalculateFee(var))
+				EntityVariable var=p_var.DirectVars[0] as EntityVariable;
+				if(!var.IsCalculated)
 				{
-					return false;
+					if(!CalculateFee(var))
+					{
+						return false;
+					}
 				}
+				dblBase=var.VarValue;
 			}
 			if(p_var.SectionItems.Count==0)
 			{
@@ -581,13 +591,13 @@ namespace ElnoTro.TBCommonIO
 			EntityFeeRateItem rateItem=null;
 			foreach(EntityFeeRateItem tmpItem in p_var.SectionItems)
 			{
-				if(var.VarValue<=tmpItem.StartBase)
+				if(dblBase<=tmpItem.StartBase)
 				{
 					p_var.VarValue=0;
 					p_var.IsCalculated=true;
 					return true;
 				}
-				else if(var.VarValue>tmpItem.StartBase && var.VarValue<=tmpItem.EndBase)
+				else if(dblBase>tmpItem.StartBase && dblBase<=tmpItem.EndBase)
 				{
 					rateItem=tmpItem;
 					break;
@@ -621,7 +631,7 @@ namespace ElnoTro.TBCommonIO
 				dblX=1;
 			try
 			{
-				p_var.VarValue=dblStartValue+((dblY/(dblX))*(var.VarValue-dblStartBase));
+				p_var.VarValue=dblStartValue+((dblY/(dblX))*(dblBase-dblStartBase));
 				p_var.IsCalculated=true;
 			}
 			catch
