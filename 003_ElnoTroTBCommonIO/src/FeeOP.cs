@@ -46,10 +46,12 @@ namespace ElnoTro.TBCommonIO
 			if(m_bDo)
 			{
 				GlobalVariables.GlobalCon.CommitTrans();
-				for(int i=0;i<p_arrFeeList.Count;i++)
+				for(int i=p_arrFeeList.Count-1;i>-1;i--)
 				{
 					EntityFee m_fee = p_arrFeeList[i] as EntityFee;
-					if( m_fee.State == ENUM_ENTITY_STATE.ENTITY_STATE_NEW ||
+					if(m_fee.State == ENUM_ENTITY_STATE.ENTITY_STATE_DELETED)
+						p_arrFeeList.RemoveAt(i);
+					else if( m_fee.State == ENUM_ENTITY_STATE.ENTITY_STATE_NEW ||
 						m_fee.State == ENUM_ENTITY_STATE.ENTITY_STATE_MODIFIED)
 						m_fee.State = ENUM_ENTITY_STATE.ENTITY_STATE_UNDO;
 				}
