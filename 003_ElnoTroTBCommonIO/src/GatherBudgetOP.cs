@@ -207,6 +207,7 @@ namespace ElnoTro.TBCommonIO
                 {
                     break;
                 }
+                etf = null;
             }
             if (etf == null)
             {
