@@ -235,6 +235,10 @@ namespace ElnoTro.TBCommonIO
             {
                 return false;
             }
+            if (arrChildren == null)
+            {
+                arrChildren = new ArrayList();
+            }
 
             EntityProjRation entRation;
             EntityProjRationBase entRationBase;
@@ -616,6 +620,8 @@ namespace ElnoTro.TBCommonIO
             if (blMark)
             {
                 blMark = GlobalVariables.GlobalCon.CommitTrans();       
+                if (blMark)
+                {
                 // 更改本地内存中数据状态 部分。
                 foreach (TBObject entTmp in arrChildren)
                 {
@@ -632,6 +638,7 @@ namespace ElnoTro.TBCommonIO
                 {
                     this.m_arrCatalogDelete.Clear();
                     this.m_arrCatalogDelete = null;
+                }
                 }
             }
             else
@@ -1095,6 +1102,10 @@ namespace ElnoTro.TBCommonIO
         {
             p_entRationNew = null;
             if (p_entRationSource == null)
+            {
+                return false;
+            }
+            if (!GetRationMaterials(p_entRationSource) || !GetRationMachines(p_entRationSource) || !GetRationInstruments(p_entRationSource))
             {
                 return false;
             }
