@@ -65,11 +65,11 @@ namespace ElnoTro.TBCommonIO
                 bool bSmallAdj = false;
                 foreach (EntityManDayAdj entManDayAdj in entManDayNo.ProjManDayAdjs)
                 {
-                    if (entManDayAdj.Reserve1 == m_strSmallManDayAdjFlag)
+                    if (entManDayAdj.Reserve1 == m_strSmallManDayAdjFlag && entManDayAdj.State != ENUM_ENTITY_STATE.StateDelete)
                     {
                         bSmallAdj = true;
                         if (bDelete)
-                            entManDayNo.ProjManDayAdjs.Remove(entManDayAdj);
+                            DeleteTBObject(entManDayNo.ProjManDayAdjs, entManDayAdj);
                         else
                         {
                             entManDayAdj.FeeName = strNotes;
@@ -184,7 +184,8 @@ namespace ElnoTro.TBCommonIO
 			p_entManDayNo.SortFields = p_entManDayNoSource.SortFields;
 			p_entManDayNo.SumArtificerT = p_entManDayNoSource.SumArtificerT;
 			p_entManDayNo.SumCommworkerT = p_entManDayNoSource.SumCommworkerT;
-			p_entManDayNo.Rep3Idx = ((EntityProjManDayNo)Budget.ProjManDayNos[Budget.ProjManDayNos.Count - 1]).Rep3Idx + 1;
+			if(Budget.ProjManDayNos.Count > 1)
+				p_entManDayNo.Rep3Idx = ((EntityProjManDayNo)Budget.ProjManDayNos[Budget.ProjManDayNos.Count - 2]).Rep3Idx + 1;
 			if(p_entManDayNoSource.ProjManDays != null)
 			{
 				EntityManDay entManDay = null;
