@@ -1456,7 +1456,7 @@ namespace ElnoTro.TBCommonIO
 			#endregion
 			#region 对项按照组ID进行排序
 			int iCount = p_entEmNo.EmItems.Count;
-			for (int i = 0; i < iCount; i++)
+			for (int i = 0; i < iCount; )
 			{
 				int iGroupId = (p_entEmNo.EmItems[i] as EntityEmItem).GroupId;
 				i++;
