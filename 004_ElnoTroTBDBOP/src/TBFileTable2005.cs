@@ -217,7 +217,8 @@ namespace ElnoTro.TBDBOP
             try
             {
                 p_buffer.Position = p_iPos + 4;
-                p_buffer.Write(_Value, 0, _FieldSize);
+                if (_Value != null)
+                    p_buffer.Write(_Value, 0, _FieldSize);
                 return bOk;
             }
             catch (Exception e)
