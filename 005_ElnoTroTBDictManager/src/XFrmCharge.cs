@@ -400,6 +400,10 @@ namespace ElnoTro.TBDictManager
                 m_arrFeeList.AddRange(m_arrDelFeeList);
                 if (!m_budgetOP.WriteBudget())
                 {
+                    for (int i = 0; i < m_arrDelFeeList.Count; i++)
+                    {
+                        m_arrFeeList.Remove(m_arrDelFeeList[i]);
+                    }
                     this.Cursor = Cursors.Default;
                     MessageBox.Show(this, "保存过程发生错误，请检查后重试！", GlobalConstant.GlobalMsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
@@ -448,7 +452,10 @@ namespace ElnoTro.TBDictManager
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            RefreshData();
+            if (RefreshData())
+            {
+                m_arrDelFeeList.Clear();
+            }
             this.Cursor = Cursors.Default;
         }
 
