@@ -223,6 +223,20 @@ namespace ElnoTro.TBDictManager
         }
 
         /// <summary>
+        /// 按当前选中的集团公司显示委托单位列表
+        /// </summary>
+        /// <returns></returns>
+        private bool ShowFocusedCommCate()
+        {
+            EntityCommGroup commGroup = devgvGroup.GetRow(devgvGroup.FocusedRowHandle) as EntityCommGroup;
+            if (commGroup != null && commGroup.CommGroupFName == "(全部)")
+            {
+                return ShowAllCommCate();
+            }
+            return ShowCommCate();
+        }
+
+        /// <summary>
         /// 新增集团公司
         /// </summary>
         /// <returns></returns>
@@ -400,7 +414,7 @@ namespace ElnoTro.TBDictManager
             int intRowIndex = 0;
             if (devgvCompany.RowCount > 0)
             {
-                intRowIndex = devgvCompany.FocusedRowHandle - 1;
+                intRowIndex = Math.Max(0, devgvCompany.FocusedRowHandle - 1);
                 EntityCommunicateIncName entityCommCate = devgvCompany.GetRow(devgvCompany.FocusedRowHandle) as EntityCommunicateIncName;
                 if (!comcateOP.CanDeleteCommCate((int)entityCommCate.FromIncCode))
                 {
@@ -426,7 +440,7 @@ namespace ElnoTro.TBDictManager
                         m_arrModifyCommCates.Add(entityCommCate);
                     }
                 }
-                ShowCommCate();
+                ShowFocusedCommCate();
                 if (devgvCompany.RowCount > intRowIndex)
                 {
                     devgvCompany.SelectRowAndFocused(intRowIndex);
@@ -466,6 +480,7 @@ namespace ElnoTro.TBDictManager
         private bool RefreshCommGroup()
         {
             this.GetAllCommGroups();
+            m_arrModifyCommGroups.Clear();
             this.ShowCommGroups();
             return true;
         }
@@ -477,7 +492,8 @@ namespace ElnoTro.TBDictManager
         private bool RefeshCommCate()
         {
             this.GetAllCommCate();
-            this.ShowCommCate();
+            m_arrModifyCommCates.Clear();
+            this.ShowFocusedCommCate();
             return true;
         }
 
