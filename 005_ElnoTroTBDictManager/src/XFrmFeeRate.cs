@@ -1169,6 +1169,17 @@ namespace ElnoTro.TBDictManager
             }
             return bResult;
         }
+        private static bool HasActiveCatalog(IList p_list)
+        {
+            foreach (EntityFeeRateCatalog catalog in p_list)
+            {
+                if (catalog.State != ENUM_ENTITY_STATE.DELETE)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
         /// <summary>
         /// 检查数据
         /// </summary>
@@ -1191,7 +1202,7 @@ namespace ElnoTro.TBDictManager
                         devGVFeeRate.ShowEditor();
                         return false;
                     }
-                    else if (feeRate.FeeRateCatalogList == null || feeRate.FeeRateCatalogList.Count == 0)
+                    else if (feeRate.FeeRateCatalogList == null || !HasActiveCatalog(feeRate.FeeRateCatalogList))
                     {
                         bResult = false;
                     }
@@ -1267,8 +1278,10 @@ namespace ElnoTro.TBDictManager
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(this, "获取数据时发生错误！", GlobalConstant.GlobalMsgError,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             InitForm();
+            m_bSaved = true;
             this.Cursor = Cursors.Default;
         }
         /// <summary>
@@ -1448,7 +1461,12 @@ namespace ElnoTro.TBDictManager
 
             devgvSpeciality.LayoutChanged();
             devgvSpeciality.RefreshData();
+            devgvFeeRateItem.RefreshData();
 
+            if (feeRate.State == ENUM_ENTITY_STATE.CLEAR)
+            {
+                feeRate.State = ENUM_ENTITY_STATE.MODIFIED;
+            }
             m_bSaved = false;
         }
         private void CheckInAllSpeciality()
@@ -1537,6 +1555,10 @@ namespace ElnoTro.TBDictManager
             devgvSpeciality.RefreshData();
             devgvFeeRateItem.RefreshData();
 
+            if (feeRate.State == ENUM_ENTITY_STATE.CLEAR)
+            {
+                feeRate.State = ENUM_ENTITY_STATE.MODIFIED;
+            }
             m_bSaved = false;
         }
 
@@ -1682,7 +1704,9 @@ namespace ElnoTro.TBDictManager
                     tctlInput.SelectedTabPage = tbpgNumric;
                     if (devgvSpeciality.RowCount == 0)
                     {
+                        txtRateValue.DataBindings.Clear();
                         txtRateValue.Text = p_feeRate.Ratevalue.ToString();
+                        txtRateValue.DataBindings.Add("Text", p_feeRate, "Ratevalue", true, DataSourceUpdateMode.OnValidation);
                     }
                     else
                     {
