@@ -79,6 +79,10 @@ namespace ElnoTro.TBDictManager
                {
                     if (false == SaveInfo()) return;
                }
+               else
+               {
+                    ClearArrayList();
+               }
             }
             LoadMashineInfo();
         }
@@ -159,9 +163,9 @@ namespace ElnoTro.TBDictManager
                             m_arrModifyInstrument.Remove(instrument);
                         }
                         BandingGrid();
-                        if (this.devgvInstrument.RowCount > rows[0] - 1)
+                        if (this.devgvInstrument.RowCount > Math.Max(0, rows[0] - 1))
                         {
-                            this.devgvInstrument.SelectRowAndFocused(rows[0] - 1);
+                            this.devgvInstrument.SelectRowAndFocused(Math.Max(0, rows[0] - 1));
                         }
                     }
                 }
@@ -240,7 +244,10 @@ namespace ElnoTro.TBDictManager
             if (instrument.State != ENUM_ENTITY_STATE.NEW)
             {
                 instrument.State = ENUM_ENTITY_STATE.MODIFY;
-                m_arrModifyInstrument.Add(instrument);
+                if (false == m_arrModifyInstrument.Contains(instrument))
+                {
+                    m_arrModifyInstrument.Add(instrument);
+                }
             }
         }
 
