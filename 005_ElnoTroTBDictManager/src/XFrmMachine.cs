@@ -253,9 +253,9 @@ namespace ElnoTro.TBDictManager
                             m_arrModifyMashines.Remove(entityTemp);
                         }
                         BandingGrid();
-                        if (devgvMachine.RowCount>rowHandleSelected[0] - 1)
+                        if (devgvMachine.RowCount>Math.Max(0, rowHandleSelected[0] - 1))
                         {
-                            devgvMachine.SelectRowAndFocused(rowHandleSelected[0] - 1);
+                            devgvMachine.SelectRowAndFocused(Math.Max(0, rowHandleSelected[0] - 1));
                         }
                     }
                 }
@@ -374,7 +374,10 @@ namespace ElnoTro.TBDictManager
             if (entityTemp.State != ENUM_ENTITY_STATE.ENUM_ADDED)
             {
                 entityTemp.State = ENUM_ENTITY_STATE.ENUM_MODIFY;
-                m_arrModifyMashines.Add(entityTemp);
+                if (!m_arrModifyMashines.Contains(entityTemp))
+                {
+                    m_arrModifyMashines.Add(entityTemp);
+                }
             }
         }
 
