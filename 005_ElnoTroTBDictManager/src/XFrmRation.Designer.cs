@@ -528,7 +528,7 @@ namespace ElnoTro.TBDictManager
             // ColEngineUnit
             // 
             this.ColEngineUnit.Caption = "单位";
-            this.ColEngineUnit.FieldName = "Standard";
+            this.ColEngineUnit.FieldName = "MetricUnit";
             this.ColEngineUnit.Name = "ColEngineUnit";
             this.ColEngineUnit.OptionsColumn.AllowEdit = false;
             this.ColEngineUnit.Visible = true;
