@@ -477,7 +477,7 @@ namespace ElnoTro.TBDictManager
                         node.Tag = rationCatalog;
                         //追加到结尾
                         tvwContent.Nodes.Add(node);
-                        FillChildNodes(node, catalog.Children);
+                        FillChildNodes(node, rationCatalog.Children);
                     }
                     m_bChanged = true;
                     return;
@@ -909,6 +909,8 @@ namespace ElnoTro.TBDictManager
                     this.devgcMaterial.DataSource = null;
                     this.devgcEngine.DataSource = null;
                     this.devgcInstrument.DataSource = null;
+                    m_curRation = null;
+                    return;
                 }
                 this.devgcMaterial.DataSource = m_curRation.Materials;
                 this.devgcEngine.DataSource = m_curRation.Machines;
