@@ -103,6 +103,8 @@ namespace ElnoTro.TBDictManager
 			//显示
 			this.devGCUnit.DataSource=null;
 			this.devGCUnit.DataSource=this.m_arrUnitList;
+			this.m_arrDelUnitList.Clear();
+			this.m_bSaved=true;
 		}
 
 		/// <summary>
@@ -228,6 +230,7 @@ namespace ElnoTro.TBDictManager
 			}
 
 			this.ModifyState();
+			this.m_arrDelUnitList.Clear();
 			this.m_bSaved=true;
 
 			this.Cursor=Cursors.Default;
