@@ -309,6 +309,8 @@ namespace ElnoTro.TBDictManager
             }
             else
             {
+                this.m_arrDelOperatorList.Clear();
+                this.m_bSave = true;
                 this.devGCPerson.DataSource = null;
                 this.devGCPerson.DataSource = this.m_arrOperatorList;
             }
