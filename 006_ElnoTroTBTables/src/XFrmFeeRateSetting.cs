@@ -462,9 +462,10 @@ namespace ElnoTro.TBTables
                         feeRate.FeeRateItemList.Remove(itm);
                         feeRate.SectionItems.Remove(itm);
                     }
-                    else if (itm.State == ENUM_ENTITY_STATE.DELETE)
+                    else if (itm.State != ENUM_ENTITY_STATE.DELETE)
                     {
                         itm.State = ENUM_ENTITY_STATE.DELETE;
+                        feeRate.SectionItems.Remove(itm);
                     }
                 }
 
@@ -512,7 +513,7 @@ namespace ElnoTro.TBTables
                 return;
             }
 
-            Point pt = btnEditFormula.PointToScreen(btnEditFormula.Location);
+            Point pt = btnEditFormula.PointToScreen(Point.Empty);
             pt.Y += btnEditFormula.Height;
 
             if (pt.Y + m_frmFormula.Height > Screen.PrimaryScreen.WorkingArea.Height)
