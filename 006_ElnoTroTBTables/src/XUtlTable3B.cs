@@ -179,7 +179,12 @@ namespace ElnoTro.TBTables {
         /// </summary>
         private void devgvTable3BC_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) {
             if (devgvTable3BC.FocusedColumn == colTable3BanNum) {
-                if (Convert.ToDouble(e.Value) == 0) {
+                double dValue;
+                if (e.Value != null && !double.TryParse(Convert.ToString(e.Value), out dValue)) {
+                    e.Valid = false;
+                    e.ErrorText = "请输入非0的数字";
+                }
+                else if (Convert.ToDouble(e.Value) == 0) {
                     if (MsgBox.ShowQuestion("您将数量(台班)修改为0,该条数据将被删除,是否继续?") != DialogResult.Yes) {
                         e.Valid = false;
                         e.ErrorText = "请输入非0的数字";
