@@ -416,6 +416,10 @@ namespace ElnoTro.TBTables
             {
                 int RowIndex = SelectRowIndex[i];
                 EntityEmItem temp = devgvTable4.GetRow(RowIndex) as EntityEmItem;
+                if (temp == null)
+                {
+                    continue;
+                }
                 if (temp.IsSumValue == true)
                 {
                     System.Windows.Forms.MessageBox.Show("表三汇总材料不能删除!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
