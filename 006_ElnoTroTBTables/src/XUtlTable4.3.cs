@@ -32,6 +32,10 @@ namespace ElnoTro.TBTables
                 iRow = rows[i];
 
                 tvTemp = devgvFee.GetRow(iRow) as EntityEmFee;
+                if (tvTemp == null)
+                {
+                    continue;
+                }
 
                 if (tvTemp.Reserve1 == "@@@Trans" || tvTemp.Reserve1 == "@@@Premium" || tvTemp.Reserve1 == "@@@Poundage" || tvTemp.Reserve1 == "@@@Keep")
                 {
@@ -346,6 +350,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValue = 0;
+                                EN.StotalPrice = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -393,6 +400,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValueU = 0;
+                                EN.StotalPriceU = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -442,6 +452,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValue = 0;
+                                EN.StotalPrice = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -488,6 +501,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValueU = 0;
+                                EN.StotalPriceU = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -537,6 +553,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValue = 0;
+                                EN.StotalPrice = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -583,6 +602,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValueU = 0;
+                                EN.StotalPriceU = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -632,6 +654,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValue = 0;
+                                EN.StotalPrice = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -678,6 +703,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValueU = 0;
+                                EN.StotalPriceU = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -727,6 +755,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValue = 0;
+                                EN.StotalPrice = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
@@ -773,6 +804,9 @@ namespace ElnoTro.TBTables
                                 }
                                 #endregion
                                 tvNoValue = 0;
+                                tvFeeValue = 0;
+                                EN.FeeTotalValueU = 0;
+                                EN.StotalPriceU = 0;
                                 for (int j = 0; j < EN.EmItems.Count; j++)
                                 {
                                     EntityEmItem EI = EN.EmItems[j] as EntityEmItem;
