@@ -256,6 +256,13 @@ namespace ElnoTro.TBTables
                                     cmiReNameSubTotal.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                                     cmiDelSubTotal.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                                 }
+                                else
+                                {
+                                    cmiReCollect.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                                    cmiSubTotal.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                                    cmiReNameSubTotal.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                                    cmiDelSubTotal.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                                }
                                 break;
                         }
 
