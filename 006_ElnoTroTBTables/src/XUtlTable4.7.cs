@@ -678,7 +678,7 @@ namespace ElnoTro.TBTables
 		private void cmiNewEmNo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			string strPageName = "页";
-			for(int id=1;id<=this.xtraTclPage.TabPages.Count;id++)
+			for(int id=1;id<=this.xtraTclPage.TabPages.Count+1;id++)
 			{
 				strPageName += id.ToString();
 				if(!CheckPageNameIsExist(strPageName))
@@ -708,6 +708,7 @@ namespace ElnoTro.TBTables
 				else
 				{
 					MessageBox.Show("该'" + xpagefrm.InputText + "'开页名已经存在!","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
+					xpagefrm.Dispose();
 					return;
 				}
 			}
@@ -751,7 +752,7 @@ namespace ElnoTro.TBTables
 						MessageBox.Show("最后一个页不能删除!","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						return;
 					}
-					if(DialogResult.OK == MessageBox.Show("确认要删除" + this.xtraTclPage.SelectedTabPage.Name +  "页吗?","系统提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Information))
+					if(DialogResult.OK == MessageBox.Show("确认要删除" + this.xtraTclPage.SelectedTabPage.Text +  "页吗?","系统提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Information))
 					{
 						
 						if(!DeleteEmNo())
