@@ -325,7 +325,7 @@ namespace ElnoTro.TBTables
         public bool DoPaste()
         {
             //1.只能在同类型的设备表之间进行paste
-            if (m_CurOpenEmNo.EmTypeId != m_iCurCopyTypeId)
+            if (m_CurOpenEmNo != null && m_CurOpenEmNo.EmTypeId != m_iCurCopyTypeId)
             {
                 return false;
             }
