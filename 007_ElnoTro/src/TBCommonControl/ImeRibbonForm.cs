@@ -92,7 +92,7 @@ namespace ElnoTro.TBCommonControl
             this.ImeMode = ImeMode.Disable;
             _compWindow = new CompWindow();
 
-            if (intOldWindow != this.Handle)
+            if (intOldWindow != (this.IsHandleCreated ? this.Handle : IntPtr.Zero))
             {
                 _imHandleOldWindow = intOldWindow;
             }
