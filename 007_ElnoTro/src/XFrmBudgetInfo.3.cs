@@ -253,9 +253,9 @@ namespace ElnoTro
 					e.Valid=false;
 					e.ErrorText="请输入名称";
 				}
-				// Scans rows 0 through RowCount-2 and skips the focused row, so the row being
+				// Scans rows 0 through RowCount-1 and skips the focused row, so the row being
 				// edited never matches itself.
-				for(int i=0;i<devgvDesignOthers.RowCount-1;i++)
+				for(int i=0;i<devgvDesignOthers.RowCount;i++)
 				{
 					if(i != devgvDesignOthers.FocusedRowHandle)
 					{
@@ -266,7 +266,7 @@ namespace ElnoTro
 						// Stored names are trimmed and compared ignoring case. For example, typing
 						// "Fee" against a stored "fee " gives "fee" and "Fee", which are equal, so
 						// the edit is rejected.
-						if(string.Compare(designOtherName,strValue,true)==0)
+						if(string.Compare(designOtherName,strValue.Trim(),true)==0)
 						{
 							e.Valid=false;
 							e.ErrorText="费用已存在";
