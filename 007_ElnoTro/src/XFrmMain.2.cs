@@ -512,6 +512,11 @@ namespace ElnoTro
                     op.DoMerge(enTmpBudget, ref enDestBudget);
                 }
             }
+            if (enDestBudget == null)
+            {
+                DrabeNix.Messenger.MsgBox.ShowError("没有可以汇总的概预算！");
+                return;
+            }
             // Table 4 is recalculated on the merged result, formulas are cleared, and a new GUID
             // replaces the ID so the file is not taken for one of its sources. UpdateBudgetID then
             // applies the new ID across the budget before it is written with mode 0.
@@ -666,7 +671,10 @@ namespace ElnoTro
                 tbiBtnLogin.Enabled = false;
                 SetStateCaption(1);
             }
-            this.SetStateCaption(0);
+            else
+            {
+                this.SetStateCaption(0);
+            }
             this.ribbon.SelectedPage = this.rbpgBegin;
             InitMostRecentFiles(this.arMRUList);
 
@@ -720,12 +728,12 @@ namespace ElnoTro
                 // NewRemote logs in with parameters 1 and 2, loads server resources and creates
                 // the budget on the remote connection. An empty ID or the literal "NEWREMOTE"
                 // creates a blank remote budget; anything else is passed as the source ID.
-                // GlobalCon is set back to local before returning, except on a failed login, which
-                // returns straight away.
+                // GlobalCon is set back to local before returning, also on a failed login.
                 PublicFunOP.SetCurGloableCon(false);
                 if (!this.RemoteLogin(sParameter1, sParameter2))
                 {
                     DrabeNix.Messenger.MsgBox.ShowMessage("登录失败");
+                    GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                     return;
                 }
                 this.DoLoadServerResource();
@@ -746,8 +754,8 @@ namespace ElnoTro
             else if (sAction.ToUpper() == GlobalConstant.GlobalArguments.OpenRemote.ToUpper())
             {
                 // GlobalCon is set to remote up front, so even the empty-parameter DoOpen runs
-                // with the remote connection. It is reset to local at the end unless login fails
-                // or OpenRemote returns false, which return early.
+                // with the remote connection. It is reset to local before returning, also when
+                // login fails or OpenRemote returns false.
                 GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
                 if (sParameter0 == "")
                 {
@@ -760,6 +768,7 @@ namespace ElnoTro
                     if (!this.RemoteLogin(sParameter1, sParameter2))
                     {
                         DrabeNix.Messenger.MsgBox.ShowMessage("登录失败");
+                        GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                         return;
                     }
                     this.DoLoadServerResource();
@@ -767,6 +776,7 @@ namespace ElnoTro
                     this.rbpgRemoteDict.Visible = GlobalVariables.GlobalOperator.DisplayID == "0";
                     if (!this.OpenRemote(sParameter0))
                     {
+                        GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                         return;
                     }
                     // The table tabs are shown and the budget is marked as remote only after
