@@ -179,6 +179,10 @@ namespace ElnoTro
                         }
                     }
                 }
+                else if (bIOReady && m_budgetOP.IO.IOType == TBBudgetIO.IOTypes.FileIO)
+                {
+                    (m_budgetOP.IO as TBBudgetIO).Close();
+                }
             }
 
             // Reached when m_budgetOP is null, the file IO is not ready, or UpdateBudget or
