@@ -540,10 +540,13 @@ namespace ElnoTro
 				GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
 			}
 
-			DataRow drSearch = devgvResourceBudget.GetDataRow(devgvSearchResult.FocusedRowHandle);
+			DataRow drSearch = devgvSearchResult.GetDataRow(devgvSearchResult.FocusedRowHandle);
 			// With no focused row, nothing is opened.
 			if(drSearch == null)
+			{
+				GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
 				return;
+			}
 
 			string strBudgetID = drSearch["BudgetID"].ToString();
 			string strBudgetName = drSearch["BudgetName"].ToString();
@@ -577,7 +580,10 @@ namespace ElnoTro
 			int[] selRows = devgvSearchResult.GetSelectedRows();
 			// With no selected rows, nothing is deleted.
 			if(selRows.Length == 0)
+			{
+				GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
 				return;
+			}
 
 			// Cancel returns without deleting anything and without touching the grid.
 			if(MessageBox.Show("确定要删除选中的概预算吗?", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
@@ -590,13 +596,15 @@ namespace ElnoTro
 					string strUserID = "";
 					// CheckIsDelBudget returns the owner's user id through strUserID. If an
 					// operator is logged in and that id differs from the operator's O_ID, the
-					// method returns at once, before any grid rows are removed.
+					// loop stops there and only the rows already deleted are removed from the grid.
 					BudgetOP.CheckIsDelBudget(budgetId,out strUserID);
 					if(GlobalVariables.GlobalOperator!=null)
 					{
 						if(GlobalVariables.GlobalOperator.O_ID.ToString()!=strUserID)
 						{
-							return;
+							MessageBox.Show("不能删除其他用户的概预算!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+							Array.Resize(ref selRows, i);
+							break;
 						}
 					}
 					// The server records for this budget id are deleted through m_budgetOP.
@@ -605,10 +613,11 @@ namespace ElnoTro
 			}
 			else
 			{
+				GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
 				return;
 			}
 			//删除图形元素
-			for(int i = 0; i < selRows.Length; i++)
+			for(int i = selRows.Length - 1; i >= 0; i--)
 			{
 				// Grid rows are removed only after the loop over server deletions has finished,
 				// using the handles captured before any deletion.
