@@ -170,7 +170,7 @@ namespace ElnoTro.TBBase
         {
             get
             {
-                EqNoT = (null == ManDay ? 0 : ManDay.Amount) * EqNo;
+                if (null != ManDay) EqNoT = ManDay.Amount * EqNo;
                 return m_pEqFeeItem.EqNoT;
             }
             set
