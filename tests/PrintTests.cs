@@ -100,6 +100,14 @@ namespace ElnoTro.Tests
                 Assert.Contains(Amount(5.5 * 2), strText);
                 Assert.Equal("1", INIFun.IniReadValue(GlobalVariables.INIFileName, "PrintSetting", "Table1"));
                 Assert.Equal("0", INIFun.IniReadValue(GlobalVariables.INIFileName, "PrintSetting", "Table2"));
+
+                // 表四's material total to the cent, past seven digits: 333.33 x 1015 m 光缆 at 3.5.
+                Table(main, "xtbpgTable3A");
+                Type(View(main, "devgcTable3A"), "Amount", 333.33);
+                Table(main, "xtbpgTable4A");
+                string strHtml4 = Path.Combine(env.Dir, "表四.html");
+                Click(main, "网页", Tick("关闭", "chkEdittable4Metarial"), FileName(strHtml4));
+                Assert.Contains(">" + string.Format("{0:N}", 1184154.83) + "</td>", File.ReadAllText(strHtml4));
                 Close(main, f => Press(f, "No"));
             }
         }
