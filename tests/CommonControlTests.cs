@@ -94,7 +94,8 @@ namespace ElnoTro.Tests
                 double dLabour = Fee(op, "人工费").FeeValue;
                 double dOther = Fee(op, "工程建设其他费").FeeValue;
                 string strInfo = null, strResult = null;
-                bool bSaved = false;
+                bool bSaved = false, bDefault = false;
+                Exception error = null;
                 using (XFrmFormulaEdit frm = new XFrmFormulaEdit())
                 {
                     Answer(() => bSaved = frm.ShowWindow(op.FeeManager, "勘察费", true), f =>
@@ -112,8 +113,36 @@ namespace ElnoTro.Tests
                     bool bUnknown = true;
                     Answer(() => bUnknown = frm.ShowWindow(op.FeeManager, "无此费用", true));
                     Assert.False(bUnknown);
+
+                    // 默认 then 取消 leaves the budget's variables as they were.
+                    int iVars = op.FeeManager.VarList.Count;
+                    Answer(() => bUnknown = frm.ShowWindow(op.FeeManager, "设计费", true), f =>
+                    {
+                        Find<Button>(f, "sBtnDefault").PerformClick();
+                        Find<Button>(f, "sBtnCancel").PerformClick();
+                    });
+                    Assert.False(bUnknown);
+                    Assert.Equal(iVars, op.FeeManager.VarList.Count);
+
+                    // 默认 puts back the default formula's rates at their dictionary value; a rate typed as no number is left out.
+                    op.FeeManager.GetVarEntity("设计费费率").VarValue = 0.06;
+                    Answer(() => bDefault = frm.ShowWindow(op.FeeManager, "设计费", true), f =>
+                    {
+                        Find<RichTextBox>(f, "rtEditExpress").Text = "设计费计算基础";
+                        Find<Button>(f, "sBtnDefault").PerformClick();
+                        GridView values = (GridView)Find<GridControl>(f, "gcVarValue").MainView;
+                        values.FocusedRowHandle = 1;
+                        values.FocusedColumn = values.Columns["VarValue"];
+                        values.ShowEditor();
+                        values.ActiveEditor.EditValue = "abc";
+                        error = Record.Exception(() => values.CloseEditor());
+                        Find<Button>(f, "sBtnOK").PerformClick();
+                    });
                 }
                 Assert.True(bSaved);
+                Assert.True(bDefault);
+                Assert.Null(error);
+                Assert.Equal(0.045, op.FeeManager.GetVarEntity("设计费费率").VarValue);
                 Assert.Equal("公式正确", strInfo);
                 Assert.Equal((dLabour * 2).ToString(), strResult);
                 Assert.Equal("人工费*2", Fee(op, "勘察费").Formula);
@@ -160,6 +189,16 @@ namespace ElnoTro.Tests
                 input.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Ration);
                 Assert.Equal(new object[] { "TXL4-011", "TXL6-005" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "RationID")));
                 Assert.Equal("敷设管道光缆 12芯以下", view.GetRowCellValue(0, "I_Name"));
+
+                // The selected catalog node and the typed text filter together, whichever comes first; another list drops the node.
+                TreeView tree = Find<TreeView>(input, "tvwContent");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                input.InputText = "12芯";
+                Assert.Equal(new object[] { "TXL4-011" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "RationID")));
+                input.InputText = "GLJX";
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.Equal(new object[] { "TXL6-005" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "RationID")));
+                input.InputText = "";
 
                 input.ShowAssistantData(XUtlAssistantInput.AssistantTypes.Material);
                 Assert.Equal(new object[] { "光缆", "镀锌铁线" }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "EmName")));
