@@ -124,7 +124,7 @@ namespace ElnoTro.TBCommonControl
                 if (cell.Text == "0")
                     cell.Text = "";
                 else if (cell.Text != "")
-                    cell.Text = string.Format("{0:N}", Convert.ToSingle(cell.Text));
+                    cell.Text = string.Format("{0:N}", Convert.ToDouble(cell.Text));
             }
         }
     }
