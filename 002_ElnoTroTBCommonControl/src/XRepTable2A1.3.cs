@@ -3,7 +3,7 @@
  * and releases designer-created components when the report is disposed. The BeforePrint handler
  * visits thirty-seven cells, from xrtc0000 to xrtc3636, and applies the same two-branch rule to
  * each one. A cell whose text is exactly "0" is cleared. Any other non-empty text is parsed as a
- * single-precision number and written back with the "N" format. The cells share no state, and none
+ * double-precision number and written back with the "N" format. The cells share no state, and none
  * reads another, so the order of the blocks has no effect on the result.
  */
 using System;
@@ -31,12 +31,10 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0000.Text != "")
 			{
-				// Convert.ToSingle parses with the current culture. Under en-US, "1234.5" becomes
-				// 1234.5f and prints as "1,234.50". Text that is not a number throws a
+				// Convert.ToDouble parses with the current culture. Under en-US, "1234.5" becomes
+				// 1234.5 and prints as "1,234.50". Text that is not a number throws a
 				// FormatException, which ends the handler and leaves every later cell unformatted.
-				// Single precision holds about seven significant digits, so larger amounts lose
-				// their trailing digits before they are formatted.
-				xrtc0000.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0000.Text));
+				xrtc0000.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0000.Text));
 			}
 
 			// This cell and every cell after it repeat the rule above unchanged. Each block reads
@@ -47,7 +45,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0101.Text != "")
 			{
-				xrtc0101.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0101.Text));
+				xrtc0101.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0101.Text));
 			}
 
 			if(xrtc0202.Text == "0")
@@ -56,7 +54,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0202.Text != "")
 			{
-				xrtc0202.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0202.Text));
+				xrtc0202.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0202.Text));
 			}
 
 			if(xrtc0303.Text == "0")
@@ -65,7 +63,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0303.Text != "")
 			{
-				xrtc0303.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0303.Text));
+				xrtc0303.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0303.Text));
 			}
 
 			if(xrtc0404.Text == "0")
@@ -74,7 +72,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0404.Text != "")
 			{
-				xrtc0404.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0404.Text));
+				xrtc0404.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0404.Text));
 			}
 
 			if(xrtc0505.Text == "0")
@@ -83,7 +81,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0505.Text != "")
 			{
-				xrtc0505.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0505.Text));
+				xrtc0505.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0505.Text));
 			}
 
 			if(xrtc0606.Text == "0")
@@ -92,7 +90,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0606.Text != "")
 			{
-				xrtc0606.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0606.Text));
+				xrtc0606.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0606.Text));
 			}
 
 			if(xrtc0707.Text == "0")
@@ -101,7 +99,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0707.Text != "")
 			{
-				xrtc0707.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0707.Text));
+				xrtc0707.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0707.Text));
 			}
 
 			if(xrtc0808.Text == "0")
@@ -110,7 +108,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0808.Text != "")
 			{
-				xrtc0808.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0808.Text));
+				xrtc0808.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0808.Text));
 			}
 
 			if(xrtc0909.Text == "0")
@@ -119,7 +117,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc0909.Text != "")
 			{
-				xrtc0909.Text = string.Format("{0:N}", Convert.ToSingle(xrtc0909.Text));
+				xrtc0909.Text = string.Format("{0:N}", Convert.ToDouble(xrtc0909.Text));
 			}
 
 			if(xrtc1010.Text == "0")
@@ -128,7 +126,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1010.Text != "")
 			{
-				xrtc1010.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1010.Text));
+				xrtc1010.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1010.Text));
 			}
 
 			if(xrtc1111.Text == "0")
@@ -137,7 +135,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1111.Text != "")
 			{
-				xrtc1111.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1111.Text));
+				xrtc1111.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1111.Text));
 			}
 
 			if(xrtc1212.Text == "0")
@@ -146,7 +144,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1212.Text != "")
 			{
-				xrtc1212.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1212.Text));
+				xrtc1212.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1212.Text));
 			}
 
 			if(xrtc1313.Text == "0")
@@ -155,7 +153,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1313.Text != "")
 			{
-				xrtc1313.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1313.Text));
+				xrtc1313.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1313.Text));
 			}
 
 			if(xrtc1414.Text == "0")
@@ -164,7 +162,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1414.Text != "")
 			{
-				xrtc1414.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1414.Text));
+				xrtc1414.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1414.Text));
 			}
 
 			if(xrtc1515.Text == "0")
@@ -173,7 +171,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1515.Text != "")
 			{
-				xrtc1515.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1515.Text));
+				xrtc1515.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1515.Text));
 			}
 
 			if(xrtc1616.Text == "0")
@@ -182,7 +180,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1616.Text != "")
 			{
-				xrtc1616.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1616.Text));
+				xrtc1616.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1616.Text));
 			}
 
 			if(xrtc1717.Text == "0")
@@ -191,7 +189,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1717.Text != "")
 			{
-				xrtc1717.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1717.Text));
+				xrtc1717.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1717.Text));
 			}
 
 			if(xrtc1818.Text == "0")
@@ -200,7 +198,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1818.Text != "")
 			{
-				xrtc1818.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1818.Text));
+				xrtc1818.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1818.Text));
 			}
 
 			if(xrtc1919.Text == "0")
@@ -209,7 +207,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc1919.Text != "")
 			{
-				xrtc1919.Text = string.Format("{0:N}", Convert.ToSingle(xrtc1919.Text));
+				xrtc1919.Text = string.Format("{0:N}", Convert.ToDouble(xrtc1919.Text));
 			}
 
 			if(xrtc2020.Text == "0")
@@ -218,7 +216,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2020.Text != "")
 			{
-				xrtc2020.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2020.Text));
+				xrtc2020.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2020.Text));
 			}
 
 			if(xrtc2121.Text == "0")
@@ -227,7 +225,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2121.Text != "")
 			{
-				xrtc2121.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2121.Text));
+				xrtc2121.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2121.Text));
 			}
 
 			if(xrtc2222.Text == "0")
@@ -236,7 +234,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2222.Text != "")
 			{
-				xrtc2222.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2222.Text));
+				xrtc2222.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2222.Text));
 			}
 
 			if(xrtc2323.Text == "0")
@@ -245,7 +243,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2323.Text != "")
 			{
-				xrtc2323.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2323.Text));
+				xrtc2323.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2323.Text));
 			}
 
 			if(xrtc2424.Text == "0")
@@ -254,7 +252,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2424.Text != "")
 			{
-				xrtc2424.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2424.Text));
+				xrtc2424.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2424.Text));
 			}
 
 			if(xrtc2525.Text == "0")
@@ -263,7 +261,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2525.Text != "")
 			{
-				xrtc2525.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2525.Text));
+				xrtc2525.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2525.Text));
 			}
 			
 			if(xrtc2626.Text == "0")
@@ -272,7 +270,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2626.Text != "")
 			{
-				xrtc2626.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2626.Text));
+				xrtc2626.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2626.Text));
 			}
 
 			if(xrtc2727.Text == "0")
@@ -281,7 +279,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2727.Text != "")
 			{
-				xrtc2727.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2727.Text));
+				xrtc2727.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2727.Text));
 			}
 
 			if(xrtc2828.Text == "0")
@@ -290,7 +288,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2828.Text != "")
 			{
-				xrtc2828.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2828.Text));
+				xrtc2828.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2828.Text));
 			}
 
 			if(xrtc2929.Text == "0")
@@ -299,7 +297,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc2929.Text != "")
 			{
-				xrtc2929.Text = string.Format("{0:N}", Convert.ToSingle(xrtc2929.Text));
+				xrtc2929.Text = string.Format("{0:N}", Convert.ToDouble(xrtc2929.Text));
 			}
 
 			if(xrtc3030.Text == "0")
@@ -308,7 +306,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3030.Text != "")
 			{
-				xrtc3030.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3030.Text));
+				xrtc3030.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3030.Text));
 			}
 
 			if(xrtc3131.Text == "0")
@@ -317,7 +315,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3131.Text != "")
 			{
-				xrtc3131.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3131.Text));
+				xrtc3131.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3131.Text));
 			}
 
 			if(xrtc3232.Text == "0")
@@ -326,7 +324,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3232.Text != "")
 			{
-				xrtc3232.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3232.Text));
+				xrtc3232.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3232.Text));
 			}
 
 			if(xrtc3333.Text == "0")
@@ -335,7 +333,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3333.Text != "")
 			{
-				xrtc3333.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3333.Text));
+				xrtc3333.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3333.Text));
 			}
 
 			if(xrtc3434.Text == "0")
@@ -344,7 +342,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3434.Text != "")
 			{
-				xrtc3434.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3434.Text));
+				xrtc3434.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3434.Text));
 			}
 
 			if(xrtc3535.Text == "0")
@@ -353,7 +351,7 @@ namespace ElnoTro.TBCommonControl
 			}
 			else if(xrtc3535.Text != "")
 			{
-				xrtc3535.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3535.Text));
+				xrtc3535.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3535.Text));
 			}
 
 			if(xrtc3636.Text == "0")
@@ -364,7 +362,7 @@ namespace ElnoTro.TBCommonControl
 			{
 				// This is the last cell handled. Cells in the table that are not listed here keep
 				// their text exactly as bound.
-				xrtc3636.Text = string.Format("{0:N}", Convert.ToSingle(xrtc3636.Text));
+				xrtc3636.Text = string.Format("{0:N}", Convert.ToDouble(xrtc3636.Text));
 			}
 		}
 		
