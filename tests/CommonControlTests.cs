@@ -63,6 +63,9 @@ namespace ElnoTro.Tests
                 Assert.Contains(Cell("光缆接续车"), html);
                 Assert.Contains(Cell("TXL6-005"), html);
                 Assert.Contains(Cell("363.00"), html);
+                XRepTable3B xls3B;
+                Assert.True(XRepTable3B.NewReportXls(op.Budget, op.Budget.ProjManDayNos[0] as EntityProjManDayNo, out xls3B));
+                Assert.Contains(Cell("3.00"), Html(xls3B, env.Dir)); // its export per page: the 3 头 too
 
                 // Table 4A materials: 2 x 1015 m 光缆 at 3.5.
                 Assert.True(XRepTable4A.NewEmNosMaterialReport(op.Budget, out report));

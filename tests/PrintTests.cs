@@ -51,7 +51,7 @@ namespace ElnoTro.Tests
         /// </summary>
         private static string Amount(double p_dValue)
         {
-            return ">" + string.Format("{0:N}", (float)p_dValue) + "</td>";
+            return ">" + string.Format("{0:N}", p_dValue) + "</td>";
         }
 
         private static int Pages(Form p_preview)
@@ -108,6 +108,16 @@ namespace ElnoTro.Tests
                 string strHtml4 = Path.Combine(env.Dir, "表四.html");
                 Click(main, "网页", Tick("关闭", "chkEdittable4Metarial"), FileName(strHtml4));
                 Assert.Contains(">" + string.Format("{0:N}", 1184154.83) + "</td>", File.ReadAllText(strHtml4));
+
+                // 表五乙 marks a fee left out of the total in its printed note only, and prints its full amount.
+                EntityFee fee = new EntityFee { FeeName = "引进设备检验费", FeeValue = 12345678.9, IsInclude = false, Notes = "按合同" };
+                budget.ForeignOtherFees.Add(fee);
+                string strHtml5B = Path.Combine(env.Dir, "表五乙.html");
+                Click(main, "网页", Tick("关闭", "chkEditTable5B"), FileName(strHtml5B));
+                strText = File.ReadAllText(strHtml5B);
+                Assert.Contains(">按合同(不计列)</td>", strText);
+                Assert.Contains(Amount(12345678.9), strText);
+                Assert.Equal("按合同", fee.Notes);
                 Close(main, f => Press(f, "No"));
             }
         }
