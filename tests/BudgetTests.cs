@@ -433,7 +433,7 @@ namespace ElnoTro.Tests
                 Assert.Equal(11, table.Columns.Count);
                 Assert.Equal("甲", table.Rows[0][1]);
                 int iBuild = 2 + (int)BudgetSummaryOP.SummaryFees.BuildFee;
-                Assert.Equal((float)Fee(a, "建筑安装工程费").FeeValue, (float)table.Rows[0][iBuild]);
+                Assert.Equal(Fee(a, "建筑安装工程费").FeeValue, (double)table.Rows[0][iBuild]);
                 Assert.Equal(strA, read.SummaryOP.GetSouseBudgetID(0));
             }
         }

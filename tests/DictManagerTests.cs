@@ -244,6 +244,21 @@ namespace ElnoTro.Tests
                     Assert.Equal(group.CommGroupID, Field<ArrayList>(f, "m_arrCommCates").Cast<EntityCommunicateIncName>()
                         .Single(c => c.FromIncName == "移动示例分公司").CommGroupID);
                 });
+                // the client and then its group deleted and saved at once: both are gone on reopen
+                Assert.Empty(Open<XFrmClient>(false, f => f.ShowDialog(), f =>
+                {
+                    GridView groups = Field<GridView>(f, "devgvGroup"), clients = Field<GridView>(f, "devgvCompany");
+                    groups.Focus();
+                    groups.FocusedRowHandle = Enumerable.Range(0, groups.RowCount)
+                        .Single(i => (groups.GetRow(i) as EntityCommGroup).CommGroupFName == "中国移动通信集团公司");
+                    clients.Focus();
+                    Click(f, "tbiBtnDel_ItemClick");
+                    groups.Focus();
+                    Click(f, "tbiBtnDel_ItemClick");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }));
+                Open<XFrmClient>(false, f => f.ShowDialog(), f =>
+                    Assert.DoesNotContain("中国移动通信集团公司", Field<ArrayList>(f, "m_arrCommGroups").Cast<EntityCommGroup>().Select(g => g.CommGroupFName)));
             }
         }
 

@@ -224,6 +224,15 @@ namespace ElnoTro.Tests
                     Assert.Equal("GL-服务器改", main.Budget.BudgetNo);
                     EntityFeeRate stepped = main.Budget.FeeRates.Cast<EntityFeeRate>().First(r => r.FeeRateName == "文明施工费费率");
                     Assert.Equal(new[] { 7.0, 250 }, new[] { ((EntityFeeRateItem)stepped.SectionItems[0]).StartValue, stepped.LastIncX });
+                    // 16 x 16.4 man-days take no small-job adjustment: its saved row is deleted on the server.
+                    Assert.Single(((EntityProjManDayNo)main.Budget.ProjManDayNos[0]).ProjManDayAdjs);
+                    Table(main, "xtbpgTable3A");
+                    Type(View(main, "devgcTable3A"), "Amount", 16.0);
+                    Click(main, "保存");
+                    Click(main, "关闭");
+                    Focus(list, strName);
+                    Handler(main, "cmiOpen_ItemClick");
+                    Assert.Empty(((EntityProjManDayNo)main.Budget.ProjManDayNos[0]).ProjManDayAdjs);
                     Click(main, "关闭");
 
                     // Another operator's budget stays; the administrator's own goes.
