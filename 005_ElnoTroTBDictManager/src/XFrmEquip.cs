@@ -1035,6 +1035,7 @@ namespace ElnoTro.TBDictManager
 
             this.m_arrDelDictItemList = new ArrayList();
             this.m_arrDelEquipMaterialList = new ArrayList();
+            this.m_arrEquipMaterialList = new ArrayList();
             this.m_bSaved = true;
         }
         
