@@ -108,8 +108,22 @@ namespace ElnoTro.Tests
                     view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColName"), "公里");
                     Click(f, "tbiBtnSave_ItemClick");
                 }));
+                // A unit deleted, 刷新 answered No, then another unit saved: the discarded deletion is not saved.
+                Assert.Equal(new[] { "您当前的数据已经修改，是否保存数据？" }, Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
+                {
+                    GridView view = Field<GridView>(f, "devGVUnit");
+                    view.FocusedRowHandle = 0;
+                    Click(f, "tbiBtnDel_ItemClick");
+                    Click(f, "tbiBtnRefresh_ItemClick");
+                    Click(f, "tbiBtnAdd_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "ColName"), "百米");
+                    Click(f, "tbiBtnSave_ItemClick");
+                }, false));
                 Open<XFrmUnit>(false, f => f.ShowWindow(), f =>
                     Assert.Contains("公里", Field<ArrayList>(f, "m_arrUnitList").Cast<EntityCodeItem>().Select(u => u.CodeItemName)));
+                DataTable dt;
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CodeItemName from CodeItem where CodeItemName in ('米', '百米') order by CodeId", out dt));
+                Assert.Equal(new object[] { "米", "百米" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 
@@ -179,6 +193,20 @@ namespace ElnoTro.Tests
                 Assert.Equal(new object[] { "聚乙烯塑料管", "钢绞线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CodeId from CodeItem where CodeId in (@p0, @p1)", out dt, strLibrary, strType));
                 Assert.Equal(0, dt.Rows.Count);
+                // A name edited, 刷新 answered No, then a row added and saved: the discarded edit is not saved.
+                messages = Open<XFrmEquip>(false, f => f.ShowWindow(ENUM_DICT_TYPE.MATERIAL), f =>
+                {
+                    GridView view = Field<GridView>(f, "devgvEquip");
+                    view.SetRowCellValue(0, Field<GridColumn>(f, "colEquipName"), "改名料");
+                    Field<TreeView>(f, "trvequipment").Focus();
+                    Click(f, "tbiRefresh_ItemClick");
+                    Click(f, "tbiNewEquip_ItemClick");
+                    view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "铜线");
+                    Click(f, "tbiSave_ItemClick");
+                }, false);
+                Assert.Equal(new[] { "当前数据已修改，是否保存修改？" }, messages);
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select EmName from Code_EquiMaterial where EmName in ('改名料', '铜线')", out dt));
+                Assert.Equal(new object[] { "铜线" }, dt.Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 
@@ -302,8 +330,17 @@ namespace ElnoTro.Tests
                     Click(f, "btnIn_Click");
                     Click(f, "tbiSave_ItemClick");
                 }));
+                // All specialities taken out of a saved rate: 保存 refuses, closing without saving keeps them.
+                Assert.Equal(new[] { "费率至少要有一个专业！", "当前数据发生改变，您是否要保存数据？" }, Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
+                {
+                    Click(f, "btnAllOut_Click");
+                    Click(f, "tbiSave_ItemClick");
+                }, false));
                 Open<XFrmFeeRate>(false, f => f.ShowWindow(null), f =>
                     Assert.Single(Field<ArrayList>(f, "m_arrFeeRateList").Cast<EntityFeeRate>().Single(r => r.FeeRateName == "施工队伍调遣费费率").FeeRateCatalogList));
+                DataTable dt;
+                Assert.True(new CDataSet(GlobalVariables.GlobalLocalCon).Open("select CatalogId from FeeRateCatalog where FeeRateId = 1", out dt));
+                Assert.Equal(1, dt.Rows.Count);
             }
         }
 
