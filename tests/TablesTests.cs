@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -9,6 +10,7 @@ using DevExpress.XtraTab;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonControl;
 using ElnoTro.TBCommonIO;
+using ElnoTro.TBDBOP;
 using ElnoTro.TBTables;
 using Xunit;
 using static ElnoTro.Tests.Budgets;
@@ -196,7 +198,7 @@ namespace ElnoTro.Tests
         [Fact]
         public void Table4ARowsAddedCopiedPastedAndDeletedChangeTheTotals()
         {
-            using (new TestEnv())
+            using (TestEnv env = new TestEnv())
             {
                 XUtlTable4Base table4A = Table4A(NewBudget());
                 GridView view = Field<GridView>(table4A, "devgvTable4");
@@ -241,6 +243,26 @@ namespace ElnoTro.Tests
                 Answer(() => ClickItem(table4A, "cmiDelete"), box => box.DialogResult = DialogResult.OK);
                 Assert.Equal(strSum, txtSum.Text);
                 Assert.Equal(double.Parse(strSum), Fee(table4A.BudgetOP, "国内主要设备购置费").FeeValue, 6);
+
+                // A saved page 页1 deleted and a new page added, again named 页1: its rows count once in its total.
+                Answer(() => ClickItem(table4A, "cmiNewEmNo"), dlg => Field<SimpleButton>(dlg, "sBtnOK").PerformClick());
+                TBBudgetIO io = new TBBudgetIO();
+                Assert.True(io.Create(Path.Combine(env.Dir, "甲.TB")));
+                table4A.BudgetOP.IO = io;
+                Assert.True(table4A.BudgetOP.WriteBudget());
+                io.Close();
+                pages.SelectedTabPageIndex = 1;
+                Call(pages, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 3, pages.Height - 3, 0));
+                Field<DevExpress.XtraBars.PopupMenu>(table4A, "cmuMain").HidePopup();
+                Answer(() => ClickItem(table4A, "cmiDelete"), box => box.DialogResult = DialogResult.OK);
+                Answer(() => ClickItem(table4A, "cmiNewEmNo"), dlg => Field<SimpleButton>(dlg, "sBtnOK").PerformClick());
+                pages.SelectedTabPageIndex = 1;
+                Assert.Equal("页1", pages.SelectedTabPage.Text);
+                Assert.True(table4A.DoNew());
+                view.SetRowCellValue(0, Field<GridColumn>(table4A, "colNum"), 2.0);
+                view.SetRowCellValue(0, Field<GridColumn>(table4A, "colPrice"), 20.0);
+                view.SetRowCellValue(0, Field<GridColumn>(table4A, "colNum"), 1.0);
+                Assert.Equal("20", txtStotal.Text);
 
                 // The 费用 check of the main window hides the fee panel and reads it back.
                 Assert.True(table4A.FeeViewVisable);
@@ -336,6 +358,13 @@ namespace ElnoTro.Tests
                 grid.Refresh();
                 Application.DoEvents();
                 Assert.Matches(@"^组: 小计\s+组合计: 350\|组: 小计\s+组合计: 100000\|$", strGroupTexts);
+                // 删除 with only the group row selected deletes no row.
+                grid.Focus();
+                view.ClearSelection();
+                view.FocusedRowHandle = -1;
+                view.SelectRow(-1);
+                Assert.True(table4A.DoDelete());
+                Assert.Equal(3, view.DataRowCount);
                 // The lower subtotal deleted, the tab switched, then the only one left deleted: no group comes back on the
                 // next switch.
                 XtraTabControl types = Field<XtraTabControl>(table4A, "xtraTabCtlTable4");
