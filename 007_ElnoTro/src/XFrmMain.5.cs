@@ -488,6 +488,7 @@ namespace ElnoTro
                 this.devgvResourceBudget.FocusedRowHandle);
             if (dr == null)
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
 
@@ -510,6 +511,7 @@ namespace ElnoTro
                 this.devgvResourceBudget.FocusedRowHandle);
             if (dr == null)
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
 
@@ -572,6 +574,7 @@ namespace ElnoTro
             int[] rowHandles = this.devgvResourceBudget.GetSelectedRows();
             if (rowHandles.Length == 0)
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
 
@@ -593,7 +596,8 @@ namespace ElnoTro
                         if (GlobalVariables.GlobalOperator.O_ID.ToString()
                             != strEOPerCode)
                         {
-                            return;
+                            MessageBox.Show("不能删除其他用户的概预算!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
                         }
                     }
 
@@ -602,6 +606,7 @@ namespace ElnoTro
             }
             else
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
 
