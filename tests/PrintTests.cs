@@ -249,6 +249,12 @@ namespace ElnoTro.Tests
                 Assert.Equal("累计工日调整", adjusted.ProjName);
                 Assert.Equal(0.15 * 11 + 0.15 * 4.5, adjusted.Artificer, 6);
                 Assert.Empty(page.ProjManDayAdjs);
+                // With the listed files gone none is read: the merge is refused and writes nothing.
+                File.Delete(files[0]);
+                File.Delete(files[1]);
+                string strNone = Path.Combine(env.Dir, "汇总2.TB");
+                Click(main, "汇总概预算", FileName(strNone), f => f.Close());
+                Assert.False(File.Exists(strNone));
                 Close(main, f => Press(f, "No"));
             }
         }

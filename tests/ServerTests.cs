@@ -235,10 +235,11 @@ namespace ElnoTro.Tests
                     Assert.Empty(((EntityProjManDayNo)main.Budget.ProjManDayNos[0]).ProjManDayAdjs);
                     Click(main, "关闭");
 
-                    // Another operator's budget stays; the administrator's own goes.
+                    // Another operator's budget stays, with a message; the administrator's own goes.
                     Focus(list, Duct);
-                    Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"));
+                    Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"), f => Press(f, "OK"));
                     Assert.Contains(Duct, ServerBudgets());
+                    Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
                     Focus(list, strName);
                     Handler(main, "cmiDelete_ItemClick", f => Press(f, "OK"));
                     Assert.DoesNotContain(strName, ServerBudgets());
@@ -300,6 +301,16 @@ namespace ElnoTro.Tests
             using (TestEnv env = new TestEnv())
             {
                 XFrmMain main = StartAsAdministrator();
+                // 打开 on a found budget opens that one; 删除 cancelled deletes nothing: both leave the local connection current.
+                Find<Control>(main, "txtBudgetName").Text = "管道";
+                Handler(main, "btnSearch_Click");
+                Focus(View(main, "devgcSearchResult"), Duct);
+                Handler(main, "cmiSearchOpen_ItemClick");
+                Assert.Equal(Duct, main.Budget.BudgetName);
+                Click(main, "关闭");
+                Handler(main, "cmiSearchDelete_ItemClick", f => Press(f, "Cancel"));
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                Find<Control>(main, "txtBudgetName").Text = "";
                 // 查询 (the search panel sits in the auto-hidden dock container): with no condition it is refused.
                 Handler(main, "btnSearch_Click", f => f.Close());
                 Find<Control>(main, "txtBudgetName").Text = "光缆线路";
