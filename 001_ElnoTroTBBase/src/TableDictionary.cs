@@ -148,7 +148,7 @@ namespace ElnoTro.TBBase
         Create = Add,
         STATE_NEW = Add,
         NewState = Add,
-        STATELESS = Add, //XUtlTable4.4: 未保存的直接移除
+        STATELESS = Add, //XUtlTable4.Pages: 未保存的直接移除
         /// <summary>
         /// 删除状态
         /// </summary>
@@ -401,7 +401,7 @@ namespace ElnoTro.TBBase
         EN_MATERIAL = EmNosMaterial,
         Material = EmNosMaterial,
         enno_main_material = EmNosMaterial,
-        ENTYPE_TABLE4 = EmNosMaterial, //XUtlTable4.8: 有归并行的材料表
+        ENTYPE_TABLE4 = EmNosMaterial, //XUtlTable4.SubtotalEvents: 有归并行的材料表
         ENTYPEID_MATERIAL = EmNosMaterial,
         /// <summary>
         /// 需要安装的光缆、电缆

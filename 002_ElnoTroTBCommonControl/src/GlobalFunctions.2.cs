@@ -1,6 +1,0 @@
-namespace ElnoTro.TBCommonControl
-{
-	public partial class GlobalFunctions
-	{
-	}
-}
