@@ -40,7 +40,7 @@ namespace TeleBudget.TBDictDBOP
         {
             p_em = new CodeEquiMaterial();
             if (!GetEntity(p_em, "select * from Code_EquiMaterial where EmType = @p0 and EmName = @p1 and coalesce(Standard, '') = @p2 and coalesce(MetricUnit, '') = @p3 order by EmId",
-                2, p_strName ?? "", p_strStandard ?? "", p_strMetricUnit ?? ""))
+                (int)EMTYPES.Material, p_strName ?? "", p_strStandard ?? "", p_strMetricUnit ?? ""))
             {
                 p_em = null;
                 return false;
@@ -82,7 +82,7 @@ namespace TeleBudget.TBDictDBOP
         /// </summary>
         public static bool GetRationMaterial(int p_iEmType, ref DataTable p_table)
         {
-            string strLinkTable = p_iEmType == 3 ? "RATIEQIPMENT" : (p_iEmType == 5 ? "RATIEQIPMENT2" : "RatiMaterial");
+            string strLinkTable = p_iEmType == (int)EMTYPES.Machine ? "RATIEQIPMENT" : (p_iEmType == (int)EMTYPES.Instrument ? "RATIEQIPMENT2" : "RatiMaterial");
             return GetDataTable(out p_table, "select P.RationID, P.I_Name, P.MetricUnit, P.Artificer, P.CommWorker, P.Notes, R.EMID EmID"
                 + " from ProjRation P, " + strLinkTable + " R, Code_EquiMaterial E"
                 + " where P.TypeId = R.TypeId and P.R_ID = R.R_ID and E.EmId = R.EMID and E.EmType = @p0 order by P.RationID", p_iEmType);
@@ -103,7 +103,7 @@ namespace TeleBudget.TBDictDBOP
         /// </summary>
         public static bool GetEquipmentDataTableByCatalogName(string p_strCatalogName, ref DataTable p_table)
         {
-            return GetEmTableByCatalogName(1, (int)ENUM_DICT_TYPE.EquipmentCatalog, p_strCatalogName, out p_table);
+            return GetEmTableByCatalogName((int)EMTYPES.Equipment, (int)ENUM_DICT_TYPE.EquipmentCatalog, p_strCatalogName, out p_table);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace TeleBudget.TBDictDBOP
         /// </summary>
         public static bool GetMaterialDataTableByCatalogName(string p_strCatalogName, ref DataTable p_table)
         {
-            return GetEmTableByCatalogName(2, (int)ENUM_DICT_TYPE.MaterialCatalog, p_strCatalogName, out p_table);
+            return GetEmTableByCatalogName((int)EMTYPES.Material, (int)ENUM_DICT_TYPE.MaterialCatalog, p_strCatalogName, out p_table);
         }
 
         private static bool GetEmTableByCatalogName(int p_iEmType, int p_iCatalogType, string p_strCatalogName, out DataTable p_table)
@@ -127,12 +127,12 @@ namespace TeleBudget.TBDictDBOP
 
         public static bool GetAllMachineDataTable(ref DataTable p_table)
         {
-            return GetDataTable(out p_table, "select " + m_strEmFields + ", CateNo2 \"CateNo2\" from Code_EquiMaterial where EmType = @p0 order by EmId", 3);
+            return GetDataTable(out p_table, "select " + m_strEmFields + ", CateNo2 \"CateNo2\" from Code_EquiMaterial where EmType = @p0 order by EmId", (int)EMTYPES.Machine);
         }
 
         public static bool GetAllInstrumentDataTable(ref DataTable p_table)
         {
-            return GetDataTable(out p_table, "select " + m_strEmFields + ", CateNo2 \"CateNo2\" from Code_EquiMaterial where EmType = @p0 order by EmId", 5);
+            return GetDataTable(out p_table, "select " + m_strEmFields + ", CateNo2 \"CateNo2\" from Code_EquiMaterial where EmType = @p0 order by EmId", (int)EMTYPES.Instrument);
         }
     }
 }
