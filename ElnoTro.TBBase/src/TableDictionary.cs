@@ -446,6 +446,6 @@ namespace ElnoTro.TBBase
     /// </summary>
     public enum ENUM_MATERIAL_TYPE
     {
-        MACHINE = (int)EMTYPES.Instrument
+        INSTRUMENT = (int)EMTYPES.Instrument
     }
 }

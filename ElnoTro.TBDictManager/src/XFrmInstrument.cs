@@ -106,7 +106,7 @@ namespace ElnoTro.TBDictManager
                     return;
                 instrument.EmID = nID;
 
-                instrument.EmType = (int)ENUM_MATERIAL_TYPE.MACHINE; 
+                instrument.EmType = (int)ENUM_MATERIAL_TYPE.INSTRUMENT; 
                 instrument.State = ENUM_ENTITY_STATE.NEW;                 
                 
                 if (false == m_arrInstrument.Contains(instrument))
@@ -321,10 +321,10 @@ namespace ElnoTro.TBDictManager
         private bool LoadMashineInfo()
         {
             this.m_arrInstrument.Clear();
-            this.cemOP.GetAllEquiMaterial((int)ENUM_MATERIAL_TYPE.MACHINE, ref m_arrInstrument);
+            this.cemOP.GetAllEquiMaterial((int)ENUM_MATERIAL_TYPE.INSTRUMENT, ref m_arrInstrument);
 
             DataTable tableRation = new DataTable();
-            CodeEquiMaterialOP.GetRationMaterialTable((int)ENUM_MATERIAL_TYPE.MACHINE, ref tableRation);
+            CodeEquiMaterialOP.GetRationMaterialTable((int)ENUM_MATERIAL_TYPE.INSTRUMENT, ref tableRation);
             SetRationFieldName(tableRation);
             this.devgcRation.DataSource = null;
             this.devgcRation.DataSource = tableRation; 
