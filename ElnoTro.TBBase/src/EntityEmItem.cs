@@ -214,7 +214,7 @@ namespace ElnoTro.TBBase
                     return _StrTotalPrice;
                 else
                 {
-                    string _StrReturnValue = string.Format("{0:N}", Convert.ToDouble(m_emItem.TotalPrice.ToString()));
+                    string _StrReturnValue = string.Format("{0:N}", m_emItem.TotalPrice);
                     return _StrReturnValue;
                 }
             }
@@ -228,7 +228,7 @@ namespace ElnoTro.TBBase
                     return _StrTotalPriceU;
                 else
                 {
-                    string _StrReturnValue = string.Format("{0:N}", Convert.ToDouble(m_emItem.TotalPriceU.ToString()));
+                    string _StrReturnValue = string.Format("{0:N}", m_emItem.TotalPriceU);
                     return _StrReturnValue;
                 }
             }

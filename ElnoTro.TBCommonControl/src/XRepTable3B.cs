@@ -381,7 +381,7 @@ namespace ElnoTro.TBCommonControl
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEqT.ToString()));
+                                cell9.Text = string.Format("{0:N}", _dEqT);
 
                         }
                         if (i == iCount - 2)
@@ -391,7 +391,7 @@ namespace ElnoTro.TBCommonControl
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEq.ToString()));
+                                cell9.Text = string.Format("{0:N}", _dEq);
 
                         }
                     }
@@ -404,7 +404,7 @@ namespace ElnoTro.TBCommonControl
                                 cell9.Text = "";
                             }
                             else
-                                cell9.Text = string.Format("{0:N}", Convert.ToDouble(_dEq.ToString()));
+                                cell9.Text = string.Format("{0:N}", _dEq);
                         }
                     }
                     XRTableRow row = new XRTableRow();

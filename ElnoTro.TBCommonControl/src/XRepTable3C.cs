@@ -487,7 +487,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2T.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", _dEq2T);
                             }
 
                         }
@@ -499,7 +499,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", _dEq2);
                             }
 
                         }
@@ -514,7 +514,7 @@ namespace ElnoTro.TBCommonControl
                             }
                             else
                             {
-                                ntable2Cell10.Text = string.Format("{0:N}", Convert.ToDouble(_dEq2.ToString()));
+                                ntable2Cell10.Text = string.Format("{0:N}", _dEq2);
                             }
                         }
                     }

@@ -1450,13 +1450,13 @@ namespace ElnoTro.TBCommonControl {
                     if(m_bIsDraw) {
                         if(i == iCount - 2) {
                             if(fTotalValueU != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValueU.ToString()));
+                                xrTableCell2.Text = String.Format("{0:N}", fTotalValueU);
                             } else {
                                 xrTableCell2.Text = "";
                             }
                         } else if(i == iCount - 1) {
                             if(fAllTotalValueU != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fAllTotalValueU.ToString()));
+                                xrTableCell2.Text = String.Format("{0:N}", fAllTotalValueU);
                             } else {
                                 xrTableCell2.Text = "";
                             }
@@ -1464,7 +1464,7 @@ namespace ElnoTro.TBCommonControl {
                     } else {
                         if(i == iCount - 1) {
                             if(fTotalValueU != 0) {
-                                xrTableCell2.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValueU.ToString()));
+                                xrTableCell2.Text = String.Format("{0:N}", fTotalValueU);
                             } else {
                                 xrTableCell2.Text = "";
                             }
@@ -1478,13 +1478,13 @@ namespace ElnoTro.TBCommonControl {
                     if(m_bIsDraw) {
                         if(i == iCount - 2) {
                             if(fTotalValue != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValue.ToString()));
+                                xrTableCell43.Text = String.Format("{0:N}", fTotalValue);
                             } else {
                                 xrTableCell43.Text = "";
                             }
                         } else if(i == iCount - 1) {
                             if(fAllTotalValue != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fAllTotalValue.ToString()));
+                                xrTableCell43.Text = String.Format("{0:N}", fAllTotalValue);
                             } else {
                                 xrTableCell43.Text = "";
                             }
@@ -1492,7 +1492,7 @@ namespace ElnoTro.TBCommonControl {
                     } else {
                         if(i == iCount - 1) {
                             if(fTotalValue != 0) {
-                                xrTableCell43.Text = String.Format("{0:N}", Convert.ToDouble(fTotalValue.ToString()));
+                                xrTableCell43.Text = String.Format("{0:N}", fTotalValue);
                             } else {
                                 xrTableCell43.Text = "";
                             }
