@@ -535,7 +535,7 @@ namespace ElnoTro.TBTables
                 for (int j = 0; j < psEntiy.EmItems.Count; j++)
                 {
                     EntityEmItem psEmItem = psEntiy.EmItems[j] as EntityEmItem;
-                    if ((bool)psEmItem.IsSumValue)
+                    if (psEmItem.IsSumValue)
                         psEmItem.Amout = 0;
                 }
             }
@@ -594,9 +594,9 @@ namespace ElnoTro.TBTables
                 for (int j = 0; j < psEntiy.EmItems.Count; j++)
                 {
                     EntityEmItem psEmItem = psEntiy.EmItems[j] as EntityEmItem;
-                    if ((bool)psEmItem.IsSumValue)
+                    if (psEmItem.IsSumValue)
                     {
-                        if ((double)psEmItem.Amout == 0)
+                        if (psEmItem.Amout == 0)
                         {
                             if (psEmItem.State == ENUM_ENTITY_STATE.STATELESS)
                             {
@@ -616,15 +616,15 @@ namespace ElnoTro.TBTables
                             {
                                 if (psItem.Num1 > 0)
                                 {
-                                    psEmItem.Amout = Calculate.UpRound((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.UpRound(psEmItem.Amout, (int)psItem.Num1);
                                 }
                                 else if (psItem.Num1 == 0)
                                 {
-                                    psEmItem.Amout = Calculate.Round((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.Round(psEmItem.Amout, (int)psItem.Num1);
                                 }
                                 else if (psItem.Num1 < 0)
                                 {
-                                    psEmItem.Amout = Calculate.DownRound((double)psEmItem.Amout, (int)psItem.Num1);
+                                    psEmItem.Amout = Calculate.DownRound(psEmItem.Amout, (int)psItem.Num1);
                                 }
                                 psEmItem.TotalPrice = psEmItem.Amout * psEmItem.Price * psEmItem.AdjValue;
 
