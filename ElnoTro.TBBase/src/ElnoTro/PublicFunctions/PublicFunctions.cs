@@ -376,11 +376,7 @@ namespace ElnoTro.PublicFunctions
 			try
 			{
 				Type t = p_objEntity.GetType();
-				object pV1 = t.InvokeMember( p_strPropertyName , System.Reflection.BindingFlags.GetProperty, null , p_objEntity, null);
-				if(pV1 == null)
-				{
-					return true;
-				}
+				t.InvokeMember( p_strPropertyName , System.Reflection.BindingFlags.GetProperty, null , p_objEntity, null);
 				return true;
 			}
 			catch
