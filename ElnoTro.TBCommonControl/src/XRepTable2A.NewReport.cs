@@ -59,8 +59,8 @@ namespace ElnoTro.TBCommonControl
 			// to cells xrtcNN (display name) and xrtcNNNN (amount), e.g. ProjFees[5] fills xrtc05
 			// and xrtc0505, so the list order must match the printed row order.
 			xrNew.xrtc00.Text = ((EntityFee)p_entBudget.ProjFees[0]).FeeDepDisplay;
-			// No format string is given, so the amount shows in its default text form for the
-			// current culture, with no fixed decimals or grouping.
+			// No format string is given here: xrTable3_BeforePrint formats the amount cells with "N"
+			// before they print.
 			xrNew.xrtc0000.Text = ((EntityFee)p_entBudget.ProjFees[0]).FeeValue.ToString();
 			xrNew.xrtc01.Text = ((EntityFee)p_entBudget.ProjFees[1]).FeeDepDisplay;
 			xrNew.xrtc0101.Text = ((EntityFee)p_entBudget.ProjFees[1]).FeeValue.ToString();

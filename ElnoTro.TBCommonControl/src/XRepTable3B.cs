@@ -187,7 +187,7 @@ namespace ElnoTro.TBCommonControl
                     }
                 }
 
-                //添加判断：如果实际行数是21的倍数则添加一行空白
+                //添加判断：如果实际行数是21的倍数，或最后一页只差一行满21行，则添加空白行
                 while (dt.Rows.Count % 21 == 0 || (dt.Rows.Count % 21 == 20 && iIndex == p_entBudget.ProjManDayNos.Count - 1))
                 {
                     DataRow drEp = dt.NewRow();

@@ -1212,7 +1212,7 @@ namespace ElnoTro.TBCommonControl {
                         }
                     }
                 }
-                //获取的是真的数据，如果不让其显示空白，加一行--给他加上空数据行，让底下单独的一行显示出来
+                //获取的是真的数据，如果不让其显示空白，加空行--给他加上空数据行，让底下的合计、总计两行显示出来
                 while(m_dt.Rows.Count % 21 == 0 || m_dt.Rows.Count % 21 == 20) {
                     System.Data.DataRow m_drBlank = m_dt.NewRow();
                     m_dt.Rows.Add(m_drBlank);

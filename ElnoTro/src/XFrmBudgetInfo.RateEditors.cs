@@ -263,7 +263,7 @@ namespace ElnoTro
 						if(designOtherName==null)
 							continue;
 						designOtherName = designOtherName.Trim();
-						// Stored names are trimmed and compared ignoring case. For example, typing
+						// Both names are trimmed and compared ignoring case. For example, typing
 						// "Fee" against a stored "fee " gives "fee" and "Fee", which are equal, so
 						// the edit is rejected.
 						if(string.Compare(designOtherName,strValue.Trim(),true)==0)
