@@ -107,7 +107,7 @@ namespace ElnoTro.Tests
                 Table(main, "xtbpgTable4A");
                 string strHtml4 = Path.Combine(env.Dir, "表四.html");
                 Click(main, "网页", Tick("关闭", "chkEdittable4Metarial"), FileName(strHtml4));
-                Assert.Contains(">" + string.Format("{0:N}", 1184154.83) + "</td>", File.ReadAllText(strHtml4));
+                Assert.Contains(Amount(1184154.83), File.ReadAllText(strHtml4));
 
                 // 表五乙 marks a fee left out of the total in its printed note only, and prints its full amount.
                 EntityFee fee = new EntityFee { FeeName = "引进设备检验费", FeeValue = 12345678.9, IsInclude = false, Notes = "按合同" };

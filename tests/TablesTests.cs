@@ -124,7 +124,7 @@ namespace ElnoTro.Tests
                 GridView view = Field<GridView>(table3A, "devgvTable3A");
                 view.FocusedRowHandle = 0;
                 GridView materials = Field<GridView>(table3A, "devgvMaterial");
-                Assert.Equal(2030.0, (double)(Row(materials, "EmName", "光缆") as EntityProjManDayTemp).Amount, 6);
+                Assert.Equal(2030.0, (Row(materials, "EmName", "光缆") as EntityProjManDayTemp).Amount, 6);
                 Assert.True(table3A.ChangeFlag);
 
                 // Tables 3B and 3C: 3 x 0.5 x 242 and 3 x (0.2 x 153 + 0.3 x 168).
