@@ -288,15 +288,7 @@ namespace ElnoTro.TBDictManager
             {
                 m_arrModifyCommCates.Add(entity);
             }
-            EntityCommGroup commGroup = devgvGroup.GetRow(devgvGroup.FocusedRowHandle) as EntityCommGroup;
-            if (commGroup.CommGroupFName == "(全部)")
-            {
-                ShowAllCommCate();
-            }
-            else
-            {
-                ShowCommCate();
-            }
+            ShowFocusedCommCate();
                 
             //定位
             devgvCompany.FocusedRowHandle = devgvCompany.RowCount - 1;
