@@ -250,6 +250,7 @@ namespace ElnoTro.Tests
                 BudgetOP read = Open(strFile);
                 EntityProjManDayNo page = read.Budget.ProjManDayNos[0] as EntityProjManDayNo;
                 Assert.True(Table3OP.DeleteManDay(page, page.ProjManDays[0] as EntityManDay));
+                (page.ProjManDays[1] as EntityManDay).Notes = "改"; // the row after the deleted one changed too
                 UpdateManDays(read);
                 Recalculate(read);
                 Assert.Equal(Round2(48 * 4.5 * 1.15), Fee(read, "人工费").FeeValue, 9);
@@ -263,6 +264,7 @@ namespace ElnoTro.Tests
                 Assert.True(read.WriteBudget());
                 (read.IO as TBBudgetIO).Close();
                 Assert.Single(page.ProjManDays);
+                Assert.Equal(ENUM_ENTITY_STATE.NoChange, (page.ProjManDays[0] as EntityManDay).State); // saved, not skipped
 
                 BudgetOP again = Open(strFile);
                 page = again.Budget.ProjManDayNos[0] as EntityProjManDayNo;

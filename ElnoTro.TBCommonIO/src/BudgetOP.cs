@@ -411,18 +411,18 @@ namespace ElnoTro.TBCommonIO
 			// reset states
 			m_entityBudget.State = ElnoTro.TBBase.ENUM_ENTITY_STATE.esNochanage;
 			SetTBObjectsState(m_entityBudget.FeesForAll, TBBase.ENUM_ENTITY_STATE.esNochanage);
-			for (int i = 0; i < m_entityBudget.FeeRates.Count; i++)
+			for (int i = m_entityBudget.FeeRates.Count - 1; i >= 0; i--)
 			{
 				TBBase.EntityFeeRate entFeeRate = m_entityBudget.FeeRates[i] as TBBase.EntityFeeRate;
 				SetTBObjectState(m_entityBudget.FeeRates, entFeeRate, TBBase.ENUM_ENTITY_STATE.esNochanage);
 				SetTBObjectsState(entFeeRate.FeeRateItemList, TBBase.ENUM_ENTITY_STATE.esNochanage);
 				SetTBObjectsState(entFeeRate.FeeRateCatalogList, TBBase.ENUM_ENTITY_STATE.esNochanage);
 			}
-			for (int i = 0; i < m_entityBudget.ProjManDayNos.Count; i++)
+			for (int i = m_entityBudget.ProjManDayNos.Count - 1; i >= 0; i--)
 			{
 				TBBase.EntityProjManDayNo entProjManDayNo = m_entityBudget.ProjManDayNos[i] as TBBase.EntityProjManDayNo;
 				SetTBObjectState(m_entityBudget.ProjManDayNos, entProjManDayNo, TBBase.ENUM_ENTITY_STATE.esNochanage);
-				for (int k = 0; k < entProjManDayNo.ProjManDays.Count; k++)
+				for (int k = entProjManDayNo.ProjManDays.Count - 1; k >= 0; k--)
 				{
 					TBBase.EntityManDay entManDay = entProjManDayNo.ProjManDays[k] as TBBase.EntityManDay;
 					SetTBObjectState(entProjManDayNo.ProjManDays, entManDay, TBBase.ENUM_ENTITY_STATE.esNochanage);
@@ -447,7 +447,7 @@ namespace ElnoTro.TBCommonIO
 			aryEmNoss[9] = m_entityBudget.EmNosCableForeign;
 			foreach(System.Collections.ArrayList arrEmNo in aryEmNoss)
 			{
-				for (int k = 0; k < arrEmNo.Count; k++)
+				for (int k = arrEmNo.Count - 1; k >= 0; k--)
 				{
 					TBBase.EntityEmNo entEmNo = arrEmNo[k] as TBBase.EntityEmNo;
 					SetTBObjectState(arrEmNo, entEmNo, TBBase.ENUM_ENTITY_STATE.esNochanage);
