@@ -323,6 +323,8 @@ namespace ElnoTro.Tests
             using (new TestEnv())
             {
                 BudgetOP op = NewBudget();
+                op.Undo(); // nothing to undo yet: no step, no change
+                Assert.False(op.CanUndo);
                 for (int i = 1; i <= 12; i++)
                 {
                     op.PushUndoList();

@@ -117,7 +117,7 @@ namespace ElnoTro.TBCommonIO
 
 		public void Undo()
 		{
-			if (_arrUndoList[_iCurPosition] != m_entityBudget)
+			if (_iCurPosition >= 0 && _arrUndoList[_iCurPosition] != m_entityBudget)
 			{
 				PushUndoList();
 			}
