@@ -318,6 +318,19 @@ namespace ElnoTro.Tests
         }
 
         [Fact]
+        public void FailedServerWriteOfANewBudgetLeavesNoRowBehind()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                GlobalVariables.GlobalRemoteCon = GlobalVariables.GlobalCon; // the local file stands in for the server
+                op.Budget.FeesForAll.Add(op.Budget.FeesForAll[0]); // a fee twice: the write fails after the budget row
+                Assert.False(BudgetOP.WriteBudget(op.Budget, false, op.Budget.BudgetId));
+                Assert.False(BudgetOP.CheckBudgetIsExistByID(op.Budget.BudgetId));
+            }
+        }
+
+        [Fact]
         public void UndoKeepsTenStepsAndANewStepDropsTheRedoSteps()
         {
             using (new TestEnv())

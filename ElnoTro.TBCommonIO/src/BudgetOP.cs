@@ -1553,9 +1553,9 @@ namespace ElnoTro.TBCommonIO
 				return false;
 			}
 			bool bBrokeDown = false;
+			TBBase.GlobalVariables.GlobalCon.BeginTrans();
 			if (p_bIsUpdate)
 			{
-				TBBase.GlobalVariables.GlobalCon.BeginTrans();
 				if (!TBDBOP.DBBudgetIO.DeleteAllBudgetInfo(p_strBudgetID))
 				{
 					bBrokeDown = true;
