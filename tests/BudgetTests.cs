@@ -425,6 +425,12 @@ namespace ElnoTro.Tests
                 }
                 Assert.Equal(1, iCount);
                 Assert.Equal(72, dest.FeesForAll.Count);
+                // a target given on a first merge takes the source's fees too
+                EntityBudget given, second;
+                Assert.True(BudgetOP.ReadBudget(files[0], 0, out given));
+                Assert.True(BudgetOP.ReadBudget(files[1], 0, out second));
+                Assert.True(new MergeBudgetOP().DoMerge(second, ref given));
+                Assert.Equal(72, given.FeesForAll.Count);
             }
         }
 

@@ -44,6 +44,13 @@ namespace ElnoTro.TBCommonIO
 				return false;
 			}
 
+			//首次归并到给定的p_dest时，先以p_dest作为首个概预算归并，建立目标费用体系
+			ElnoTro.TBBase.EntityBudget entFirst=null;
+			if(m_feeTree==null && p_dest!=null && DoMerge(p_dest,ref entFirst)==false)
+			{
+				return false;
+			}
+
 			//归并表3
 			if(MergerTable3(p_source,p_dest)==false)
 			{
