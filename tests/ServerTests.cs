@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DrabeNix.ADODB;
 using DrabeNix.Base;
+using DrabeNix.Functions;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
 using Xunit;
@@ -268,6 +269,11 @@ namespace ElnoTro.Tests
                 XFrmMain main = Start();
                 MethodInfo login = typeof(XFrmMain).GetMethod("RemoteLogin", BindingFlags.Instance | BindingFlags.NonPublic,
                     null, new[] { typeof(string), typeof(string) }, null);
+                // A server connect that failed (no such database) is tried again by the next switch to the server.
+                string strDBName = INIFun.IniReadValue(GlobalVariables.INIFileName, "DBConfig", "DBName");
+                INIFun.IniWriteValue(GlobalVariables.INIFileName, "DBConfig", "DBName", "无此库");
+                Assert.False(PublicFunOP.SetCurGloableCon(false));
+                INIFun.IniWriteValue(GlobalVariables.INIFileName, "DBConfig", "DBName", strDBName);
                 PublicFunOP.SetCurGloableCon(false);
                 Assert.False((bool)login.Invoke(main, new object[] { "1", new DES().EncryptString("wrong") }));
                 Assert.Null(GlobalVariables.GlobalOperator);

@@ -451,6 +451,7 @@ namespace ElnoTro.TBCommonIO
                     if (!GlobalVariables.GlobalRemoteCon.Connect(DataBaseType.SQLServer, strDBName, strUser, strPassword))
                     {
                         string strErrInfo = GlobalVariables.GlobalRemoteCon.ErrorInfo; 
+                        GlobalVariables.GlobalRemoteCon = null;
                         return false;
                     }
                 }
