@@ -319,6 +319,7 @@ namespace ElnoTro.Tests
                 Find<Control>(main, "txtBudgetName").Text = "";
                 // 查询 (the search panel sits in the auto-hidden dock container): with no condition it is refused.
                 Handler(main, "btnSearch_Click", f => f.Close());
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
                 Find<Control>(main, "txtBudgetName").Text = "光缆线路";
                 Handler(main, "btnSearch_Click");
                 GridView result = View(main, "devgcSearchResult");

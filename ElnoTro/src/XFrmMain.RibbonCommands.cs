@@ -521,8 +521,8 @@ namespace ElnoTro
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            // The search runs on the remote connection, which is switched back to local at the end
-            // of a completed search.
+            // The search runs on the remote connection, which is switched back to local before the
+            // handler returns.
             GlobalVariables.GlobalCon = GlobalVariables.GlobalRemoteCon;
             string l_strWhere = "";
             // Each filled field adds its own clause, and single quotes inside the value are
@@ -580,6 +580,7 @@ namespace ElnoTro
             if (l_strWhere.Trim() == "")
             {
                 MessageBox.Show("请填写查询条件!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
             DataTable l_dt = null  ;
