@@ -145,6 +145,11 @@ namespace ElnoTro.Tests
                 // 刷新 reloads the list from the server.
                 Handler(main, "cmiRefresh_ItemClick");
                 Assert.Contains(Cable, Names(list));
+                // 上传 and 下载 with their dialogs cancelled leave the local connection current.
+                Handler(main, "tbiBtnUpload_ItemClick", f => f.Close());
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
+                Handler(main, "tbiBtnDownload_ItemClick", f => f.Close());
+                Assert.Same(GlobalVariables.GlobalLocalCon, GlobalVariables.GlobalCon);
                 Close(main);
             }
         }

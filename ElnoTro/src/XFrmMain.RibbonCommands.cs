@@ -618,11 +618,13 @@ namespace ElnoTro
                 {
                     MessageBox.Show("更新出错!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     l_budgetOP.Budget = null;
+                    GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                     return;
                 }
             }
             else
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
             //加载服务器资源
@@ -758,6 +760,7 @@ namespace ElnoTro
             if (selection.Length == 0)
             {
                 MessageBox.Show("请选择要下载的概预算!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
             FolderBrowserDialog l_FBDlg = new FolderBrowserDialog();
@@ -767,6 +770,7 @@ namespace ElnoTro
             }
             else
             {
+                GlobalVariables.GlobalCon = GlobalVariables.GlobalLocalCon;
                 return;
             }
             // DoDownLoad's result is not checked, so a failed or declined row does not stop the
