@@ -108,6 +108,7 @@ namespace ElnoTro.Tests
                 string strHtml4 = Path.Combine(env.Dir, "表四.html");
                 Click(main, "网页", Tick("关闭", "chkEdittable4Metarial"), FileName(strHtml4));
                 Assert.Contains(Amount(1184154.83), File.ReadAllText(strHtml4));
+                Assert.Contains(Amount(338329.95), File.ReadAllText(strHtml4)); // its 338,329.95 m, past seven digits too
 
                 // 表五乙 marks a fee left out of the total in its printed note only, and prints its full amount.
                 EntityFee fee = new EntityFee { FeeName = "引进设备检验费", FeeValue = 12345678.9, IsInclude = false, Notes = "按合同" };

@@ -1112,7 +1112,7 @@ namespace ElnoTro.TBCommonControl
 			{
 				if (xrtcAmount.Text != "")
 				{
-					xrtcAmount.Text = string.Format("{0:N}", (Convert.ToSingle(xrtcAmount.Text)));
+					xrtcAmount.Text = string.Format("{0:N}", (Convert.ToDouble(xrtcAmount.Text)));
 				}
 			}
 
