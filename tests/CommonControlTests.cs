@@ -77,6 +77,12 @@ namespace ElnoTro.Tests
                 // Table 4B: titled as its own table, not as table 3.
                 Assert.True(XRepTable4B.NewEmNosMaterialForeignReport(op.Budget, out report));
                 Assert.Contains(Cell("引进器材" + GlobalConstant.GlobalBuildPhases[op.Budget.Phase] + "表(表四)乙"), Html(report, env.Dir));
+                // Two pages of it: the 总计 row under the last page only.
+                foreach (double d in new[] { 100, 200 })
+                    op.Budget.EmNosMaterialForeign.Add(new EntityEmNo { Rep4Name = "页" + d, AtotalPrice = d, EmItems = new ArrayList(), EmFees = new ArrayList(), EmGroups = new ArrayList() });
+                op.Budget.EmNosMaterialForeign.RemoveAt(0);
+                Assert.True(XRepTable4B.NewEmNosMaterialForeignReport(op.Budget, out report));
+                Assert.Single(Html(report, env.Dir).Split(new[] { Cell("总计") }, StringSplitOptions.None).Skip(1));
 
                 // Table 5A: 设计费 on 工程费.
                 Assert.True(XRepTable5A.NewReport(op.Budget, out report));

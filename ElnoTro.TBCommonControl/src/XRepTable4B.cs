@@ -1237,7 +1237,7 @@ namespace ElnoTro.TBCommonControl {
                 if(m_arrForeign.IndexOf(og_emNo) == m_arrForeign.Count - 1) {
                     m_bIsDraw = true;
                 } else {
-                    m_bIsDraw = true;
+                    m_bIsDraw = false;
                 }
                 xrTable3.CreateDocument();
                 p_xrNew.Pages.AddRange(xrTable3.Pages);
