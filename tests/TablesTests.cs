@@ -148,6 +148,9 @@ namespace ElnoTro.Tests
                 EntityTotalFee total = Row(Field<GridView>(table1, "devgvTable1"), "FeeName", "总计") as EntityTotalFee;
                 Assert.Equal(1331.93, Fee(op, "人工费").FeeValue, 6);
                 Assert.Equal(11610.84, total.BuildFee, 6);
+                // BudgetOP set to null: table 1 no longer shows the budget's rows.
+                table1.BudgetOP = null;
+                Assert.Equal(0, Field<GridView>(table1, "devgvTable1").RowCount);
             }
         }
 

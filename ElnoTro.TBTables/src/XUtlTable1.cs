@@ -49,9 +49,9 @@ namespace ElnoTro.TBTables
             set
             {
                 m_budgetOP = value;
+                devgcTable1.DataSource =null;
                 if (m_budgetOP != null && m_budgetOP.Budget != null)
                 {
-                    devgcTable1.DataSource =null;
                     devgcTable1.DataSource = m_budgetOP.Budget.TotalFees;
                 }
             }
