@@ -271,6 +271,18 @@ namespace ElnoTro.Tests
                 Assert.True(table4A.FeeViewVisable);
                 table4A.ShowPanelView(2, false);
                 Assert.False(table4A.FeeViewVisable);
+
+                // Text that is no number typed into the ticked 合计 (domestic, then foreign) is put back on leaving.
+                foreach (string strBox in new[] { "txtCTotalPrice", "txtCTotalPriceU" })
+                {
+                    XUtlTable4Base table4 = Table4A(NewBudget());
+                    table4.IsInCountry = strBox == "txtCTotalPrice";
+                    table4.UpdateView();
+                    Field<CheckEdit>(table4, strBox.Replace("txt", "chk")).Checked = true;
+                    Field<TextEdit>(table4, strBox).Text = "abc";
+                    Call(table4, strBox + "_Leave", table4, EventArgs.Empty);
+                    Assert.Equal("0", Field<TextEdit>(table4, strBox).Text);
+                }
             }
         }
 

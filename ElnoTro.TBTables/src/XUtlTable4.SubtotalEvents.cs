@@ -305,6 +305,9 @@ namespace ElnoTro.TBTables
         private void txtCTotalPriceU_Leave(object sender, EventArgs e)
         {
             EntityEmNo eNo = xtraTclPage.SelectedTabPage.Tag as EntityEmNo;
+            double dValue;
+            if (txtCTotalPriceU.Text != "" && !double.TryParse(txtCTotalPriceU.Text, out dValue))
+                txtCTotalPriceU.Text = eNo.CTotalPriceU.ToString();
             if (txtCTotalPriceU.Text != "")
                 eNo.CTotalPriceU = System.Convert.ToDouble(txtCTotalPriceU.Text);
 
@@ -330,6 +333,9 @@ namespace ElnoTro.TBTables
         private void txtCTotalPrice_Leave(object sender, EventArgs e)
         {
             EntityEmNo eNo = xtraTclPage.SelectedTabPage.Tag as EntityEmNo;
+            double dValue;
+            if(txtCTotalPrice.Text!="" && !double.TryParse(txtCTotalPrice.Text, out dValue))
+                txtCTotalPrice.Text = eNo.CTotalPrice.ToString();
             if(txtCTotalPrice.Text!="")
                 eNo.CTotalPrice = System.Convert.ToDouble(txtCTotalPrice.Text);
 
