@@ -418,5 +418,29 @@ namespace ElnoTro.Tests
                 Assert.Equal(30, (Row(view, "EmName", "镀锌铁线") as EntityEmItem).Amout, 6);
             }
         }
+
+        [Fact]
+        public void ChargeSettingRefusesAChildFeeWithoutNameUnderAnUnchangedFee()
+        {
+            using (new TestEnv())
+            {
+                BudgetOP op = NewBudget();
+                EntityFee parent = Fee(op, "建筑安装工程费");
+                parent.State = ENUM_ENTITY_STATE.Original;
+                XFrmChargeSetting frm = new XFrmChargeSetting();
+                // 添加 under 建筑安装工程费 and 确定 with the new fee unnamed: a warning, and the dialog stays until closed.
+                Answer(() => frm.ShowWindow(null, op), f =>
+                {
+                    DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(f, "treeListCharge");
+                    foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in tree.Nodes)
+                    {
+                        if (tree.GetDataRecordByNode(node) == parent) tree.SetFocusedNode(node);
+                    }
+                    Call(f, "btnAdd_Click", f, EventArgs.Empty);
+                    Call(f, "btnOk_Click", f, EventArgs.Empty);
+                }, box => box.Close(), f => f.Close());
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            }
+        }
     }
 }

@@ -389,12 +389,12 @@ namespace ElnoTro.TBTables
 						treeListCharge.ShowEditor();
 						return false;
 					}
-					if(node.HasChildren)
+				}
+				if(node.HasChildren)
+				{
+					if(!CheckSaveFee(node.Nodes))
 					{
-						if(!CheckSaveFee(node.Nodes))
-						{
-							return false;
-						}
+						return false;
 					}
 				}
 			}
