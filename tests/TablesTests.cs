@@ -266,6 +266,13 @@ namespace ElnoTro.Tests
                 view.SetRowCellValue(0, Field<GridColumn>(table4A, "colPrice"), 20.0);
                 view.SetRowCellValue(0, Field<GridColumn>(table4A, "colNum"), 1.0);
                 Assert.Equal("20", txtStotal.Text);
+                // Shown again by the main window: the strip stays on 页1 and its ticked 合计 is typed into 页1.
+                table4A.UpdateView();
+                Field<CheckEdit>(table4A, "chkCTotalPrice").Checked = true;
+                Field<TextEdit>(table4A, "txtCTotalPrice").Text = "30";
+                Call(table4A, "txtCTotalPrice_Leave", table4A, EventArgs.Empty);
+                Assert.Equal("页1", pages.SelectedTabPage.Text);
+                Assert.Equal(30, (table4A.BudgetOP.Budget.EmNosMain[2] as EntityEmNo).CTotalPrice);
 
                 // The 费用 check of the main window hides the fee panel and reads it back.
                 Assert.True(table4A.FeeViewVisable);

@@ -298,7 +298,7 @@ namespace ElnoTro.TBTables
 					DevExpress.XtraTab.XtraTabPage tabPage	= xtraTclPage.TabPages.Add(p_EmNo.Rep4Name);
 					tabPage.Tag							= p_EmNo;
 					tabPage.Text						= p_EmNo.Rep4Name;
-					if(p_EmNo == m_CurOpenEmNo)
+					if(p_EmNo == m_CurOpenEmNo || p_EmNo.Rep4Name == m_strCurOpenPageName)
 					{
 						xtraTclPage.SelectedTabPage		= tabPage;
 					}
