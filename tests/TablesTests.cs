@@ -273,6 +273,11 @@ namespace ElnoTro.Tests
                 Call(table4A, "txtCTotalPrice_Leave", table4A, EventArgs.Empty);
                 Assert.Equal("页1", pages.SelectedTabPage.Text);
                 Assert.Equal(30, (table4A.BudgetOP.Budget.EmNosMain[2] as EntityEmNo).CTotalPrice);
+                // Another budget shown in the same control opens its own first page, not the last one's 页1.
+                table4A.BudgetOP = NewBudget();
+                table4A.UpdateView();
+                Assert.Equal("0", txtStotal.Text);
+                Assert.Equal(0, view.DataRowCount);
 
                 // The 费用 check of the main window hides the fee panel and reads it back.
                 Assert.True(table4A.FeeViewVisable);

@@ -574,11 +574,13 @@ namespace ElnoTro.TBTables
             m_citemop = new CodeItemOP();
             m_codeEmOP = new CodeEquiMaterialOP();
             m_EBudget = m_BudgeOP.Budget;
+            _bXtraTclPageChange = !CheckPageNameIsExist(m_strCurOpenPageName);   // 本预算无此页(换了预算)时打开首页
             #region 获取材料类别
             m_citemop.GetCodeItemByCodeTypeID(ENUM_DICT_TYPE.EmType, ref m_arrEmTypes);
             #endregion
 
             BandingEmAndFee();
+            _bXtraTclPageChange = false;
 
             ShowAssistance();
 
