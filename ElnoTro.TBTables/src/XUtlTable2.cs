@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ElnoTro.TBBase;
 using ElnoTro.TBCommonIO;
@@ -67,6 +68,7 @@ namespace ElnoTro.TBTables
             get { return m_budgetOP; }
             set {
                 m_budgetOP = value;
+                m_ForeignFee = null;
                 SetDataBuding();
             }
         }
@@ -244,6 +246,8 @@ namespace ElnoTro.TBTables
                 return true;
 
             EntityFee entFee = devgvTable2.GetRow(devgvTable2.FocusedRowHandle) as EntityFee;
+            if (entFee == null)
+                return true;
             if (entFee.CanDelete == false)
             {
                 MessageBox.Show(this, "费用：" + entFee.FeeName + "不允许删除！", GlobalConstant.GlobalMsgInfo, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -263,6 +267,8 @@ namespace ElnoTro.TBTables
                 entFee.State = ENUM_ENTITY_STATE.DELETE;
             devgvTable2.DeleteRow(devgvTable2.FocusedRowHandle);
 
+            // 只删除整个变量名，不删除以它开头的其他变量名的一部分
+            string strNameEnd = "(?=[-+*/(),]|$)";
             if (m_eumTableType == ENUM_TABLE_TYPE.Table5A)
             {
                 EntityFee entDesignFee = m_budgetOP.FeeManager.GetVarEntity("设计费计算基础") as EntityFee;
@@ -270,7 +276,7 @@ namespace ElnoTro.TBTables
                     entDesignFee = m_budgetOP.FeeManager.GetVarEntity("工程费＋其他费用") as EntityFee;
                 if (entDesignFee.DirectVars.Contains(entFee))
                 {
-                    entDesignFee.Formula = entDesignFee.Formula.Replace("+" + entFee.FeeName, "");
+                    entDesignFee.Formula = Regex.Replace(entDesignFee.Formula, Regex.Escape("+" + entFee.FeeName) + strNameEnd, "");
                     entDesignFee.IsCalculated = false;
                     m_budgetOP.FeeManager.InsertCalcQueue(entDesignFee);
                     m_budgetOP.FeeManager.CalculateFee(entDesignFee);
@@ -281,20 +287,20 @@ namespace ElnoTro.TBTables
             {
                 EntityFee entTemp = m_budgetOP.Budget.FeesForAll[i] as EntityFee;
 
-                entTemp.Expression = entTemp.Expression.Replace("+" + entFee.VarName, "");
-                entTemp.Expression = entTemp.Expression.Replace("-" + entFee.VarName, "");
-                entTemp.Expression = entTemp.Expression.Replace("*" + entFee.VarName, "");
-                entTemp.Expression = entTemp.Expression.Replace("/" + entFee.VarName, "");
+                entTemp.Expression = Regex.Replace(entTemp.Expression, Regex.Escape("+" + entFee.VarName) + strNameEnd, "");
+                entTemp.Expression = Regex.Replace(entTemp.Expression, Regex.Escape("-" + entFee.VarName) + strNameEnd, "");
+                entTemp.Expression = Regex.Replace(entTemp.Expression, Regex.Escape("*" + entFee.VarName) + strNameEnd, "");
+                entTemp.Expression = Regex.Replace(entTemp.Expression, Regex.Escape("/" + entFee.VarName) + strNameEnd, "");
 
-                entTemp.FeeDepOn = entTemp.FeeDepOn.Replace("+" + entFee.VarName, "");
-                entTemp.FeeDepOn = entTemp.FeeDepOn.Replace("-" + entFee.VarName, "");
-                entTemp.FeeDepOn = entTemp.FeeDepOn.Replace("*" + entFee.VarName, "");
-                entTemp.FeeDepOn = entTemp.FeeDepOn.Replace("/" + entFee.VarName, "");
+                entTemp.FeeDepOn = Regex.Replace(entTemp.FeeDepOn, Regex.Escape("+" + entFee.VarName) + strNameEnd, "");
+                entTemp.FeeDepOn = Regex.Replace(entTemp.FeeDepOn, Regex.Escape("-" + entFee.VarName) + strNameEnd, "");
+                entTemp.FeeDepOn = Regex.Replace(entTemp.FeeDepOn, Regex.Escape("*" + entFee.VarName) + strNameEnd, "");
+                entTemp.FeeDepOn = Regex.Replace(entTemp.FeeDepOn, Regex.Escape("/" + entFee.VarName) + strNameEnd, "");
 
-                entTemp.Formula = entTemp.Formula.Replace("+" + entFee.VarName, "");
-                entTemp.Formula = entTemp.Formula.Replace("-" + entFee.VarName, "");
-                entTemp.Formula = entTemp.Formula.Replace("*" + entFee.VarName, "");
-                entTemp.Formula = entTemp.Formula.Replace("/" + entFee.VarName, "");
+                entTemp.Formula = Regex.Replace(entTemp.Formula, Regex.Escape("+" + entFee.VarName) + strNameEnd, "");
+                entTemp.Formula = Regex.Replace(entTemp.Formula, Regex.Escape("-" + entFee.VarName) + strNameEnd, "");
+                entTemp.Formula = Regex.Replace(entTemp.Formula, Regex.Escape("*" + entFee.VarName) + strNameEnd, "");
+                entTemp.Formula = Regex.Replace(entTemp.Formula, Regex.Escape("/" + entFee.VarName) + strNameEnd, "");
                
             }
 
