@@ -340,6 +340,15 @@ namespace ElnoTro.Tests
                 grid.Refresh();
                 Application.DoEvents();
                 Assert.Matches(@"^组: 小计\s+组合计: 600$", strGroupText);
+                // 小计 with the focus on the group row, after a row that can take one, adds no group.
+                int iGroups = (op.Budget.EmNosMain[1] as EntityEmNo).EmGroups.Count;
+                view.FocusedRowHandle = 0;
+                RightClick(table4A, grid);
+                view.FocusedRowHandle = -1;
+                RightClick(table4A, grid);
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(table4A, "cmiSubTotal").Enabled);
+                ClickItem(table4A, "cmiSubTotal");
+                Assert.Equal(iGroups, (op.Budget.EmNosMain[1] as EntityEmNo).EmGroups.Count);
 
                 view.FocusedRowHandle = -1;
                 RightClick(table4A, grid);

@@ -175,7 +175,7 @@ namespace ElnoTro.TBTables
             }
             else
             {
-                if (afterSelectedEntity == null)
+                if (selectedEntity == null || afterSelectedEntity == null)
                 {
                     return;
                 }
