@@ -198,8 +198,11 @@ namespace ElnoTro.Tests
                 {
                     GridView view = Field<GridView>(f, "devgvEquip");
                     view.SetRowCellValue(0, Field<GridColumn>(f, "colEquipName"), "改名料");
-                    Field<TreeView>(f, "trvequipment").Focus();
+                    // 刷新 from the grid, the tree not focused: the tree is built once.
+                    TreeView tree = Field<TreeView>(f, "trvequipment");
+                    int iNodes = tree.Nodes.Count;
                     Click(f, "tbiRefresh_ItemClick");
+                    Assert.Equal(iNodes, tree.Nodes.Count);
                     Click(f, "tbiNewEquip_ItemClick");
                     view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, "colEquipName"), "铜线");
                     Click(f, "tbiSave_ItemClick");

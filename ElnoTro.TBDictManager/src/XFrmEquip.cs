@@ -908,10 +908,7 @@ namespace ElnoTro.TBDictManager
                     }
                 }
             }
-            if (this.trvequipment.Focused)
-            {
-                this.trvequipment.Nodes.Clear();
-            }
+            this.trvequipment.Nodes.Clear();
             InitForm();
         }
 
@@ -2164,7 +2161,16 @@ namespace ElnoTro.TBDictManager
 
                     int newid = 0;
                     PublicFunOP.GetID(ENUM_TABLE_ID.tb_equimaterialid, ref newid);
-                    EntityCodeEquiMaterial _em = p_CItem.ArrCodeItem[i] as EntityCodeEquiMaterial;
+                    EntityCodeEquiMaterial _em = null;
+                    if (this.m_enumDictType == ENUM_DICT_TYPE.EquipmentCode)
+                    {
+                        this.m_materialOP.PasteEuipeEntity(p_CItem.ArrCodeItem[i] as EntityCodeEquiMaterial, ref _em);
+                    }
+                    else
+                    {
+                        this.m_materialOP.PasteMaterialEntity(p_CItem.ArrCodeItem[i] as EntityCodeEquiMaterial, ref _em);
+                    }
+                    p_CItem.ArrCodeItem[i] = _em;
                     if (p_CItem.CodeId != null)
                     {
                         _em.CateNo3 = p_CItem.CodeId;
