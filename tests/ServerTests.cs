@@ -461,6 +461,15 @@ namespace ElnoTro.Tests
                     Assert.Equal(ServerBudgets().Where(Names(list).Contains).OrderBy(n => n), Names(list).OrderBy(n => n));
                     DataTable rations = Server("select B.BudgetName, P.RationID, P.Amount from BudgetBasic B left join ProjManDay P on P.BudgetID = B.BudgetId where B.BudgetName in (@p0, @p1) order by B.BudgetName", strName, strName2);
                     Assert.Equal(new[] { strName + "||", strName2 + "|TXL4-011|2" }, rations.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    // Renamed to a name the server has too, then skipped: the next file keeps its own name.
+                    DeleteFromServer(strName2);
+                    Handler(main, "tbiBtnUpload_ItemClick", FileName("\"" + strFile + "\" \"" + strFile2 + "\""), f => Press(f, "重命名"), f =>
+                    {
+                        All(f).OfType<TextBox>().Single().Text = Duct;
+                        Press(f, "确定");
+                    }, f => Press(f, "否"));
+                    Assert.Contains(strName2, ServerBudgets());
+                    Assert.Equal(1, ServerBudgets().Count(n => n == Duct));
                     Close(main);
                 }
                 finally

@@ -704,6 +704,7 @@ namespace ElnoTro
                 switch (l_enumType)
                 {
                     case ENUM_MESSAGE_TYPE.MsgNo:
+                        bIsValidReName = false;
                         continue;
                     case ENUM_MESSAGE_TYPE.MsgReName:
                         bIsValidReName = true;
