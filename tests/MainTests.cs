@@ -580,9 +580,24 @@ namespace ElnoTro.Tests
                 // A new value of the renamed fee goes on into the fee whose formula starts with it.
                 FeeFormula(view, "2000");
                 Assert.Contains("|测试费乙|测试费丙*0.5|1000|", Shown(main, "xtbpgTable5A"));
-                // 删除 on the empty 表五乙 does nothing.
+                // A deleted fee's name is taken out of the formulas, not the start of another fee's name.
+                Click(main, "插入");
+                Type(view, "FeeName", "测试费");
+                FeeFormula(view, "10");
+                Click(main, "插入");
+                Type(view, "FeeName", "测试费丁");
+                FeeFormula(view, "1+测试费丙");
+                view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(i => ((EntityFee)view.GetRow(i)).FeeName == "测试费");
+                Click(main, "删除");
+                Assert.Contains("|测试费丁|1+测试费丙|2001|", Shown(main, "xtbpgTable5A"));
+                // 删除 on the empty 表五乙, and on its new-item row, does nothing.
                 Table(main, "xtbpgTable5B");
                 Click(main, "删除");
+                Click(main, "插入");
+                GridView view5B = (GridView)Find<GridControl>(Find<XtraTabPage>(main, "xtbpgTable5B"), "devgcTable2").MainView;
+                view5B.FocusedRowHandle = GridControl.NewItemRowHandle;
+                Click(main, "删除");
+                Assert.Equal(1, view5B.DataRowCount);
                 Close(main, f => Press(f, "No"));
             }
         }

@@ -204,10 +204,11 @@ namespace ElnoTro.Tests
                 XFrmMain main = Start();
                 string[] files = TwoBudgets(main, env);
                 Click(main, "打印");
-                Click(main, "报表设置", Tick("关闭", "chkEditTable1"));
+                // With no budget open, each file's own summary page comes before its table 1.
+                Click(main, "报表设置", Tick("关闭", "chkEditTotal", "chkEditTable1"));
                 Click(main, "批量打印", FileName("\"" + files[0] + "\" \"" + files[1] + "\""));
                 Form preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Single();
-                Assert.Equal(2, Pages(preview));
+                Assert.Equal(4, Pages(preview));
                 preview.Close();
                 Close(main);
             }

@@ -41,17 +41,20 @@ namespace ElnoTro
         /// <param name="p_EBudget">Budget;</param>
         /// <param name="p_Report">Report to Print
         ///     Out;</param>
+        /// <param name="p_budgetOP">The budget's own BudgetOP
+        ///     when it is not the open one (batch print);</param>
         /// <returns>bool</returns>
         private bool OrganizeReport(
             EntityBudget p_EBudget,
-            ref DevExpress.XtraReports.UI.XtraReport p_Report)
+            ref DevExpress.XtraReports.UI.XtraReport p_Report,
+            BudgetOP p_budgetOP = null)
         {
             if (p_EBudget == null)
             {
                 return false;
             }
 
-            if (!this.m_budgetOP.UpdateBudget())
+            if (!(p_budgetOP ?? this.m_budgetOP).UpdateBudget())
             {
                 return false;
             }
@@ -76,7 +79,7 @@ namespace ElnoTro
             if (bIsPrint)
             {
                 XRepTable.NewReport(
-                    this.m_budgetOP.SummaryOP,
+                    (p_budgetOP ?? this.m_budgetOP).SummaryOP,
                     out pReport);
                 if (pReport != null)
                 {
@@ -597,7 +600,7 @@ namespace ElnoTro
                             != strEOPerCode)
                         {
                             MessageBox.Show("不能删除其他用户的概预算!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            break;
+                            continue;
                         }
                     }
 
@@ -1006,7 +1009,7 @@ namespace ElnoTro
 
                     io.Close();
 
-                    this.OrganizeReport(budgetOP.Budget, ref xRept);
+                    this.OrganizeReport(budgetOP.Budget, ref xRept, budgetOP);
 
                     xReptAll.Pages.AddRange(xRept.Pages);
                 }
